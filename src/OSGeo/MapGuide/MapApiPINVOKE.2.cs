@@ -7,26 +7,6 @@ namespace OSGeo.MapGuide {
 internal partial class MapApiPINVOKE {
 
   /// <summary>
-  /// Caches resolved wrapper Types by native class id. It is filled lazily by createObject.
-  /// </summary>
-  protected static System.Collections.Hashtable classMap = new System.Collections.Hashtable();
-  /// <summary>
-  /// Optional class-id-to-full-type-name overrides. When an entry is present and non-empty, it is
-  /// used instead of the name reported by the native object.
-  /// </summary>
-  protected static System.Collections.Hashtable classNameMap = new System.Collections.Hashtable();
-  /// <summary>
-  /// Keyed by simple assembly name. Any non-empty value marks that assembly for the preferred first
-  /// search pass in createObject.
-  /// </summary>
-  protected static System.Collections.Hashtable assemblyNameMap = new System.Collections.Hashtable();
-  /// <summary>
-  /// Maps a native object pointer to a Hashtable set of its managed wrappers. Event dispatch finds
-  /// listeners through this table, so a wrapper that is not registered here receives no events.
-  /// </summary>
-  protected static System.Collections.Hashtable cppToWrappers = new System.Collections.Hashtable();
-  
-  /// <summary>
   /// Native class id of the object, used as the key into classMap and classNameMap.
   /// </summary>
   [DllImport("AcMapApiStubs", EntryPoint="getClassId")]

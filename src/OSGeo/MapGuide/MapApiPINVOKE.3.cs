@@ -9,22 +9,6 @@ using Autodesk.Gis.Map.Platform;
 
 internal partial class MapApiPINVOKE {
 
-  /// <summary>
-  /// Maps a native event-source pointer to a Hashtable whose keys are the .NET wrappers for that
-  /// source. Every dispatcher below looks the pointer up here, so a source with no entry raises no
-  /// .NET events at all.
-  /// </summary>
-  protected static Hashtable cppToWrappers;
-
-  [DllImport("AcMapApiStubs", EntryPoint="getClassId")]
-  public static extern int getClassId(IntPtr objectRef);
-
-  [DllImport("AcMapApiStubs", EntryPoint="getClassName")]
-  public static extern IntPtr getClassName(IntPtr objectRef);
-
-  [DllImport("AcMapApiStubs", EntryPoint="getNameSpace")]
-  public static extern IntPtr getNameSpace(IntPtr objectRef);
-
   public
   static void OnAcMapFeatureService_FeatureInserted(IntPtr __evtSrc, IntPtr args) {
 

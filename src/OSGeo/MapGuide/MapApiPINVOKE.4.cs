@@ -8,28 +8,6 @@ using Microsoft.Win32;
 partial class MapApiPINVOKE
 {
   /// <summary>
-  /// Maps a native object pointer to a Hashtable whose keys are the managed wrappers of that native
-  /// object. Only the keys are read here. Every On… dispatcher below looks up its event source in
-  /// this table.
-  /// </summary>
-  protected static Hashtable cppToWrappers;
-
-  /// <summary>
-  /// These three stubs describe the native object behind a pointer, so that createObject can pick
-  /// the managed type to wrap it in.
-  /// </summary>
-  [DllImport("AcMapApiStubs", EntryPoint="getClassId")]
-  public static extern int getClassId(IntPtr objectRef);
-
-  [DllImport("AcMapApiStubs", EntryPoint="getClassName")]
-  public static extern IntPtr getClassName(IntPtr objectRef);
-
-  [DllImport("AcMapApiStubs", EntryPoint="getNameSpace")]
-  public static extern IntPtr getNameSpace(IntPtr objectRef);
-
-
-
-  /// <summary>
   /// Native callback for LayerCacheLoadingStarted. It wraps the args and then calls the listeners
   /// of each managed wrapper of the source. Listener exceptions are swallowed unless the handler
   /// method carries AcMapEventAttribute with ThrowException set.
@@ -859,6 +837,204 @@ partial class MapApiPINVOKE
 
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.ResourceAddedHandler item in handleList) {
+					try {
+					if (item!=null) item(__evtSrc, register);
+					} catch(System.Exception) {
+						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
+					if (attributes!=null) {
+					foreach(object attribute in attributes) {
+						if ((attribute is Autodesk.Gis.Map.Platform.AcMapEventAttribute)&&(((Autodesk.Gis.Map.Platform.AcMapEventAttribute)attribute).ThrowException)) throw;
+					}
+				}
+			}
+		}
+	}
+    }
+    }
+  }
+
+  public static void OnAcMapResourceService_ResourceToBeModified(IntPtr __evtSrc, IntPtr args)
+  {
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+                                 getNameSpace(args),
+                                 getClassName(args),
+                                 args, true));
+		Hashtable wrappers=(Hashtable)cppToWrappers[__evtSrc];
+
+		if (wrappers==null) return;
+	else {
+		Hashtable tmp = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		{
+		Delegate[] handleList = wrapper.GetListenersOfResourceToBeModifiedEvent();
+
+		if (handleList!= null) {
+				foreach (Autodesk.Gis.Map.Platform.ResourceToBeModifiedHandler item in handleList) {
+					try {
+					if (item!=null) item(__evtSrc, register);
+					} catch(System.Exception) {
+						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
+					if (attributes!=null) {
+					foreach(object attribute in attributes) {
+						if ((attribute is Autodesk.Gis.Map.Platform.AcMapEventAttribute)&&(((Autodesk.Gis.Map.Platform.AcMapEventAttribute)attribute).ThrowException)) throw;
+					}
+				}
+			}
+		}
+	}
+    }
+    }
+  }
+
+  public static void OnAcMapResourceService_ResourceModificationCancelled(IntPtr __evtSrc, IntPtr args)
+  {
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+                                 getNameSpace(args),
+                                 getClassName(args),
+                                 args, true));
+		Hashtable wrappers=(Hashtable)cppToWrappers[__evtSrc];
+
+		if (wrappers==null) return;
+	else {
+		Hashtable tmp = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		{
+		Delegate[] handleList = wrapper.GetListenersOfResourceModificationCancelledEvent();
+
+		if (handleList!= null) {
+				foreach (Autodesk.Gis.Map.Platform.ResourceModificationCancelledHandler item in handleList) {
+					try {
+					if (item!=null) item(__evtSrc, register);
+					} catch(System.Exception) {
+						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
+					if (attributes!=null) {
+					foreach(object attribute in attributes) {
+						if ((attribute is Autodesk.Gis.Map.Platform.AcMapEventAttribute)&&(((Autodesk.Gis.Map.Platform.AcMapEventAttribute)attribute).ThrowException)) throw;
+					}
+				}
+			}
+		}
+	}
+    }
+    }
+  }
+
+  public static void OnAcMapResourceService_ResourceModified(IntPtr __evtSrc, IntPtr args)
+  {
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+                                 getNameSpace(args),
+                                 getClassName(args),
+                                 args, true));
+		Hashtable wrappers=(Hashtable)cppToWrappers[__evtSrc];
+
+		if (wrappers==null) return;
+	else {
+		Hashtable tmp = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		{
+		Delegate[] handleList = wrapper.GetListenersOfResourceModifiedEvent();
+
+		if (handleList!= null) {
+				foreach (Autodesk.Gis.Map.Platform.ResourceModifiedHandler item in handleList) {
+					try {
+					if (item!=null) item(__evtSrc, register);
+					} catch(System.Exception) {
+						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
+					if (attributes!=null) {
+					foreach(object attribute in attributes) {
+						if ((attribute is Autodesk.Gis.Map.Platform.AcMapEventAttribute)&&(((Autodesk.Gis.Map.Platform.AcMapEventAttribute)attribute).ThrowException)) throw;
+					}
+				}
+			}
+		}
+	}
+    }
+    }
+  }
+
+  public static void OnAcMapResourceService_ResourceToBeRemoved(IntPtr __evtSrc, IntPtr args)
+  {
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+                                 getNameSpace(args),
+                                 getClassName(args),
+                                 args, true));
+		Hashtable wrappers=(Hashtable)cppToWrappers[__evtSrc];
+
+		if (wrappers==null) return;
+	else {
+		Hashtable tmp = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		{
+		Delegate[] handleList = wrapper.GetListenersOfResourceToBeRemovedEvent();
+
+		if (handleList!= null) {
+				foreach (Autodesk.Gis.Map.Platform.ResourceToBeRemovedHandler item in handleList) {
+					try {
+					if (item!=null) item(__evtSrc, register);
+					} catch(System.Exception) {
+						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
+					if (attributes!=null) {
+					foreach(object attribute in attributes) {
+						if ((attribute is Autodesk.Gis.Map.Platform.AcMapEventAttribute)&&(((Autodesk.Gis.Map.Platform.AcMapEventAttribute)attribute).ThrowException)) throw;
+					}
+				}
+			}
+		}
+	}
+    }
+    }
+  }
+
+  public static void OnAcMapResourceService_ResourceRemovalCancelled(IntPtr __evtSrc, IntPtr args)
+  {
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+                                 getNameSpace(args),
+                                 getClassName(args),
+                                 args, true));
+		Hashtable wrappers=(Hashtable)cppToWrappers[__evtSrc];
+
+		if (wrappers==null) return;
+	else {
+		Hashtable tmp = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		{
+		Delegate[] handleList = wrapper.GetListenersOfResourceRemovalCancelledEvent();
+
+		if (handleList!= null) {
+				foreach (Autodesk.Gis.Map.Platform.ResourceRemovalCancelledHandler item in handleList) {
+					try {
+					if (item!=null) item(__evtSrc, register);
+					} catch(System.Exception) {
+						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
+					if (attributes!=null) {
+					foreach(object attribute in attributes) {
+						if ((attribute is Autodesk.Gis.Map.Platform.AcMapEventAttribute)&&(((Autodesk.Gis.Map.Platform.AcMapEventAttribute)attribute).ThrowException)) throw;
+					}
+				}
+			}
+		}
+	}
+    }
+    }
+  }
+
+  public static void OnAcMapResourceService_ResourceRemoved(IntPtr __evtSrc, IntPtr args)
+  {
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+                                 getNameSpace(args),
+                                 getClassName(args),
+                                 args, true));
+		Hashtable wrappers=(Hashtable)cppToWrappers[__evtSrc];
+
+		if (wrappers==null) return;
+	else {
+		Hashtable tmp = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		{
+		Delegate[] handleList = wrapper.GetListenersOfResourceRemovedEvent();
+
+		if (handleList!= null) {
+				foreach (Autodesk.Gis.Map.Platform.ResourceRemovedHandler item in handleList) {
 					try {
 					if (item!=null) item(__evtSrc, register);
 					} catch(System.Exception) {

@@ -1078,26 +1078,4 @@ public class MgPrintLayoutElementCollection : global::OSGeo.MapGuide.MgCollectio
 
 }
 
-internal partial class MapApiPINVOKE {
-
-  /// <summary>
-  /// Event callback signatures: each gets the native event source and the native argument object as
-  /// raw pointers. A delegate handed to native code must stay referenced on the managed side for as
-  /// long as it is registered, or the collector may reclaim it while native code still calls it.
-  /// </summary>
-  public delegate void AcMapMap_LayerRemoved_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-  public delegate void AcMapMap_SchemaEditorOpening_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-  public delegate void AcMapPrintLayoutService_PrintLayoutElementAdded_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr pArgs);
-  public delegate void AcMapPrintLayoutService_PrintLayoutElementModified_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr pArgs);
-  public delegate void AcMapPrintLayoutService_PrintLayoutElementRemoved_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr pArgs);
-  public delegate void AcMapResourceService_ResourceAdded_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-  public delegate void AcMapResourceService_ResourceAdditionCancelled_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-  public delegate void AcMapResourceService_ResourceModificationCancelled_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-  public delegate void AcMapResourceService_ResourceModified_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-  public delegate void AcMapResourceService_ResourceRemovalCancelled_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-  public delegate void AcMapResourceService_ResourceRemoved_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-  public delegate void AcMapResourceService_ResourceToBeAdded_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-  public delegate void AcMapResourceService_ResourceToBeModified_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-  public delegate void AcMapResourceService_ResourceToBeRemoved_Delegate(global::System.IntPtr __evtSrc, global::System.IntPtr args);
-}
 }

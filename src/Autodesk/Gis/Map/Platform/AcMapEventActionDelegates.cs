@@ -1,6 +1,4 @@
-using Autodesk.Gis.Map.Internal;
 using Autodesk.Gis.Map.Platform.Internal;
-using Autodesk.Gis.Map.Utilities;
 
 namespace Autodesk.Gis.Map.Platform {
 	/// <summary>

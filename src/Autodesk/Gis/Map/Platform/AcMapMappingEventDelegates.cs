@@ -1,5 +1,4 @@
 using Autodesk.Gis.Map.Platform.Internal;
-using Autodesk.Gis.Map.Utilities;
 
 namespace Autodesk.Gis.Map.Platform {
 	/// <summary>

@@ -1,0 +1,16 @@
+// Stand-in for the host program's drawing API: geometry values.
+namespace Autodesk.AutoCAD.Geometry {
+
+public struct Point3d {
+  public Point3d(double x, double y, double z) {
+    X = x;
+    Y = y;
+    Z = z;
+  }
+
+  public double X { get; }
+  public double Y { get; }
+  public double Z { get; }
+}
+
+}

@@ -1,0 +1,125 @@
+// Stand-in for the host program's native map library (MapApi): plain records with real state, not the real library.
+//
+// Every native object is an Obj: a class id (the ids of classes.inc), named values, an ordered list of
+// items and a reference count. A pointer handed to managed code carries one reference, which the
+// wrapper's delete_X (or Host_Release) gives back. Managed strings arrive as UTF-16; strings handed out
+// are malloc'd UTF-16 copies that the wrappers free. Bools cross as 4-byte ints.
+// Named values follow one rule: a getter GetX/IsX reads "X", a setter SetX writes "X".
+#pragma once
+#include <atomic>
+#include <cstdint>
+#include <cstdlib>
+#include <functional>
+#include <map>
+#include <string>
+#include <vector>
+
+#define EXPORT extern "C" __attribute__((visibility("default")))
+
+typedef std::u16string ustr;
+typedef int32_t BOOL;
+struct Obj;
+
+void addref(Obj* o);
+void release(Obj* o);
+
+// One named value or item: nothing, text, number, integer or a counted reference to a record.
+struct Val {
+  enum Kind { None, Str, Num, Int, Ref } k = None;
+  ustr s; double d = 0; int64_t i = 0; Obj* o = nullptr;
+  Val() {}
+  Val(const ustr& v) : k(Str), s(v) {}
+  Val(double v) : k(Num), d(v) {}
+  Val(int64_t v) : k(Int), i(v) {}
+  Val(int v) : k(Int), i(v) {}
+  Val(Obj* v) : k(v ? Ref : None), o(v) { addref(v); }
+  Val(const Val& v) : k(v.k), s(v.s), d(v.d), i(v.i), o(v.o) { addref(o); }
+  Val& operator=(const Val& v) { Obj* old = o; k = v.k; s = v.s; d = v.d; i = v.i; o = v.o; addref(o); release(old); return *this; }
+  ~Val() { release(o); }
+  double num() const { return k == Int ? (double)i : d; }
+  int64_t integer() const { return k == Num ? (int64_t)d : i; }
+};
+
+struct Obj {
+  int id;
+  std::atomic<int> refs{1};
+  std::map<std::string, Val> vals;
+  std::vector<Val> items;
+  explicit Obj(int classId) : id(classId) {}
+};
+
+// Records
+int classId(const char* className);                 // id of a class name of classes.inc, 0 if unknown
+__attribute__((visibility("default"))) const char* className(int id);   // also read by AcMapApiStubs
+__attribute__((visibility("default"))) const char* nameSpace(int id);
+Obj* mk(const char* className);                     // new record, one reference for the caller
+Obj* mk(int id);
+inline Obj* ret(Obj* o) { addref(o); return o; }    // hand out a borrowed record with its own reference
+bool is(Obj* o, const char* className);
+
+// Text
+ustr S(const char16_t* p);                          // null gives ""
+ustr W(const std::string& ascii);
+std::string N(const ustr& u);
+char16_t* out(const ustr& u);                       // malloc'd copy for the wrappers
+
+// Named values and items
+bool has(Obj* o, const char* name);
+ustr gs(Obj* o, const char* name);
+double gn(Obj* o, const char* name);
+int64_t gi(Obj* o, const char* name);
+Obj* go(Obj* o, const char* name);                  // borrowed, null if unset
+void set(Obj* o, const char* name, const Val& v);
+inline void add(Obj* o, const Val& v) { if (o) o->items.push_back(v); }
+
+// Errors, reported as the host would through the SWIG callbacks MapApiPINVOKE registers
+enum ErrKind { eApplication, eArithmetic, eDivideByZero, eIndexOutOfRange, eInvalidCast, eInvalidOperation,
+               eIO, eNullReference, eOutOfMemory, eOverflow, eSystem, eArgument, eArgumentNull, eArgumentOutOfRange };
+void fail(ErrKind kind, const std::string& message, const char* param = "");
+
+// Events: calls the callback registered for "Class_Event" with the source pointer and the args
+// record (which the managed args wrapper then owns one reference of). False if none is registered.
+bool fire(const char* event, void* source, Obj* args);
+
+// A person's action in the drawing, raised through Host_PersonAction(action, subject, args).
+typedef std::function<int64_t(Obj* subject, Obj* args)> Action;
+struct ActionRegistrar { ActionRegistrar(const char* name, Action a); };
+#define PERSON_ACTION(name) static int64_t name##_act(Obj* subject, Obj* args); \
+  static ActionRegistrar name##_reg(#name, name##_act); static int64_t name##_act(Obj* subject, Obj* args)
+
+// Shapes of the plain entry points: a getter or setter of one named value of the record.
+#define GET_STR(fn, name) EXPORT char16_t* fn(Obj* o) { return out(gs(o, name)); }
+#define GET_NUM(fn, name) EXPORT double fn(Obj* o) { return gn(o, name); }
+#define GET_INT(fn, name, T) EXPORT T fn(Obj* o) { return (T)gi(o, name); }
+#define GET_OBJ(fn, name) EXPORT Obj* fn(Obj* o) { Obj* v = go(o, name); return v ? ret(v) : nullptr; }
+#define SET_STR(fn, name) EXPORT void fn(Obj* o, const char16_t* v) { set(o, name, S(v)); }
+#define SET_NUM(fn, name) EXPORT void fn(Obj* o, double v) { set(o, name, v); }
+#define SET_INT(fn, name, T) EXPORT void fn(Obj* o, T v) { set(o, name, (int64_t)v); }
+#define SET_OBJ(fn, name) EXPORT void fn(Obj* o, Obj* v) { set(o, name, v); }
+
+// ---- Host state shared by the areas (each part is kept by the file named) ----
+
+// Resource repository (state.cpp keeps the table, resources.cpp the entry points): resource id text ->
+// resource record (MgResource) with "Content", "Header", "Metadata", "Owner"; its items are its data
+// records (MgByteReader with "Name", "Type", "Content").
+std::map<ustr, Val>& repository();
+Obj* resourceAt(const ustr& id);                    // borrowed, null if none
+ustr rid(Obj* resourceIdentifier);                  // the "Id" of an MgResourceIdentifier record
+Obj* newRid(const ustr& id);                        // new MgResourceIdentifier record
+Obj* reader(const ustr& content, const char* mimeType = "text/xml");  // new MgByteReader record
+
+// Drawing object ids as the drawing stand-in reads them: a 16-byte block {drawing handle, serial}.
+int64_t newObjectId(int64_t drawingHandle);         // serials from 2^32 up, apart from the drawing's own
+int64_t drawingOfId(int64_t id);                    // 0 for a null id
+
+// Feature store (features.cpp): per feature source id, its schemas and the rows of each class.
+// Rows are MgPropertyCollection records; class names are "Schema:Class" or "Class".
+Obj* findClass(const ustr& source, const ustr& className);          // MgClassDefinition, borrowed, or null
+bool matches(Obj* row, const ustr& filter);                          // `P = 'text'`, `P = 12`, joined by AND
+Obj* selectRows(const ustr& source, const ustr& className, const ustr& filter);  // new MgFeatureReader
+Obj* insertRow(const ustr& source, const ustr& className, Obj* props);          // stored row, borrowed
+int updateRows(const ustr& source, const ustr& className, Obj* props, const ustr& filter);
+int deleteRows(const ustr& source, const ustr& className, const ustr& filter);
+
+// Drawings and maps (maps.cpp): drawings by the handle Database.UnmanagedObject gives.
+Obj* currentMap();                                  // borrowed, null if no map is current

@@ -1,0 +1,22 @@
+// Stand-in for the host program's native map library: the resource table and drawing object ids.
+#include "host.h"
+
+std::map<ustr, Val>& repository() { static std::map<ustr, Val> r; return r; }
+Obj* resourceAt(const ustr& id) { auto it = repository().find(id); return it == repository().end() ? nullptr : it->second.o; }
+ustr rid(Obj* resourceIdentifier) { return gs(resourceIdentifier, "Id"); }
+Obj* newRid(const ustr& id) { Obj* r = mk("MgResourceIdentifier"); set(r, "Id", id); return r; }
+Obj* reader(const ustr& content, const char* mimeType) {
+  Obj* r = mk("MgByteReader");
+  set(r, "Content", content);
+  set(r, "MimeType", W(mimeType));
+  return r;
+}
+
+int64_t newObjectId(int64_t drawingHandle) {
+  static int64_t serial = (int64_t)1 << 32;
+  int64_t* block = (int64_t*)malloc(2 * sizeof(int64_t));
+  block[0] = drawingHandle;
+  block[1] = serial++;
+  return (int64_t)block;
+}
+int64_t drawingOfId(int64_t id) { return id ? ((int64_t*)id)[0] : 0; }
