@@ -37,6 +37,14 @@ char16_t* out(const ustr& u) {
   memcpy(p, u.c_str(), (u.size() + 1) * sizeof(char16_t));
   return p;
 }
+ustr xmlValue(const ustr& xml, const char* tag) {
+  ustr open = W(std::string("<") + tag + ">"), close = W(std::string("</") + tag + ">");
+  size_t a = xml.find(open);
+  if (a == ustr::npos) return ustr();
+  a += open.size();
+  size_t b = xml.find(close, a);
+  return b == ustr::npos ? ustr() : xml.substr(a, b - a);
+}
 
 static const Val none;
 static const Val& get(Obj* o, const char* name) {

@@ -62,6 +62,7 @@ ustr S(const char16_t* p);                          // null gives ""
 ustr W(const std::string& ascii);
 std::string N(const ustr& u);
 char16_t* out(const ustr& u);                       // malloc'd copy for the wrappers
+ustr xmlValue(const ustr& xml, const char* tag);    // text of the first <tag>...</tag>, "" if none
 
 // Named values and items
 bool has(Obj* o, const char* name);
@@ -121,5 +122,11 @@ Obj* insertRow(const ustr& source, const ustr& className, Obj* props);          
 int updateRows(const ustr& source, const ustr& className, Obj* props, const ustr& filter);
 int deleteRows(const ustr& source, const ustr& className, const ustr& filter);
 
-// Drawings and maps (maps.cpp): drawings by the handle Database.UnmanagedObject gives.
+// Drawings and maps (maps.cpp): drawings by the handle Database.UnmanagedObject gives. A map (AcMapMap)
+// keeps "Name", "Drawing" (int handle), "Layers" (MgLayerCollection of AcMapLayer records) and
+// "LayerGroups" (MgLayerGroupCollection of AcMapLayerGroup records).
 Obj* currentMap();                                  // borrowed, null if no map is current
+// A layer (AcMapLayer) made from a layer definition resource whose content names
+// <ResourceId> (feature source) and <FeatureName> (class): "Name", "LayerDefinition" (MgResourceIdentifier),
+// "FeatureSourceId", "FeatureClassName", "Visible"; "Map" (int, the map record's address) once in a map.
+Obj* newLayer(Obj* layerDefinitionId);              // new record, null (and an error) if the definition is unknown
