@@ -36,8 +36,22 @@ public class Database : RXObject, IDisposable {
     IntPtr p = Marshal.AllocHGlobal(16);
     Marshal.WriteInt64(p, 0, UnmanagedObject.ToInt64());
     Marshal.WriteInt64(p, 8, serial);
+    // The map library reads the drawing's layouts and what is drawn on them.
+    if (obj is Layout || !obj.OwnerId.IsNull)
+      Host_DrawingObject(p.ToInt64(), obj.OwnerId.OldIdPtr.ToInt64(), obj.GetType().Name,
+                         (obj as Layout)?.LayoutName ?? (obj as BlockReference)?.Name);
     return new ObjectId(p);
   }
+
+  // Stand-in helper: stores an entity drawn on another object of the drawing (e.g. a layout).
+  public ObjectId Add(DBObject obj, ObjectId ownerId) {
+    obj.OwnerId = ownerId;
+    return Add(obj);
+  }
+
+  [DllImport("MapApi")]
+  static extern void Host_DrawingObject(long id, long ownerId, [MarshalAs(UnmanagedType.LPStr)] string kind,
+                                        [MarshalAs(UnmanagedType.LPWStr)] string name);
 
   internal DBObject Get(long serial) {
     lock (objects) return objects.TryGetValue(serial, out DBObject o) ? o : null;
@@ -104,6 +118,16 @@ public class Transaction : IDisposable {
 public enum OpenMode { ForRead, ForWrite }
 
 public class DBObject : RXObject {
+  public ObjectId OwnerId { get; internal set; }
+}
+
+// A paper-space layout of the drawing.
+public class Layout : DBObject {
+  public string LayoutName { get; set; }
+}
+
+public class BlockReference : DBObject {
+  public string Name { get; set; }
 }
 
 public class MText : DBObject {
