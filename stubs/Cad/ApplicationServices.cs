@@ -15,8 +15,18 @@ public class Document {
   public TransactionManager TransactionManager { get { return Database.TransactionManager; } }
 }
 
+// The host is told which drawing the person works in.
 public class DocumentCollection {
-  public Document MdiActiveDocument { get; set; }
+  [DllImport("MapApi")] static extern void Host_SetActiveDrawing(long handle);
+  private Document active;
+
+  public Document MdiActiveDocument {
+    get { return active; }
+    set {
+      active = value;
+      Host_SetActiveDrawing(value == null ? 0 : value.Database.UnmanagedObject.ToInt64());
+    }
+  }
 }
 
 public static class Marshaler {

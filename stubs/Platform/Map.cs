@@ -1,6 +1,7 @@
 // Stand-in for the host program's platform library: maps, layers, groups, selections and simple geometry.
 using System;
 using System.Globalization;
+using System.Runtime.InteropServices;
 
 namespace OSGeo.MapGuide {
 
@@ -58,6 +59,7 @@ public class MgMapBase : MgResource {
 public class MgLayerBase : MgObject {
   public MgLayerBase(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public static IntPtr getCPtr(MgLayerBase obj) => Ptr(obj);
+  public string GetName() => GetS("Name");
   public virtual void SetName(string layerName) => SetS("Name", layerName);
   public virtual void SetVisible(bool bVisible) => SetB("Visible", bVisible);
   public virtual bool IsVisible() => GetB("Visible");
@@ -87,10 +89,17 @@ public class MgSelectionBase : MgResource {
   public virtual MgFeatureReader GetSelectedFeatures(MgLayerBase layer, string featureClass, MgStringCollection propertyNames) => throw HostStub.ByDerived();
 }
 
-// The items are layer and group records; each is wrapped in its most derived wrapper.
+// The items are layer and group records; each is wrapped in its most derived wrapper. Adding to or
+// removing from a map's collection is done by the host, which raises the map's layer and group events.
 public class MgLayerCollection : MgCollection {
+  [DllImport("MapApi")] static extern void MgLayerCollection_Add(IntPtr c, IntPtr layer);
+  [DllImport("MapApi")] static extern int MgLayerCollection_Remove(IntPtr c, IntPtr layer);
+  [DllImport("MapApi")] static extern void MgLayerCollection_RemoveAt(IntPtr c, int index);
   public MgLayerCollection(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public MgLayerBase GetItem(int index) => ItemO<MgLayerBase>(index);
+  public void Add(MgLayerBase value) => MgLayerCollection_Add(CPtr, Ptr(value));
+  public bool Remove(MgLayerBase value) => MgLayerCollection_Remove(CPtr, Ptr(value)) != 0;
+  public override void RemoveAt(int index) => MgLayerCollection_RemoveAt(CPtr, index);
 }
 
 public class MgReadOnlyLayerCollection : MgCollection {
@@ -99,8 +108,14 @@ public class MgReadOnlyLayerCollection : MgCollection {
 }
 
 public class MgLayerGroupCollection : MgCollection {
+  [DllImport("MapApi")] static extern void MgLayerGroupCollection_Add(IntPtr c, IntPtr group);
+  [DllImport("MapApi")] static extern int MgLayerGroupCollection_Remove(IntPtr c, IntPtr group);
+  [DllImport("MapApi")] static extern void MgLayerGroupCollection_RemoveAt(IntPtr c, int index);
   public MgLayerGroupCollection(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public MgLayerGroup GetItem(int index) => ItemO<MgLayerGroup>(index);
+  public void Add(MgLayerGroup value) => MgLayerGroupCollection_Add(CPtr, Ptr(value));
+  public bool Remove(MgLayerGroup value) => MgLayerGroupCollection_Remove(CPtr, Ptr(value)) != 0;
+  public override void RemoveAt(int index) => MgLayerGroupCollection_RemoveAt(CPtr, index);
 }
 
 // "MinX", "MinY", "MaxX", "MaxY".

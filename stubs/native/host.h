@@ -130,3 +130,14 @@ Obj* currentMap();                                  // borrowed, null if no map 
 // <ResourceId> (feature source) and <FeatureName> (class): "Name", "LayerDefinition" (MgResourceIdentifier),
 // "FeatureSourceId", "FeatureClassName", "Visible"; "Map" (int, the map record's address) once in a map.
 Obj* newLayer(Obj* layerDefinitionId);              // new record, null (and an error) if the definition is unknown
+
+// ---- Maps (maps.cpp) ----
+// A map also keeps "Drawing", "SessionId", "DMMapId" (the drawing object id of its display-manager map),
+// "MapDefinition", "MapSRS", "CoordinateSystemId", "MapExtent", "ViewCenter", "ViewScale", the display
+// values and flags. A layer or group in a map keeps "Map" and "Group" (its parent group record, if any);
+// a loaded layer "IsLoaded" 1. A layer's labels: its layer definition's <Label> block names <Text> (the
+// property shown) and <Height>.
+Obj* mapOf(Obj* layerOrGroup);                      // the map a layer, group or layer collection is in, or null
+int64_t activeDrawing();                            // handle of the drawing the person works in, 0 if none
+void mapObjectModified(Obj* layerOrGroup, int modification);  // LayerModified or GroupModified on its map
+void layerCacheLoading(Obj* layer);                 // LayerCacheLoadingStarted and Ended on the layer's map

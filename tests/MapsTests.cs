@@ -1,0 +1,378 @@
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.AutoCAD.ApplicationServices.Core;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.Gis.Map.Platform;
+using Autodesk.Gis.Map.Platform.Internal;
+using Autodesk.Gis.Map.Platform.Interop;
+using OSGeo.MapGuide;
+using Xunit;
+
+namespace MapApi.Tests;
+
+public class MapsTests
+{
+    const string Utm = "PROJCS[\"UTM84-33N\",GEOGCS[\"LL84\",DATUM[\"WGS84\"],UNIT[\"Degree\",0.0174532925199433]],UNIT[\"Meter\",1]]";
+
+    // A new drawing that the person works in, and its map management service.
+    static AcMapMapManagementService Drawing(out Database db)
+    {
+        db = new Database();
+        Application.DocumentManager.MdiActiveDocument = new Document(db);
+        return AcMapMapManagementService.GetInstance(db);
+    }
+
+    static string[] Names(MgLayerCollection layers) =>
+        Enumerable.Range(0, layers.GetCount()).Select(i => layers.GetItem(i).GetName()).ToArray();
+
+    static string[] Names(MgStringCollection names) =>
+        Enumerable.Range(0, names.GetCount()).Select(names.GetItem).ToArray();
+
+    [Fact]
+    public void J22_OneServicePerDrawingDisposedWithTheDrawing()
+    {
+        AcMapMapManagementService svc = Drawing(out Database db);
+        Assert.Same(svc, AcMapMapManagementService.GetInstance(db));
+        AcMapMapManagementService other = AcMapMapManagementService.GetInstance(new Database());
+        Assert.NotSame(svc, other);
+        svc.CreateNewMap("J22 map");
+        other.CreateNewMap("J22 other map");
+        AcMapMap current = AcMapMap.GetCurrentMap();
+        MgMapBase otherMap = other.GetMaps().GetItem(0);
+
+        db.Dispose();
+
+        Assert.Equal(IntPtr.Zero, AcMapMap.getCPtr(current));
+        Assert.Equal(IntPtr.Zero, AcMapMapManagementService.getCPtr(svc));
+        Assert.Equal("J22 other map", otherMap.GetName());
+        Assert.NotEqual(IntPtr.Zero, AcMapMapManagementService.getCPtr(other));
+    }
+
+    [Fact]
+    public void J23_ListCreateDuplicateAndSwitchMaps()
+    {
+        AcMapMapManagementService svc = Drawing(out _);
+        AcMapMap a = svc.CreateNewMap("J23 A");
+        AcMapMap b = svc.CreateNewMap("J23 B");
+        AcMapMap copy = svc.DuplicateMap(b);
+
+        Assert.Equal(new[] { "J23 A", "J23 B", "J23 B (2)" }, svc.Maps.Select(m => m.GetName()));
+        Assert.True(a.IsDefault);
+        Assert.False(copy.IsDefault);
+        Assert.Equal("J23 A", svc.CurrentMap.Name);
+
+        svc.CurrentMap = b;
+        AcMapMap current = AcMapMap.GetCurrentMap();
+        Assert.Equal("J23 B", current.Name);
+        Assert.Same(current, AcMapMap.GetCurrentMap());
+        Assert.Same(current, svc.GetCurrentMap());
+        Assert.Same(current, svc.Maps.GetItem("J23 B"));
+    }
+
+    [Fact]
+    public void MapsOfADrawingHaveUniqueNamesAndOnlyItsMapsBecomeCurrent()
+    {
+        AcMapMapManagementService svc = Drawing(out _);
+        AcMapMap a = svc.CreateNewMap("Unique A");
+        AcMapMap b = svc.CreateNewMap("Unique B");
+
+        Assert.Null(svc.CreateNewMap("Unique A"));
+        Assert.IsType<ArgumentException>(Host.Pending());
+        b.Name = "Unique A";
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.Equal("Unique B", b.Name);
+
+        AcMapMap stranger = AcMapMapManagementService.GetInstance(new Database()).CreateNewMap("Unique C");
+        svc.SetCurrentMap(stranger);
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.Equal("Unique A", svc.CurrentMap.Name);
+        Assert.Equal(2, svc.Maps.Count);
+    }
+
+    [Fact]
+    public void J24_TheMapListIsAList()
+    {
+        AcMapMapManagementService svc = Drawing(out _);
+        AcMapMap a = svc.CreateNewMap("J24 A");
+        AcMapMap b = svc.CreateNewMap("J24 B");
+        IList<MgMapBase> list = svc.GetMaps();
+
+        Assert.Equal(2, list.Count);
+        Assert.Equal("J24 B", list[1].GetName());
+        Assert.Same(list[1], svc.Maps.GetItem("J24 B"));
+        Assert.True(list.Contains(a));
+        Assert.True(svc.Maps.Contains("J24 B"));
+        Assert.Equal(1, list.IndexOf(b));
+        Assert.Equal(0, svc.Maps.IndexOf("J24 A"));
+
+        Assert.True(list.Remove(a));
+        Assert.False(list.Remove(a));
+        Assert.Equal(-1, list.IndexOf(a));
+        list.Insert(0, a);
+        list.RemoveAt(1);
+        list.Add(b);
+        MgMapBase[] copied = new MgMapBase[3];
+        list.CopyTo(copied, 1);
+
+        Assert.Null(copied[0]);
+        Assert.Equal(new[] { "J24 A", "J24 B" }, copied.Skip(1).Select(m => m.GetName()));
+        Assert.Equal(new[] { "J24 A", "J24 B" }, list.Select(m => m.GetName()));
+    }
+
+    [Fact]
+    public void TheMapListRefusesABadIndexAndAMapItAlreadyHas()
+    {
+        AcMapMapManagementService svc = Drawing(out _);
+        AcMapMap a = svc.CreateNewMap("List A");
+
+        Assert.Null(svc.Maps[3]);
+        Assert.IsType<ArgumentOutOfRangeException>(Host.Pending());
+        Assert.Null(svc.Maps.GetItem("no such map"));
+        Assert.Null(Host.Pending());
+        svc.Maps.Add(a);
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.Single(svc.Maps);
+    }
+
+    [Fact]
+    public void J25_MapManagementEvents()
+    {
+        AcMapMapManagementService svc = Drawing(out _);
+        var log = new List<string>();
+        object source = null;
+        svc.MapAdded += (s, e) => { source = s; log.Add("added " + e.Name + " " + e.Map.Name); };
+        svc.MapRemoved += (s, e) => log.Add("removed " + e.Name);
+        svc.MapToBecomeCurrent += (s, e) => log.Add("to " + e.Name + ">" + e.NewName);
+        svc.MapBecameCurrent += (s, e) => log.Add("became " + e.Name + ">" + e.NewName + " " + e.Map.Name);
+        svc.MapRenamed += (s, e) => log.Add("renamed " + e.Name + ">" + e.NewName + " " + e.Map.Name);
+
+        AcMapMap a = svc.CreateNewMap("J25 A");
+        AcMapMap b = svc.CreateNewMap("J25 B");
+        svc.CurrentMap = b;
+        b.Name = "J25 C";
+        svc.Maps.Remove(a);
+
+        Assert.Equal(AcMapMapManagementService.getCPtr(svc), (IntPtr)source);
+        Assert.Equal(new[] {
+            "added J25 A J25 A", "to >J25 A", "became >J25 A J25 A", "added J25 B J25 B",
+            "to J25 A>J25 B", "became J25 A>J25 B J25 B", "renamed J25 B>J25 C J25 C", "removed J25 A" }, log);
+    }
+
+    [Fact]
+    public void J26_MapPropertiesAndView()
+    {
+        AcMapMapManagementService svc = Drawing(out _);
+        AcMapMap map = svc.CreateNewMap("J26 new");
+        AcMapMap second = svc.CreateNewMap("J26 second");
+        map.Create(Utm, new MgEnvelope(0, 0, 2048, 1536), "J26 map");
+
+        Assert.Equal("J26 map", map.Name);
+        Assert.Equal(Utm, map.GetMapSRS());
+        Assert.Equal("UTM84-33N", map.CoordinateSystemId);
+        Assert.Equal(2048, map.GetMapExtent().MaxX);
+        Assert.Equal((96, 1024, 768), (map.GetDisplayDpi(), map.GetDisplayWidth(), map.GetDisplayHeight()));
+        Assert.Equal(1024, map.GetViewCenter().GetCoordinate().GetX());
+        Assert.Equal(2 * 96 / 0.0254, map.GetViewScale(), 6);
+        Assert.Equal(0, map.GetFiniteDisplayScaleCount());
+        Assert.True(map.IsDefault);
+        Assert.False(second.IsDefault);
+        Assert.Equal(map.GetSessionId(), second.GetSessionId());
+        Assert.NotEqual(map.GetObjectId(), second.GetObjectId());
+
+        map.ZoomToExtent(new MgEnvelope(100, 100, 200, 300));
+        Assert.Equal(200, map.GetViewCenter().GetCoordinate().GetY());
+        Assert.Equal(200.0 / 768 * 96 / 0.0254, map.GetViewScale(), 6);
+        var geometry = new MgGeometryFactory();
+        map.SetViewCenter(geometry.CreatePoint(geometry.CreateCoordinateXYZ(5, 6, 0)));
+        map.SetViewScale(5000);
+        Assert.Equal((5.0, 6.0, 5000.0), (map.GetViewCenter().GetCoordinate().GetX(), map.GetViewCenter().GetCoordinate().GetY(), map.GetViewScale()));
+        map.CoordinateSystemId = "LL84";
+        map.SetBackgroundColor("#FF00FF00");
+        AcMapMap.ForceScreenRefresh();
+        Assert.Equal(("LL84", "#FF00FF00"), (map.CoordinateSystemId, map.BackgroundColor));
+        Assert.Null(Host.Pending());
+    }
+
+    [Fact]
+    public void TheHostRefusesABadScaleColourOrScaleIndex()
+    {
+        AcMapMap map = Drawing(out _).CreateNewMap("Refused");
+        map.SetViewScale(0);
+        Assert.IsType<ArgumentOutOfRangeException>(Host.Pending());
+        map.SetBackgroundColor("red");
+        Assert.IsType<ArgumentException>(Host.Pending());
+        map.GetFiniteDisplayScaleAt(0);
+        Assert.IsType<ArgumentOutOfRangeException>(Host.Pending());
+        Assert.Equal((1.0, ""), (map.GetViewScale(), map.BackgroundColor));
+    }
+
+    [Fact]
+    public void J27_CreateAndOpenMaps()
+    {
+        AcMapMap made = Drawing(out _).CreateNewMap("J27 new");
+        made.Create(Utm, new MgEnvelope(10, 20, 30, 40), "J27 map");
+        AcMapMap opened = AcMapMapManagementService.GetInstance(new Database()).CreateNewMap("J27 empty");
+
+        opened.Open(null, "J27 map");
+
+        Assert.Equal("J27 map", opened.Name);
+        Assert.Equal(Utm, opened.GetMapSRS());
+        Assert.Equal(40, opened.GetMapExtent().MaxY);
+        opened.Open(null, "J27 never made");
+        Assert.IsType<ApplicationException>(Host.Pending());
+        Assert.Equal("J27 map", opened.Name);
+    }
+
+    [Fact]
+    public void J28_LayersOfAMapSavedAndLoaded()
+    {
+        AcMapMapManagementService svc = Drawing(out _);
+        AcMapMap map = svc.CreateNewMap("J28 map");
+        map.CreateUniqueLayerElement("Roads");
+        map.CreateUniqueLayerElement("Roads");
+        map.CreateUniqueLayerElement("Rivers");
+        string file = Path.Combine(Path.GetTempPath(), "J28-" + Guid.NewGuid() + ".layer");
+        map.SaveLayer(map.GetLayers().GetItem(1), file);
+
+        AcMapMap other = svc.CreateNewMap("J28 other");
+        other.LoadLayer(file);
+        MgLayerBase imported = svc.CreateNewMap("J28 third").ImportLayer(file);
+
+        Assert.Equal(new[] { "Roads", "Rivers" }, Names(map.GetLayers()));
+        Assert.Equal(new[] { "Rivers" }, Names(other.GetLayers()));
+        Assert.Equal("Rivers", imported.GetName());
+        Assert.Null(other.ImportLayer(file));
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.Null(other.ImportLayer(file + ".missing"));
+        Assert.IsType<IOException>(Host.Pending());
+        File.Delete(file);
+    }
+
+    [Fact]
+    public void J29_LayerLoading()
+    {
+        AcMapMapManagementService svc = Drawing(out _);
+        AcMapMap from = svc.CreateNewMap("J29 from");
+        foreach (string name in new[] { "L1", "L2", "L3" }) from.CreateUniqueLayerElement(name);
+        var layers = Enumerable.Range(0, 3).Select(i => from.GetLayers().GetItem(i)).ToList();
+        for (int i = 0; i < 3; i++) from.GetLayers().RemoveAt(0);
+        AcMapMap map = svc.CreateNewMap("J29 map");
+        int finished = 0;
+        map.AllLayerLoadingFinished += (s, e) => finished++;
+
+        map.SetSynchronousLoading(false);
+        MgAsyncTask task = map.AddLayersAsync(layers.Take(2).ToList());
+        Assert.IsType<AcMapAsyncLayerLoadingTask>(task);
+        Assert.Equal(0, map.GetLayers().GetCount());
+        Assert.True(task.IsInProgress());
+        Assert.Equal(new[] { "L1" }, Names(map.GetLayers()));
+        task.Wait();
+        Assert.False(task.IsInProgress());
+        Assert.Equal(new[] { "L1", "L2" }, Names(map.GetLayers()));
+        Assert.Equal(1, finished);
+
+        MgAsyncTask cancelled = map.AddLayersAsync(layers.Skip(2).ToList());
+        cancelled.Cancel();
+        Assert.False(cancelled.IsInProgress());
+        Assert.Equal(2, map.GetLayers().GetCount());
+
+        map.SetSynchronousLoading(true);
+        Assert.True(map.GetSynchronousLoading() && map.IsSynchronousLoading());
+        map.BeginLoadingLayers();
+        Assert.False(map.AddLayersAsync(layers.Skip(2).ToList()).IsInProgress());
+        map.CreateUniqueLayerElement("L4");
+        Assert.Equal(1, finished);
+        map.EndLoadingLayers();
+        Assert.Equal(2, finished);
+        Assert.Equal(new[] { "L1", "L2", "L3", "L4" }, Names(map.GetLayers()));
+        map.EndLoadingLayers();
+        Assert.IsType<InvalidOperationException>(Host.Pending());
+    }
+
+    [Fact]
+    public void J30_DrawOrderAndDisplayItems()
+    {
+        AcMapMap map = Drawing(out _).CreateNewMap("J30 map");
+        foreach (string name in new[] { "Parcels", "Roads", "Road signs" }) map.CreateUniqueLayerElement(name);
+        map.ActivateDrawOrder();
+        map.SortAllDisplayItems();
+        map.SetDrawOrderTextOnTop(true);
+        map.SetDrawOrderHatchOnBottom(true);
+        map.SetBackgroundColor("#80102030");
+
+        Assert.Equal(new[] { "Parcels", "Roads", "Road signs" }, Names(map.GetLayers()));
+        Assert.Equal(new[] { "Roads", "Road signs" }, Names(map.GetDMLayerGroupNames("road", "", false, false, false)));
+        Assert.Equal(new[] { "Road signs" }, Names(map.GetDMLayerGroupNames("Road", "Roads", false, false, true)));
+        Assert.Empty(Names(map.GetDMLayerGroupNames("road", "", false, true, true)));
+        map.SelectDMLayer("Roads", "");
+        map.SelectDMLayer("Rails", "");
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.True(map.IsDrawOrderTextOnTop() && map.IsDrawOrderHatchOnBottom());
+        Assert.Equal("#80102030", map.BackgroundColor);
+    }
+
+    [Fact]
+    public void TheDrawOrderHelpersTakeANullMapAsNoMap()
+    {
+        AcMapMap none = null;
+        none.SetDrawOrderTextOnTop(true);
+        none.SetDrawOrderHatchOnBottom(true);
+        Assert.False(none.IsDrawOrderTextOnTop());
+        Assert.False(none.IsDrawOrderHatchOnBottom());
+        Assert.Throws<NullReferenceException>(() => none.SetBackgroundColor("#FF000000"));
+    }
+
+    [Fact]
+    public void J31_MapEvents()
+    {
+        AcMapMapManagementService svc = Drawing(out _);
+        AcMapMap map = svc.CreateNewMap("J31 map");
+        var log = new List<string>();
+        map.LayerAdded += (s, e) => log.Add("added " + e.Name);
+        map.LayerCacheLoadingStarted += (s, e) => log.Add("cache " + e.LayerName);
+        map.LayerCacheLoadingEnded += (s, e) => log.Add("cached " + e.LayerName);
+        map.LayerInitialized += (s, e) => log.Add("initialized " + e.Name + " in " + e.Map.Name);
+        map.AllLayerLoadingFinished += (s, e) => log.Add("all loaded");
+        map.LayerRemoved += (s, e) => log.Add("removed " + e.Name);
+        map.FeatureInstanceToBeAdded += (s, e) => log.Add("to add " + e.SessionId + " " + e.Layer.GetName());
+        map.FeatureInstanceAdded += (s, e) => log.Add("add " + e.SessionId);
+        map.FeatureInstanceToBeModified += (s, e) => log.Add("to modify " + e.SessionId);
+        map.FeatureInstanceModified += (s, e) => log.Add("modify " + e.SessionId);
+        map.FeatureInstanceToBeRemoved += (s, e) => log.Add("to remove " + e.SessionId);
+        map.FeatureInstanceRemoved += (s, e) => log.Add("remove " + e.SessionId);
+
+        map.CreateUniqueLayerElement("Wells");
+        MgLayerBase wells = map.GetLayers().GetItem(0);
+        IntPtr args = Host.Host_New(1002);
+        Host.Host_SetInt(args, "SessionId", 7);
+        IntPtr layer = AcMapLayer.getCPtr((AcMapLayer)wells);
+        foreach (string action in new[] { "AddFeatureInstance", "ModifyFeatureInstance", "RemoveFeatureInstance" })
+            Assert.Equal(1, Host.Host_PersonAction(action, layer, args));
+        map.GetLayers().Remove(wells);
+        Host.Host_Release(args);
+
+        Assert.Equal(new[] {
+            "added Wells", "cache Wells", "cached Wells", "initialized Wells in J31 map", "all loaded",
+            "to add 7 Wells", "add 7", "to modify 7", "modify 7", "to remove 7", "remove 7", "removed Wells" }, log);
+    }
+
+    [Fact]
+    public void SchemaEditorOpeningCanBeCancelledWithAMessageOrHandled()
+    {
+        AcMapMap map = Drawing(out _).CreateNewMap("Schema editor map");
+        IntPtr args = Host.Host_New(1002);
+        Host.Host_SetStr(args, "FeatureSourceId", "Library://Schema/Parcels.FeatureSource");
+        string seen = null, message = null;
+        SchemaEditorOpeningHandler cancel = (s, e) => { seen = e.GetFeatureSourceId().ToString(); e.SetCanceled("read only"); message = e.Message(); };
+        SchemaEditorOpeningHandler handle = (s, e) => e.SetHandled();
+
+        Assert.Equal(1, Host.Host_PersonAction("OpenSchemaEditor", AcMapMap.getCPtr(map), args));
+        map.SchemaEditorOpening += cancel;
+        Assert.Equal(0, Host.Host_PersonAction("OpenSchemaEditor", AcMapMap.getCPtr(map), args));
+        map.SchemaEditorOpening -= cancel;
+        map.SchemaEditorOpening += handle;
+        Assert.Equal(2, Host.Host_PersonAction("OpenSchemaEditor", AcMapMap.getCPtr(map), args));
+        Host.Host_Release(args);
+
+        Assert.Equal(("Library://Schema/Parcels.FeatureSource", "read only"), (seen, message));
+    }
+}
