@@ -10,5 +10,15 @@ class Program
         AcMapResourceService resources = (AcMapResourceService)AcMapServiceFactory.GetService(MgServiceType.ResourceService);
         AcMapFeatureService features = (AcMapFeatureService)AcMapServiceFactory.GetService(MgServiceType.FeatureService);
         Console.WriteLine("services: " + resources.GetType().Name + ", " + features.GetType().Name);
+
+        // Maps of an open drawing: create two, rename one, make it current and list them.
+        var drawing = new Autodesk.AutoCAD.DatabaseServices.Database();
+        Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument = new Autodesk.AutoCAD.ApplicationServices.Document(drawing);
+        AcMapMapManagementService mapping = AcMapMapManagementService.GetInstance(drawing);
+        mapping.CreateNewMap("Base map");
+        mapping.CurrentMap = mapping.CreateNewMap("Survey");
+        mapping.CurrentMap.Name = "Survey 2024";
+        foreach (MgMapBase map in mapping.Maps)
+            Console.WriteLine("map: " + map.GetName() + (map == AcMapMap.GetCurrentMap() ? " (current)" : ""));
     }
 }
