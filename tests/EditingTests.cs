@@ -238,14 +238,14 @@ public class EditingTests
     public void ContextMenuAndBulkCommandsReportWhatHandlersAndThePersonDid()
     {
         var layer = Layer("Library://Menu/Trees.FeatureSource", "Trees");
-        string menuLayerSource = null;
-        MapAppendContextMenuHandler menu = (o, e) => { menuLayerSource = e.Layer == null ? null : "layer"; e.SetHandled(); };
+        string menuLayer = null;
+        MapAppendContextMenuHandler menu = (o, e) => { menuLayer = e.Layer == null ? null : "layer"; e.SetHandled(); };
         using var log = new Log();
         Assert.Equal(0, Act("ContextMenu", AcMapLayer.getCPtr(layer)));
         Svc.MapAppendContextMenu += menu;
         try { Assert.Equal(1, Act("ContextMenu", AcMapLayer.getCPtr(layer), ("ActionType", 1))); }
         finally { Svc.MapAppendContextMenu -= menu; }
-        Assert.Equal("layer", menuLayerSource);
+        Assert.Equal("layer", menuLayer);
         Assert.Equal(1, Act("BulkCommand", IntPtr.Zero, ("Name", "MOVE"), ("Cancel", 1)));
         Assert.Equal("ContextMenu, ContextMenu, BulkStarted MOVE, BulkCancelled MOVE", log.Text);
     }

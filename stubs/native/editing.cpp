@@ -211,7 +211,6 @@ static Obj* withGeometry(Obj* feature, const ustr& geomName, const Geo& g) {
   Obj* gp = nullptr;
   for (const Val& v : props->items) if (gs(v.o, "Name") == geomName) gp = v.o;
   if (!gp) { gp = mk("MgGeometryProperty"); set(gp, "Name", geomName); add(props, gp); release(gp); }
-  if (!is(gp, "MgGeometryProperty")) gp->id = classId("MgGeometryProperty");
   Obj* r = reader(text(g), "text/plain");
   set(gp, "Value", r);
   release(r);
