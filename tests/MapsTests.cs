@@ -27,6 +27,29 @@ public class MapsTests
     static string[] Names(MgStringCollection names) =>
         Enumerable.Range(0, names.GetCount()).Select(names.GetItem).ToArray();
 
+    static MgResourceIdentifier Store(string id, string content)
+    {
+        var resource = new MgResourceIdentifier(id);
+        var service = (AcMapResourceService)AcMapServiceFactory.GetService(MgServiceType.ResourceService);
+        service.SetResource(resource, new MgByteReader(content, "text/xml"), null);
+        return resource;
+    }
+
+    // A map definition in the folder: groups Transport and Streets (in Transport), layer "Main roads"
+    // (class Data:Roads) in Transport and a hidden layer Rivers (class Data:Rivers), two finite scales.
+    static MgResourceIdentifier MapDefinition(string folder)
+    {
+        string lib = "Library://" + folder + "/";
+        foreach (string name in new[] { "Roads", "Rivers" })
+            Store(lib + name + ".LayerDefinition", "<LayerDefinition><ResourceId>" + lib + "Data.FeatureSource</ResourceId><FeatureName>Data:" + name + "</FeatureName></LayerDefinition>");
+        return Store(lib + "Base.MapDefinition", "<MapDefinition><CoordinateSystem>" + Utm + "</CoordinateSystem>" +
+            "<Extents><MinX>0</MinX><MinY>0</MinY><MaxX>1000</MaxX><MaxY>500</MaxY></Extents><BackgroundColor>FFFFFFFF</BackgroundColor>" +
+            "<MapLayerGroup><Name>Transport</Name></MapLayerGroup><MapLayerGroup><Name>Streets</Name><Group>Transport</Group></MapLayerGroup>" +
+            "<MapLayer><Name>Main roads</Name><ResourceId>" + lib + "Roads.LayerDefinition</ResourceId><Group>Transport</Group></MapLayer>" +
+            "<MapLayer><ResourceId>" + lib + "Rivers.LayerDefinition</ResourceId><Visible>false</Visible></MapLayer>" +
+            "<FiniteDisplayScale>1000</FiniteDisplayScale><FiniteDisplayScale>5000</FiniteDisplayScale></MapDefinition>");
+    }
+
     [Fact]
     public void J22_OneServicePerDrawingDisposedWithTheDrawing()
     {
@@ -208,43 +231,80 @@ public class MapsTests
     [Fact]
     public void J27_CreateAndOpenMaps()
     {
-        AcMapMap made = Drawing(out _).CreateNewMap("J27 new");
-        made.Create(Utm, new MgEnvelope(10, 20, 30, 40), "J27 map");
-        AcMapMap opened = AcMapMapManagementService.GetInstance(new Database()).CreateNewMap("J27 empty");
+        MgResourceIdentifier definition = MapDefinition("J27");
+        AcMapMapManagementService svc = Drawing(out _);
+        AcMapMap fromDefinition = svc.CreateNewMap("J27 new");
+        AcMapMap fromExtent = svc.CreateNewMap("J27 other");
+        fromDefinition.Create(null, definition, "J27 base");
+        fromExtent.Create(Utm, new MgEnvelope(10, 20, 30, 40), "J27 plain");
+        AcMapMapManagementService elsewhere = AcMapMapManagementService.GetInstance(new Database());
+        AcMapMap opened = elsewhere.CreateNewMap("J27 opened");
+        AcMapMap openedPlain = elsewhere.CreateNewMap("J27 opened plain");
 
-        opened.Open(null, "J27 map");
+        opened.Open(null, "J27 base");
+        openedPlain.Open(null, "J27 plain");
 
-        Assert.Equal("J27 map", opened.Name);
-        Assert.Equal(Utm, opened.GetMapSRS());
-        Assert.Equal(40, opened.GetMapExtent().MaxY);
-        opened.Open(null, "J27 never made");
-        Assert.IsType<ApplicationException>(Host.Pending());
-        Assert.Equal("J27 map", opened.Name);
+        foreach (AcMapMap map in new[] { fromDefinition, opened })
+        {
+            Assert.Equal("J27 base", map.Name);
+            Assert.Equal(definition.ToString(), map.GetMapDefinition().ToString());
+            Assert.Equal(new[] { "Main roads", "Rivers" }, Names(map.GetLayers()));
+            Assert.Equal(new[] { "Transport", "Streets" }, Names(map.GetDMLayerGroupNames("", "", false, false, false)).Take(2));
+            Assert.Equal((2, 5000.0), (map.GetFiniteDisplayScaleCount(), map.GetFiniteDisplayScaleAt(1)));
+            Assert.Equal(("UTM84-33N", 500.0, "FFFFFFFF"), (map.CoordinateSystemId, map.GetMapExtent().MaxY, map.BackgroundColor));
+        }
+        Assert.Equal(("J27 plain", Utm, 40.0), (openedPlain.Name, openedPlain.GetMapSRS(), openedPlain.GetMapExtent().MaxY));
+        Assert.Null(openedPlain.GetMapDefinition());
     }
 
     [Fact]
-    public void J28_LayersOfAMapSavedAndLoaded()
+    public void CreateAndOpenRefuseWhatTheRepositoryDoesNotHold()
     {
+        AcMapMap map = Drawing(out _).CreateNewMap("Unknown kept");
+        MgResourceIdentifier broken = Store("Library://Broken/Base.MapDefinition",
+            "<MapDefinition><MapLayer><ResourceId>Library://Broken/None.LayerDefinition</ResourceId></MapLayer></MapDefinition>");
+
+        map.Create(null, broken, "Broken");
+        Assert.IsType<ArgumentException>(Host.Pending());
+        map.Create(null, new MgResourceIdentifier("Library://Broken/Missing.MapDefinition"), "Missing");
+        Assert.IsType<ArgumentException>(Host.Pending());
+        map.Open(null, "Never made");
+        Assert.IsType<ArgumentException>(Host.Pending());
+
+        Assert.Equal(("Unknown kept", 0), (map.Name, map.GetLayers().GetCount()));
+    }
+
+    [Fact]
+    public void J28_LayersAndGroupsSavedAndLoaded()
+    {
+        MgResourceIdentifier definition = MapDefinition("J28");
         AcMapMapManagementService svc = Drawing(out _);
         AcMapMap map = svc.CreateNewMap("J28 map");
-        map.CreateUniqueLayerElement("Roads");
-        map.CreateUniqueLayerElement("Roads");
-        map.CreateUniqueLayerElement("Rivers");
+        map.Create(null, definition, "J28 map");
+        map.CreateUniqueLayerElement("Fences");
+        map.CreateUniqueLayerElement("Fences");
         string file = Path.Combine(Path.GetTempPath(), "J28-" + Guid.NewGuid() + ".layer");
-        map.SaveLayer(map.GetLayers().GetItem(1), file);
+        MgLayerBase roads = map.GetLayers().GetItem(0);
+        map.SaveLayer(roads, file);
+        map.SaveLayer(map.GetLayers().GetItem(2), file + "2");
 
         AcMapMap other = svc.CreateNewMap("J28 other");
         other.LoadLayer(file);
-        MgLayerBase imported = svc.CreateNewMap("J28 third").ImportLayer(file);
+        MgLayerBase imported = other.ImportLayer(file + "2");
+        MgReadOnlyLayerCollection roadLayers = other.GetLayersForFeatureClass(new MgResourceIdentifier("Library://J28/Data.FeatureSource"), "Data:Roads");
 
-        Assert.Equal(new[] { "Roads", "Rivers" }, Names(map.GetLayers()));
-        Assert.Equal(new[] { "Rivers" }, Names(other.GetLayers()));
-        Assert.Equal("Rivers", imported.GetName());
+        Assert.Equal(new[] { "Main roads", "Rivers", "Fences" }, Names(map.GetLayers()));
+        Assert.Equal(2, map.GetLayerGroups().GetCount());
+        Assert.Equal(new[] { "Main roads", "Fences" }, Names(other.GetLayers()));
+        Assert.Equal("Fences", imported.GetName());
+        Assert.Equal(1, roadLayers.GetCount());
+        Assert.Equal("Main roads", roadLayers.GetItem(0).GetName());
         Assert.Null(other.ImportLayer(file));
         Assert.IsType<ArgumentException>(Host.Pending());
         Assert.Null(other.ImportLayer(file + ".missing"));
         Assert.IsType<IOException>(Host.Pending());
         File.Delete(file);
+        File.Delete(file + "2");
     }
 
     [Fact]
@@ -324,14 +384,18 @@ public class MapsTests
     [Fact]
     public void J31_MapEvents()
     {
-        AcMapMapManagementService svc = Drawing(out _);
-        AcMapMap map = svc.CreateNewMap("J31 map");
+        MgResourceIdentifier definition = MapDefinition("J31");
+        AcMapMap map = Drawing(out _).CreateNewMap("J31 map");
         var log = new List<string>();
+        map.GroupAdded += (s, e) => log.Add("group " + e.Name);
+        map.GroupRemoved += (s, e) => log.Add("group removed " + e.Name);
+        map.GroupModified += (s, e) => log.Add("group modified " + e.Name + " " + e.Modification);
         map.LayerAdded += (s, e) => log.Add("added " + e.Name);
         map.LayerCacheLoadingStarted += (s, e) => log.Add("cache " + e.LayerName);
         map.LayerCacheLoadingEnded += (s, e) => log.Add("cached " + e.LayerName);
         map.LayerInitialized += (s, e) => log.Add("initialized " + e.Name + " in " + e.Map.Name);
         map.AllLayerLoadingFinished += (s, e) => log.Add("all loaded");
+        map.LayerModified += (s, e) => log.Add("modified " + e.Name + " " + e.Modification);
         map.LayerRemoved += (s, e) => log.Add("removed " + e.Name);
         map.FeatureInstanceToBeAdded += (s, e) => log.Add("to add " + e.SessionId + " " + e.Layer.GetName());
         map.FeatureInstanceAdded += (s, e) => log.Add("add " + e.SessionId);
@@ -340,19 +404,24 @@ public class MapsTests
         map.FeatureInstanceToBeRemoved += (s, e) => log.Add("to remove " + e.SessionId);
         map.FeatureInstanceRemoved += (s, e) => log.Add("remove " + e.SessionId);
 
-        map.CreateUniqueLayerElement("Wells");
-        MgLayerBase wells = map.GetLayers().GetItem(0);
+        map.Create(null, definition, "J31 map");
+        map.GetLayerGroups().Remove(map.GetLayerGroups().GetItem(0));
+        MgLayerBase rivers = map.GetLayers().GetItem(1);
         IntPtr args = Host.Host_New(1002);
         Host.Host_SetInt(args, "SessionId", 7);
-        IntPtr layer = AcMapLayer.getCPtr((AcMapLayer)wells);
         foreach (string action in new[] { "AddFeatureInstance", "ModifyFeatureInstance", "RemoveFeatureInstance" })
-            Assert.Equal(1, Host.Host_PersonAction(action, layer, args));
-        map.GetLayers().Remove(wells);
+            Assert.Equal(1, Host.Host_PersonAction(action, AcMapLayer.getCPtr((AcMapLayer)rivers), args));
+        map.GetLayers().Remove(rivers);
+        Assert.Equal(0, Host.Host_PersonAction("AddFeatureInstance", AcMapLayer.getCPtr((AcMapLayer)rivers), args));
+        Assert.IsType<ArgumentException>(Host.Pending());
         Host.Host_Release(args);
 
         Assert.Equal(new[] {
-            "added Wells", "cache Wells", "cached Wells", "initialized Wells in J31 map", "all loaded",
-            "to add 7 Wells", "add 7", "to modify 7", "modify 7", "to remove 7", "remove 7", "removed Wells" }, log);
+            "group Transport", "group Streets",
+            "added Main roads", "cache Main roads", "cached Main roads", "initialized Main roads in J31 map",
+            "added Rivers", "cache Rivers", "cached Rivers", "initialized Rivers in J31 map", "all loaded",
+            "group removed Transport", "modified Main roads 8", "group modified Streets 8",
+            "to add 7 Rivers", "add 7", "to modify 7", "modify 7", "to remove 7", "remove 7", "removed Rivers" }, log);
     }
 
     [Fact]

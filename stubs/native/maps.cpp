@@ -172,7 +172,7 @@ static void removeGroup(Obj* map, int index) {
 Obj* newLayer(Obj* layerDefinitionId) {
   ustr id = rid(layerDefinitionId);
   Obj* def = resourceAt(id);
-  if (!def) { fail(eApplication, "resource not found: " + N(id), "layerDefinition"); return nullptr; }
+  if (!def) { fail(eArgument, "resource not found: " + N(id), "layerDefinition"); return nullptr; }
   ustr content = gs(def, "Content"), name = id.substr(id.rfind('/') + 1);
   Obj* layer = mk("AcMapLayer");
   set(layer, "Name", name.substr(0, name.find('.')));
@@ -513,7 +513,7 @@ EXPORT Obj* AcMapMap_GetDataExtent(Obj* map) {
 EXPORT void AcMapMap_Create__SWIG_0(Obj* map, Obj* resourceService, Obj* mapDefinition, const char16_t* name) {
   if (!given(mapDefinition, "mapDefinition")) return;
   Obj* def = resourceAt(rid(mapDefinition));
-  if (!def) { fail(eApplication, "resource not found: " + N(rid(mapDefinition)), "mapDefinition"); return; }
+  if (!def) { fail(eArgument, "resource not found: " + N(rid(mapDefinition)), "mapDefinition"); return; }
   Obj* id = newRid(rid(mapDefinition));
   build(map, gs(def, "Content"), id, S(name));
   release(id);
@@ -530,7 +530,7 @@ EXPORT void AcMapMap_Create__SWIG_1(Obj* map, const char16_t* srs, Obj* extent, 
 EXPORT void AcMapMap_Open(Obj* map, Obj* resourceService, const char16_t* name) {
   ustr id = W("Session:") + sessionId() + W("//") + S(name) + W(".Map");
   Obj* saved = resourceAt(id);
-  if (!saved) { fail(eApplication, "resource not found: " + N(id), "mapName"); return; }
+  if (!saved) { fail(eArgument, "resource not found: " + N(id), "mapName"); return; }
   ustr content = gs(saved, "Content"), def = xmlValue(content, "DefinitionId");
   Obj* ref = def.empty() ? nullptr : newRid(def);
   build(map, content, ref, S(name));
