@@ -27,5 +27,20 @@ class Program
         mapping.CurrentMap.Name = "Survey 2024";
         foreach (MgMapBase map in mapping.Maps)
             Console.WriteLine("map: " + map.GetName() + (map == AcMapMap.GetCurrentMap() ? " (current)" : ""));
+
+        // A print layout of the drawing: a viewport showing the current map, a legend, a scale bar and a
+        // north arrow beside it; list the elements and their links.
+        var sheet = drawing.Add(new Autodesk.AutoCAD.DatabaseServices.Layout { LayoutName = "Sheet 1" });
+        var viewport = drawing.Add(new Autodesk.AutoCAD.DatabaseServices.Viewport(), sheet);
+        AcMapPrintLayout.AssociateViewportWithMap(viewport, mapping.CurrentMap);
+        AcMapMapViewport.GetInstance(viewport).Scale = 2500;
+        AcMapLegend.CreateEntity(viewport, Autodesk.AutoCAD.DatabaseServices.ObjectId.Null);
+        AcMapScaleBar.CreateInstance(drawing.Add(new Autodesk.AutoCAD.DatabaseServices.BlockReference(), sheet)).LinkedViewport = viewport;
+        AcMapNorthArrow.CreateInstance(drawing.Add(new Autodesk.AutoCAD.DatabaseServices.BlockReference(), sheet));
+        foreach (AcMapPrintLayout layout in AcMapPrintLayoutService.GetInstance(drawing).Layouts)
+            foreach (MgPrintLayoutElementBase element in layout.Elements)
+                Console.WriteLine("print layout element: " + element.GetType().Name + (element.IsLinkedWithViewport() ? " linked with the viewport" : " not linked"));
+        AcMapMapViewport shown = AcMapMapViewport.GetInstance(viewport);
+        Console.WriteLine("viewport shows " + shown.AssociatedMap.GetName() + " at 1:" + shown.Scale + "; scale bars linked: " + System.Linq.Enumerable.Count(shown.ScaleBars));
     }
 }

@@ -34,8 +34,26 @@ public class PrintLayoutsTests
     static bool Same(ObjectId a, ObjectId b) =>
         Marshal.ReadInt64(a.OldIdPtr, 0) == Marshal.ReadInt64(b.OldIdPtr, 0) && Marshal.ReadInt64(a.OldIdPtr, 8) == Marshal.ReadInt64(b.OldIdPtr, 8);
 
-    // A map record of the host; the caller only hands it on and gets it back.
-    static AcMapMap NewMap() => new AcMapMap(Host.Host_New(30003), true);
+    static int maps;
+    static AcMapMap NewMap(Sheet s) => AcMapMapManagementService.GetInstance(s.Db).CreateNewMap("Print map " + ++maps);
+
+    // A map of the sheet's drawing made from a map definition with the layers Roads (on) and Rivers (off).
+    static AcMapMap MapWithLayers(Sheet s, string folder)
+    {
+        var resources = (AcMapResourceService)AcMapServiceFactory.GetService(MgServiceType.ResourceService);
+        string lib = "Library://" + folder + "/", layers = "";
+        foreach (string name in new[] { "Roads", "Rivers" })
+        {
+            var layer = new MgResourceIdentifier(lib + name + ".LayerDefinition");
+            resources.SetResource(layer, new MgByteReader("<LayerDefinition><ResourceId>" + lib + "Data.FeatureSource</ResourceId><FeatureName>Data:" + name + "</FeatureName></LayerDefinition>", "text/xml"), null);
+            layers += "<MapLayer><Name>" + name + "</Name><ResourceId>" + layer + "</ResourceId><Visible>" + (name == "Roads" ? "true" : "false") + "</Visible></MapLayer>";
+        }
+        var definition = new MgResourceIdentifier(lib + "Base.MapDefinition");
+        resources.SetResource(definition, new MgByteReader("<MapDefinition>" + layers + "</MapDefinition>", "text/xml"), null);
+        AcMapMap map = NewMap(s);
+        map.Create(null, definition, folder);
+        return map;
+    }
 
     static bool Highlighted(MgPrintLayoutElementBase e) => Host_GetInt(MgPrintLayoutElementBase.getCPtr(e), "Highlighted") != 0;
 
@@ -85,7 +103,7 @@ public class PrintLayoutsTests
     public void J49_LayoutElementsAndTheirLinks()
     {
         var s = new Sheet();
-        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap());
+        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap(s));
         ObjectId legendId = AcMapLegend.CreateEntity(s.Vp, ObjectId.Null);
         AcMapScaleBar bar = AcMapScaleBar.CreateInstance(s.Block1);
         AcMapNorthArrow arrow = AcMapNorthArrow.CreateInstance(s.Block2);
@@ -132,7 +150,7 @@ public class PrintLayoutsTests
     {
         var s = new Sheet();
         ObjectId style = s.Db.Add(new DBObject());
-        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap());
+        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, MapWithLayers(s, "PrintJ50"));
         ObjectId id = AcMapLegend.CreateEntity(s.Vp, style);
         Assert.True(AcMapLegend.IsLegend(id));
         Assert.False(AcMapLegend.IsLegend(s.Block1));
@@ -143,34 +161,35 @@ public class PrintLayoutsTests
         Assert.True(Same(s.Vp, legend.LinkedViewport));
         Assert.True(Same(style, legend.TableStyle));
         Assert.True(Same(s.Layout, legend.PrintLayout.LayoutId));
-        legend.Title = "Roads and rivers";
-        Assert.Equal("Roads and rivers", AcMapLegend.GetInstance(id).Title);
+        legend.Title = "Water and roads";
+        Assert.Equal("Water and roads", AcMapLegend.GetInstance(id).Title);
 
-        ObjectId roadsLayer = s.Db.Add(new LayerTableRecord { Name = "Roads" });
-        AcMapLegendItem roads = legend.CreateLegendItem(roadsLayer, "Roads", true, 0);
-        legend.LegendItems.Add(roads);
-        legend.LegendItems.Add(legend.CreateLegendItem(ObjectId.Null, "Rivers", false, 1));
-        MgLegendItemCollection items = AcMapLegend.GetInstance(id).LegendItems;
-        Assert.Equal(2, items.Count);
-        Assert.True(items.Contains("Rivers"));
-        Assert.Equal(1, items.IndexOf("Rivers"));
-        var rivers = (AcMapLegendItem)items[1];
-        Assert.False(rivers.IsVisible);
-        Assert.Equal(1, rivers.RowIndex);
-        Assert.True(Same(roadsLayer, ((AcMapLegendItem)items[0]).ElementId));
-        Assert.True(rivers.SetDisplayName("Rivers and lakes"));
-        Assert.False(rivers.SetDisplayName("Rivers and lakes"));
-        Assert.True(legend.LegendItems.Contains("Rivers and lakes"));
-        Assert.True(rivers.SetRowIndex(0) && roads.SetRowIndex(1) && rivers.SetIsVisible(true));
-        Assert.Equal(new[] { 1, 0 }, legend.LegendItems.Select(i => ((AcMapLegendItem)i).RowIndex));
+        // Made from the viewport's map: one row per layer, visible as the layer is.
+        MgLegendItemCollection items = legend.LegendItems;
+        Assert.Equal(new[] { "Roads True 0", "Rivers False 1" }, items.Select(i => Row((AcMapLegendItem)i)));
+        ObjectId lakesLayer = s.Db.Add(new LayerTableRecord { Name = "Lakes" });
+        AcMapLegendItem lakes = legend.CreateLegendItem(lakesLayer, "Lakes", true, 2);
+        Assert.Equal(2, legend.LegendItems.Count);
+        legend.LegendItems.Add(lakes);
+        Assert.True(AcMapLegend.GetInstance(id).LegendItems.Contains("Lakes"));
+        Assert.Equal(2, items.IndexOf("Lakes"));
+        Assert.True(Same(lakesLayer, ((AcMapLegendItem)items[2]).ElementId));
+        Assert.True(lakes.SetDisplayName("Lakes and ponds"));
+        Assert.False(lakes.SetDisplayName("Lakes and ponds"));
+        Assert.True(lakes.SetRowIndex(0) && lakes.SetIsVisible(false));
+        Assert.False(lakes.SetIsVisible(false));
+        Assert.Equal("Lakes and ponds False 0", Row((AcMapLegendItem)legend.LegendItems.GetItemInternal("Lakes and ponds")));
 
         MgLegendItemCollection reordered = legend.LegendItems;
-        reordered.RemoveAt(0);
-        reordered.Insert(1, roads);
+        reordered.RemoveAt(2);
+        reordered.Insert(0, lakes);
         legend.LegendItems = reordered;
-        Assert.Equal("Roads", ((AcMapLegendItem)legend.LegendItems[1]).DisplayName);
+        Assert.Equal("Lakes and ponds", ((AcMapLegendItem)AcMapLegend.GetInstance(id).LegendItems[0]).DisplayName);
 
+        // Updating the table rebuilds the rows from the map, with the viewport's hidden layers off.
+        AcMapMapViewport.GetInstance(s.Vp).HiddenLayers = new List<string> { "Roads" };
         legend.UpdateTableContents(true);
+        Assert.Equal(new[] { "Roads False 0", "Rivers False 1" }, legend.LegendItems.Select(i => Row((AcMapLegendItem)i)));
         Assert.True(Same(style, legend.TableStyle));
         legend.UpdateTableContents(false);
         Assert.True(legend.TableStyle.IsNull);
@@ -184,10 +203,12 @@ public class PrintLayoutsTests
 
         AcMapLegend made = AcMapLegend.CreateInstance(s.Block3);
         Assert.False(made.IsLinkedWithViewport);
-        Assert.True(made.LinkedViewport.IsNull);
+        Assert.Empty(made.LegendItems);
         made.SetLinkedViewport(s.Vp2);
         Assert.True(Same(s.Vp2, AcMapLegend.GetInstance(s.Block3).LinkedViewport));
     }
+
+    static string Row(AcMapLegendItem i) => i.DisplayName + " " + i.IsVisible + " " + i.RowIndex;
 
     [Fact]
     public void J51_ScaleBarProperties()
@@ -268,7 +289,7 @@ public class PrintLayoutsTests
         var s = new Sheet();
         Assert.False(AcMapMapViewport.InstanceExists(s.Vp));
         Assert.Null(AcMapMapViewport.GetInstance(s.Vp));
-        AcMapMap map = NewMap();
+        AcMapMap map = NewMap(s);
         AcMapPrintLayout.AssociateViewportWithMap(s.Vp, map);
         Assert.True(AcMapMapViewport.InstanceExists(s.Vp));
         Assert.True(s.PrintLayout.MapViewportExistsInternal(s.Vp.OldIdPtr.ToInt64()));
@@ -308,7 +329,7 @@ public class PrintLayoutsTests
         Assert.True(Highlighted(AcMapMapViewport.GetInstance(s.Vp)));
         vp.Unhighlight();
 
-        AcMapMap other = NewMap();
+        AcMapMap other = NewMap(s);
         vp.AssociatedMap = other;
         Assert.Equal(AcMapMap.getCPtr(other), MgMapBase.getCPtr(AcMapMapViewport.GetInstance(s.Vp).AssociatedMap));
         AcMapPrintLayout.AssociateViewportWithMap(s.Vp, null);
@@ -329,7 +350,7 @@ public class PrintLayoutsTests
         elsewhere.Service.PrintLayoutElementAdded += (o, e) => seen.Add("wrong drawing");
 
         AcMapScaleBar bar = AcMapScaleBar.CreateInstance(s.Block1);
-        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap());
+        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap(s));
         AcMapMapViewport vp = AcMapMapViewport.GetInstance(s.Vp);
         vp.Scale = 2000;
         vp.HiddenLayers = new List<string> { "Roads" };
@@ -366,7 +387,7 @@ public class PrintLayoutsTests
         Assert.Same(s.Db, layout.GetDatabase());
 
         Assert.False(s.Vp.IsAssociatedWithAMap());
-        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap());
+        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap(s));
         Assert.True(s.Vp.IsAssociatedWithAMap());
         Assert.True(AcMapMapViewport.GetInstance(s.Vp).IsLinkedWithViewport());
 
@@ -391,7 +412,7 @@ public class PrintLayoutsTests
         Assert.False(s.Block1.IsAssociatedWithAMap());
         Assert.False(s.Vp2.IsAssociatedWithAMap());
 
-        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap());
+        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap(s));
         AcMapPrintLayout.AssociateViewportWithMap(s.Vp, null);
         Assert.False(s.Vp.IsAssociatedWithAMap());
         // Associating a plain viewport with no map makes no map viewport.
@@ -411,7 +432,7 @@ public class PrintLayoutsTests
         Assert.IsType<ArgumentException>(Host.Pending());
         Assert.True(AcMapLegend.CreateEntity(s.Block1, ObjectId.Null).IsNull);
         Assert.IsType<ArgumentException>(Host.Pending());
-        AcMapPrintLayout.AssociateViewportWithMap(s.Block1, NewMap());
+        AcMapPrintLayout.AssociateViewportWithMap(s.Block1, NewMap(s));
         Assert.IsType<ArgumentException>(Host.Pending());
         AcMapMapViewport.RegenViewport(s.Vp);
         Assert.IsType<ArgumentException>(Host.Pending());
@@ -447,7 +468,7 @@ public class PrintLayoutsTests
         var s = new Sheet();
         var removed = new List<MgPrintLayoutElementBase>();
         s.Service.PrintLayoutElementRemoved += (o, e) => removed.Add(e.Element);
-        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap());
+        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, NewMap(s));
         ObjectId legend = AcMapLegend.CreateEntity(s.Vp, ObjectId.Null);
         AcMapNorthArrow arrow = AcMapNorthArrow.CreateInstance(s.Block2);
         arrow.LinkedViewport = s.Vp;
