@@ -55,6 +55,17 @@ internal static class Rows {
   internal static int Type(IntPtr p) => Use(p, HostStub.Host_ClassId);
   internal static T Obj<T>(IntPtr p) where T : class => Use(p, q => HostStub.Wrap<T>(HostStub.Host_GetObj(q, "Value")));
 }
+// "Value": the property whose name an SQL statement refers to as :name.
+public class MgParameter : MgNamedSerializable {
+  public MgParameter(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
+  public MgParameter(MgProperty value) : this(HostStub.Host_New(11788), true) { SetO("Value", value); }
+}
+
+// "Value" is the reader of the inserted feature, in the results of UpdateFeatures.
+public class MgFeatureProperty : MgProperty {
+  public MgFeatureProperty(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
+  public MgFeatureReader GetValue() => GetO<MgFeatureReader>("Value");
+}
 
 public class MgFeatureReader : MgSerializable {
   public MgFeatureReader(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
@@ -225,6 +236,8 @@ public class MgFeatureQueryOptions : MgGuardDisposable {
   public MgFeatureQueryOptions() : this(HostStub.Host_New(11771), true) { }
   public static IntPtr getCPtr(MgFeatureQueryOptions obj) => Ptr(obj);
   public void SetFilter(string filter) => SetS("Filter", filter);
+  // Items: the computed properties, alias = "Count(P)", "Sum(P)", "Min(P)", "Max(P)" or "Avg(P)".
+  public void AddComputedProperty(string alias, string expression) => AddO(new MgStringProperty(alias, expression));
 }
 
 public class MgFeatureAggregateOptions : MgFeatureQueryOptions {
@@ -233,21 +246,33 @@ public class MgFeatureAggregateOptions : MgFeatureQueryOptions {
   public static IntPtr getCPtr(MgFeatureAggregateOptions obj) => Ptr(obj);
 }
 
-// Commands: "ClassName", "Properties" (obj), "Filter".
+// The stand-in's command type codes, kept by commands as "CommandType".
+public class MgFeatureCommandType {
+  public const int InsertFeatures = 1;
+  public const int UpdateFeatures = 2;
+  public const int DeleteFeatures = 3;
+  public const int LockFeatures = 4;
+  public const int UnlockFeatures = 5;
+}
+
+// Commands: "ClassName", "Properties" (obj), "Filter", "CommandType".
 public class MgFeatureCommand : MgGuardDisposable {
   public MgFeatureCommand(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
-  internal MgFeatureCommand(int classId, string className) : this(HostStub.Host_New(classId), true) { SetS("ClassName", className); }
+  internal MgFeatureCommand(int classId, string className, int commandType) : this(HostStub.Host_New(classId), true) {
+    SetS("ClassName", className);
+    SetI("CommandType", commandType);
+  }
   public virtual int GetCommandType() => (int)GetI("CommandType");
 }
 
 public class MgInsertFeatures : MgFeatureCommand {
   public MgInsertFeatures(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
-  public MgInsertFeatures(string className, MgPropertyCollection propertyValues) : base(11776, className) { SetO("Properties", propertyValues); }
+  public MgInsertFeatures(string className, MgPropertyCollection propertyValues) : base(11776, className, MgFeatureCommandType.InsertFeatures) { SetO("Properties", propertyValues); }
 }
 
 public class MgUpdateFeatures : MgFeatureCommand {
   public MgUpdateFeatures(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
-  public MgUpdateFeatures(string className, MgPropertyCollection propertyValues, string filter) : base(11777, className) {
+  public MgUpdateFeatures(string className, MgPropertyCollection propertyValues, string filter) : base(11777, className, MgFeatureCommandType.UpdateFeatures) {
     SetO("Properties", propertyValues);
     SetS("Filter", filter);
   }
@@ -255,7 +280,7 @@ public class MgUpdateFeatures : MgFeatureCommand {
 
 public class MgDeleteFeatures : MgFeatureCommand {
   public MgDeleteFeatures(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
-  public MgDeleteFeatures(string className, string filter) : base(11775, className) { SetS("Filter", filter); }
+  public MgDeleteFeatures(string className, string filter) : base(11775, className, MgFeatureCommandType.DeleteFeatures) { SetS("Filter", filter); }
 }
 
 public class MgFeatureCommandCollection : MgCollection {

@@ -181,7 +181,9 @@ public class MgBatchPropertyCollection : MgCollection {
 
 public class MgParameterCollection : MgCollection {
   public MgParameterCollection(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
+  public MgParameterCollection() : this(HostStub.Host_New(10004), true) { }
   public static IntPtr getCPtr(MgParameterCollection obj) => Ptr(obj);
+  public void Add(MgParameter value) => AddO(value);
 }
 
 public class MgDateTime : MgSerializable {
