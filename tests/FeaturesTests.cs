@@ -319,6 +319,55 @@ public class FeaturesTests
     }
 
     [Fact]
+    public void J18_FileBasedSourceInfo()
+    {
+        var resources = (AcMapResourceService)AcMapServiceFactory.GetService(MgServiceType.ResourceService);
+        var id = NewSource(out string file, ".sqlite");
+        Assert.Equal("OSGeo.SQLite", Svc.GetProviderName(resources, id.ToString()));
+        Assert.Equal(file, Svc.GetFileName(resources, id.ToString()));
+        Assert.False(Svc.IsFileBasedConnectionReadOnly(resources, id.ToString()));
+        File.SetAttributes(file, FileAttributes.ReadOnly);
+        Assert.True(Svc.IsFileBasedConnectionReadOnly(resources, id.ToString()));
+        File.SetAttributes(file, FileAttributes.Normal);
+        Assert.Equal(resources.GetName(id), Svc.GetConnectionName(resources, id));
+
+        var db = new MgResourceIdentifier("Library://FeaturesTests/Server.FeatureSource");
+        resources.SetResource(db, new MgByteReader("<FeatureSource><Provider>PostgreSQL</Provider><Parameter><Name>Service</Name>" +
+            "<Value>db:5432</Value></Parameter></FeatureSource>", "text/xml"), null);
+        Assert.Equal("", Svc.GetFileName(resources, db.ToString()));
+        Assert.False(Svc.IsFileBasedConnectionReadOnly(resources, db.ToString()));
+    }
+
+    [Fact]
+    public void J19_FeatureSourceEvents()
+    {
+        var resources = (AcMapResourceService)AcMapServiceFactory.GetService(MgServiceType.ResourceService);
+        var seen = new List<string>();
+        FeatureSourceAddedHandler added = (s, e) => seen.Add("added " + e.GetResourceIdentifier());
+        FeatureSourceRemovedHandler removed = (s, e) => seen.Add("removed " + e.GetResourceIdentifier());
+        Svc.FeatureSourceAdded += added;
+        Svc.FeatureSourceRemoved += removed;
+        MgResourceIdentifier made, stored = new MgResourceIdentifier("Library://FeaturesTests/Events/Stored.FeatureSource");
+        try
+        {
+            made = NewSource(out string file);
+            Svc.InsertFeatures(made, "Parcels", Parcel("Ann", 10));
+            resources.SetResource(stored, new MgByteReader("<FeatureSource><Provider>OSGeo.SDF</Provider></FeatureSource>", "text/xml"), null);
+            resources.SetResource(new MgResourceIdentifier("Library://FeaturesTests/Events/Plain.LayerDefinition"), new MgByteReader("<L/>", "text/xml"), null);
+            resources.DeleteResource(new MgResourceIdentifier("Library://FeaturesTests/Events/"));
+            resources.DeleteResource(made);
+            resources.SetResource(made, new MgByteReader("<FeatureSource><Provider>OSGeo.SDF</Provider></FeatureSource>", "text/xml"), null);
+        }
+        finally
+        {
+            Svc.FeatureSourceAdded -= added;
+            Svc.FeatureSourceRemoved -= removed;
+        }
+        Assert.Equal(new[] { "added " + made, "added " + stored, "removed " + stored, "removed " + made, "added " + made }, seen);
+        Assert.Empty(Strings(Svc.GetSchemas(made)));
+    }
+
+    [Fact]
     public void J19_FeatureEvents()
     {
         var id = NewSource();

@@ -1102,8 +1102,10 @@ static void raiseSource(const char* event, Obj* svc, const ustr& id) {
   fire((std::string("AcMapFeatureService_") + event).c_str(), svc, a);
   release(a);
 }
-void featureSourceAdded(const ustr& id) { raiseSource("FeatureSourceAdded", service(1), id); }
+static bool isSource(const ustr& id) { ustr t = W(".FeatureSource"); return id.size() > t.size() && id.compare(id.size() - t.size(), t.size(), t) == 0; }
+void featureSourceAdded(const ustr& id) { if (isSource(id)) raiseSource("FeatureSourceAdded", service(1), id); }
 void featureSourceRemoved(const ustr& id) {
+  if (!isSource(id)) return;
   sources().erase(id);
   raiseSource("FeatureSourceRemoved", service(1), id);
 }
@@ -1129,6 +1131,12 @@ EXPORT void AcMapFeatureService_CreateFeatureSource(Obj* svc, Obj* res, Obj* par
   fwrite(text.data(), 1, text.size(), f);
   fclose(f);
   bool added = !resourceAt(id);
+  for (size_t i = id.find(u"//"), at = id.find(u'/', i + 2); i != ustr::npos && at != ustr::npos; at = id.find(u'/', at + 1)) {
+    if (resourceAt(id.substr(0, at + 1))) continue;                   // the folders above it, as plain records
+    Obj* folder = mk("MgResource");
+    repository()[id.substr(0, at + 1)] = Val(folder);
+    release(folder);
+  }
   if (added) { Obj* r = mk("MgResource"); repository()[id] = Val(r); release(r); }
   set(resourceAt(id), "Content", W("<FeatureSource>") + elem("Provider", W(p->name)) +
       elem("Parameter", elem("Name", W(p->file)) + elem("Value", esc(file))) + W("</FeatureSource>"));

@@ -132,8 +132,8 @@ Obj* currentMap();                                  // borrowed, null if no map 
 Obj* newLayer(Obj* layerDefinitionId);              // new record, null (and an error) if the definition is unknown
 
 // Features (features.cpp). The store functions above raise no feature events and report refusals through
-// fail(). The resource service tells the store of a feature source it adds for the first time or removes:
-// the feature service then raises FeatureSourceAdded / FeatureSourceRemoved, and a removed source's
-// schemas and rows are dropped.
+// fail(). The resource service tells the store of each resource it adds or removes; for a feature source
+// ("....FeatureSource") the feature service then raises FeatureSourceAdded / FeatureSourceRemoved, and a
+// removed source's schemas and rows are dropped.
 void featureSourceAdded(const ustr& id);
 void featureSourceRemoved(const ustr& id);

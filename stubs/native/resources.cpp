@@ -109,6 +109,7 @@ static void setResource(Obj* svc, const ustr& id, Obj* content, Obj* header) {
     store(id, r);
     release(r);
   });
+  if (!old) featureSourceAdded(id);
 }
 
 EXPORT void AcMapResourceService_SetResource(Obj* svc, Obj* resource, Obj* content, Obj* header) {
@@ -192,7 +193,9 @@ EXPORT void AcMapResourceService_ApplyResourcePackage(Obj* svc, Obj* package) {
 EXPORT void AcMapResourceService_DeleteResource(Obj* svc, Obj* resource) {
   ustr id;
   if (!arg(resource, id)) return;
-  change(svc, {{Remove, id}}, [&] { for (const ustr& k : subtree(id)) repository().erase(k); });
+  std::vector<ustr> gone = subtree(id);
+  change(svc, {{Remove, id}}, [&] { for (const ustr& k : gone) repository().erase(k); });
+  for (const ustr& k : gone) featureSourceRemoved(k);
 }
 
 // Move or copy a resource (a folder with everything under it) to another id of the same kind.
