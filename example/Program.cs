@@ -17,5 +17,38 @@ class Program
         Console.WriteLine("stored " + roads + ": " + resources.GetResourceContent(roads));
         foreach (var found in resources.GetAllResources("FeatureSource"))
             Console.WriteLine("feature source " + found.Value + " at " + found.Key);
+
+        // Parcels in a new file-based source: inserted (one vetoed by a listener), selected, updated, deleted.
+        MgFeatureSchema land = new MgFeatureSchema("Land", "parcels");
+        MgClassDefinition parcels = new MgClassDefinition();
+        parcels.SetName("Parcels");
+        parcels.SetIdentityProperty("Id");
+        parcels.GetProperties().Add(new MgDataPropertyDefinition("Id"));
+        parcels.GetProperties().Add(new MgDataPropertyDefinition("Owner"));
+        land.GetClasses().Add(parcels);
+        MgResourceIdentifier landId = new MgResourceIdentifier("Library://Example/Land.FeatureSource");
+        features.CreateDataStoreAndApplySchema(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "example-land.sdf"), landId, "LOCAL_CS[\"Plane\"]", land);
+        features.FeatureToBeInserted += (s, e) => { if (Owner(e.GetFeature().GetProperties()) == "Nobody") e.SetCancelled(); };
+        features.FeatureInsertCancelled += (s, e) => Console.WriteLine("vetoed: " + Owner(e.GetFeature().GetProperties()));
+        foreach (string owner in new[] { "Ann", "Bob", "Nobody" }) features.InsertFeatures(landId, "Parcels", Props(owner));
+        PrintParcels(features, landId, "inserted");
+        Console.WriteLine("updated " + features.UpdateMatchingFeatures(landId, "Parcels", Props("Bea"), "Owner = 'Bob'") +
+                          ", deleted " + features.DeleteFeatures(landId, "Parcels", "Owner = 'Ann'"));
+        PrintParcels(features, landId, "now");
+    }
+
+    static MgPropertyCollection Props(string owner)
+    {
+        MgPropertyCollection p = new MgPropertyCollection();
+        p.Add(new MgStringProperty("Owner", owner));
+        return p;
+    }
+
+    static string Owner(MgPropertyCollection p) => ((MgStringProperty)p.GetItem("Owner")).GetValue();
+
+    static void PrintParcels(AcMapFeatureService features, MgResourceIdentifier source, string when)
+    {
+        MgFeatureReader rows = features.SelectFeatures(source, "Parcels", new MgFeatureQueryOptions());
+        while (rows.ReadNext()) Console.WriteLine(when + ": parcel " + rows.GetInt32("Id") + " of " + rows.GetString("Owner"));
     }
 }

@@ -375,31 +375,37 @@ public class FeaturesTests
         FeatureToBeInsertedHandler toBeInserted = (s, e) => { seen.Add("toBeInserted " + Owner(e.GetFeature())); if (Owner(e.GetFeature()) == "Bob") e.SetCancelled(); };
         FeatureInsertedHandler inserted = (s, e) => seen.Add("inserted " + Owner(e.GetFeature()));
         FeatureInsertCancelledHandler insertCancelled = (s, e) => seen.Add("insertCancelled " + Owner(e.GetFeature()));
-        FeatureToBeUpdatedHandler toBeUpdated = (s, e) => { seen.Add($"toBeUpdated {Owner(e.GetOriginalFeature())}>{Owner(e.GetFeature())} undo={e.GetRecordForUndo()}"); e.SetHandled(); };
+        FeatureToBeUpdatedHandler toBeUpdated = (s, e) => { seen.Add($"toBeUpdated {Owner(e.GetOriginalFeature())}>{Owner(e.GetFeature())} undo={e.GetRecordForUndo()}"); if (Owner(e.GetOriginalFeature()) == "Ann") e.SetHandled(); };
         FeatureToBeUpdatedHandler second = (s, e) => { if (e.GetHandled()) e.SetCancelled(); };
         FeatureUpdatedHandler updated = (s, e) => seen.Add("updated " + Owner(e.GetFeature()));
         FeatureUpdateCancelledHandler updateCancelled = (s, e) => seen.Add("updateCancelled " + Owner(e.GetFeature()));
-        FeatureToBeDeletedHandler toBeDeleted = (s, e) => seen.Add("toBeDeleted " + Owner(e.GetFeature()));
+        FeatureToBeDeletedHandler toBeDeleted = (s, e) => { seen.Add("toBeDeleted " + Owner(e.GetFeature())); if (Owner(e.GetFeature()) == "Zoe") e.SetCancelled(); };
+        FeatureDeleteCancelledHandler deleteCancelled = (s, e) => seen.Add("deleteCancelled " + Owner(e.GetFeature()));
         FeatureDeletedHandler deleted = (s, e) => seen.Add($"deleted {Owner(e.GetFeature())} {e.GetResourceIdentifier()} undoing={e.IsUndoing()}");
         Svc.FeatureToBeInserted += toBeInserted; Svc.FeatureInserted += inserted; Svc.FeatureInsertCancelled += insertCancelled;
         Svc.FeatureToBeUpdated += toBeUpdated; Svc.FeatureToBeUpdated += second; Svc.FeatureUpdated += updated;
         Svc.FeatureUpdateCancelled += updateCancelled; Svc.FeatureToBeDeleted += toBeDeleted; Svc.FeatureDeleted += deleted;
+        Svc.FeatureDeleteCancelled += deleteCancelled;
         try
         {
             Svc.InsertFeatures(id, "Parcels", Batch(Parcel("Ann", 10), Parcel("Bob", 20), Parcel("Cy", 30)));
             Svc.UpdateFeatures(id, Commands(new MgUpdateFeatures("Parcels", Set("Al"), "Owner = 'Ann'")), false, false, true);
             Svc.UpdateFeatures(id, Commands(new MgUpdateFeatures("Parcels", Set("Zed"), "Owner = 'Cy'")), false, true, false);
             Svc.DeleteFeatures(id, "Parcels", "Owner = 'Ann'");
+            Svc.UpdateMatchingFeatures(id, "Parcels", Set("Zoe"), "Owner = 'Zed'");
+            Svc.DeleteFeatures(id, "Parcels", "");
         }
         finally
         {
             Svc.FeatureToBeInserted -= toBeInserted; Svc.FeatureInserted -= inserted; Svc.FeatureInsertCancelled -= insertCancelled;
             Svc.FeatureToBeUpdated -= toBeUpdated; Svc.FeatureToBeUpdated -= second; Svc.FeatureUpdated -= updated;
             Svc.FeatureUpdateCancelled -= updateCancelled; Svc.FeatureToBeDeleted -= toBeDeleted; Svc.FeatureDeleted -= deleted;
+            Svc.FeatureDeleteCancelled -= deleteCancelled;
         }
         Assert.Equal(new[] { "toBeInserted Ann", "inserted Ann", "toBeInserted Bob", "insertCancelled Bob", "toBeInserted Cy", "inserted Cy",
-            "toBeUpdated Ann>Al undo=False", "updateCancelled Ann", "toBeDeleted Ann", "deleted Ann " + id + " undoing=False" }, seen);
-        Assert.Equal(new[] { "Zed" }, Owners(id));
+            "toBeUpdated Ann>Al undo=False", "updateCancelled Ann", "toBeDeleted Ann", "deleted Ann " + id + " undoing=False",
+            "toBeUpdated Zed>Zoe undo=True", "updated Zoe", "toBeDeleted Zoe", "deleteCancelled Zoe" }, seen);
+        Assert.Equal(new[] { "Zoe" }, Owners(id));
     }
 
     static string Owner(AcMapFeature f) => ((MgStringProperty)f.GetProperties().GetItem("Owner")).GetValue();
@@ -474,5 +480,123 @@ public class FeaturesTests
         Assert.Single(list);
         Assert.Null(list[5]);
         Assert.IsType<ArgumentOutOfRangeException>(Host.Pending());
+    }
+
+    [Fact]
+    public void UnknownSourcesClassesPropertiesAndFiltersAreRefused()
+    {
+        var id = NewSource();
+        Assert.Null(Svc.SelectFeatures(new MgResourceIdentifier("Library://FeaturesTests/None.FeatureSource"), "Parcels", null));
+        Assert.Equal("resource", Assert.IsType<ArgumentException>(Host.Pending()).ParamName);
+        Assert.Null(Svc.InsertFeatures(id, "Roads", Parcel("Ann", 10)));
+        Assert.Equal("className", Assert.IsType<ArgumentException>(Host.Pending()).ParamName);
+        var wrong = Parcel("Ann", 10);
+        wrong.Add(new MgStringProperty("Colour", "red"));
+        Assert.Null(Svc.InsertFeatures(id, "Parcels", Batch(Parcel("Bob", 20), wrong)));
+        Assert.Equal("propertyValues", Assert.IsType<ArgumentException>(Host.Pending()).ParamName);
+        Assert.Equal(0, Svc.DeleteFeatures(id, "Parcels", "Owner LIKE 'A%'"));
+        Assert.Equal("filter", Assert.IsType<ArgumentException>(Host.Pending()).ParamName);
+        Assert.Null(Svc.GetClassDefinition(id, "Water", "Parcels"));
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.Empty(Owners(id));
+    }
+
+    [Fact]
+    public void FiltersMatchTextAndNumbersJoinedByAnd()
+    {
+        var id = NewSource();
+        var given = Parcel("O'Hara", 10);
+        given.Add(new MgInt32Property("Id", 10));
+        Svc.InsertFeatures(id, "Parcels", Batch(given, Parcel("Ann", 10), Parcel("Ann", 20)));
+        Assert.Equal(new[] { "10", "11", "12" }, Read(Svc.SelectFeatures(id, "Parcels", null), "Id"));
+        Assert.Equal(new[] { "12" }, Read(Svc.SelectFeatures(id, "Parcels", Where("Owner = 'Ann' AND Area = 20")), "Id"));
+        Assert.Equal(new[] { "O'Hara" }, Owners(id, "Owner = 'O''Hara'"));
+        Assert.Empty(Owners(id, "Owner = 10"));
+        Assert.Empty(Owners(id, "Area = '10'"));
+    }
+
+    [Fact]
+    public void TransactionsEndOnceNestInOrderAndKeepToTheirSource()
+    {
+        MgResourceIdentifier id = NewSource(), other = NewSource();
+        var outer = (AcMapFeatureTransaction)Svc.BeginTransaction(id);
+        var inner = (AcMapFeatureTransaction)Svc.BeginTransaction(id);
+        Assert.True(inner.IsNestedTransaction());
+        Svc.InsertFeatures(id, "Parcels", Parcel("Ann", 10), inner);
+        Assert.Null(Svc.InsertFeatures(other, "Parcels", Parcel("Bob", 20), inner));
+        Assert.Equal("transaction", Assert.IsType<ArgumentException>(Host.Pending()).ParamName);
+        outer.Commit();
+        Assert.IsType<InvalidOperationException>(Host.Pending());
+        inner.Commit();
+        Assert.Empty(Owners(id));
+        int inserted = 0;
+        FeatureInsertedHandler count = (s, e) => inserted++;
+        Svc.FeatureInserted += count;
+        try { outer.Commit(); }
+        finally { Svc.FeatureInserted -= count; }
+        Assert.Equal(1, inserted);
+        Assert.Equal(new[] { "Ann" }, Owners(id));
+        outer.Rollback();
+        Assert.IsType<InvalidOperationException>(Host.Pending());
+        Assert.Empty(Owners(other));
+    }
+
+    [Fact]
+    public void SavePointsGetUniqueNamesAndRollbackForgetsLaterOnes()
+    {
+        var id = NewSource();
+        var t = (AcMapFeatureTransaction)Svc.BeginTransaction(id);
+        string first = t.AddSavePoint("point");
+        Svc.InsertFeatures(id, "Parcels", Parcel("Ann", 10), t);
+        string second = t.AddSavePoint("point");
+        Assert.NotEqual(first, second);
+        Svc.InsertFeatures(id, "Parcels", Parcel("Bob", 20), t);
+        t.Rollback(first);
+        t.Rollback(second);
+        Assert.Equal("savePointName", Assert.IsType<ArgumentException>(Host.Pending()).ParamName);
+        Svc.InsertFeatures(id, "Parcels", Parcel("Cy", 30), t);
+        t.ReleaseSavePoint(first);
+        t.Rollback(first);
+        Assert.IsType<ArgumentException>(Host.Pending());
+        t.Commit();
+        Assert.Equal(new[] { "Cy" }, Owners(id));
+    }
+
+    [Fact]
+    public void UpdateFeaturesAsOneTransactionRunsAllOrNone()
+    {
+        var id = NewSource();
+        Svc.InsertFeatures(id, "Parcels", Parcel("Ann", 10));
+        var commands = Commands(new MgUpdateFeatures("Parcels", Set("Al"), "Owner = 'Ann'"), new MgDeleteFeatures("Roads", ""));
+        Assert.Null(Svc.UpdateFeatures(id, commands, true));
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.Equal(new[] { "Ann" }, Owners(id));
+        Assert.Null(Svc.UpdateFeatures(id, commands, false));
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.Equal(new[] { "Al" }, Owners(id));
+    }
+
+    [Fact]
+    public void SqlReaderAndStatementErrors()
+    {
+        var id = NewSource();
+        Assert.Equal(0, Svc.ExecuteSqlNonQuery(id, "TRUNCATE Parcels"));
+        Assert.Equal("sqlStatement", Assert.IsType<ArgumentException>(Host.Pending()).ParamName);
+        Assert.Null(Svc.ExecuteSqlQuery(id, "SELECT Colour FROM Parcels"));
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Svc.ExecuteSqlNonQuery(id, "INSERT INTO Parcels (Owner) VALUES (:o)", Params(new MgStringProperty("o", "Ann")), null);
+        var r = (AcMapSqlDataReader)Svc.ExecuteSqlQuery(id, "SELECT Owner, Area FROM Parcels WHERE Owner = 'Ann'");
+        Assert.True(r.ReadNext());
+        Assert.True(r.IsNull("Area"));
+        Assert.Equal(10257, r.GetPropertyType(1));
+        r.GetString(2);
+        Assert.IsType<ArgumentOutOfRangeException>(Host.Pending());
+        r.GetInt32("Colour");
+        Assert.Equal("propertyName", Assert.IsType<ArgumentException>(Host.Pending()).ParamName);
+        r.Close();
+        Assert.False(r.ReadNext());
+        Assert.IsType<InvalidOperationException>(Host.Pending());
+        Assert.Equal(2, Svc.ExecuteSqlNonQuery(id, "UPDATE Parcels SET Area = 5") + Svc.ExecuteSqlNonQuery(id, "DELETE FROM Parcels WHERE Area = 5"));
+        Assert.Empty(Owners(id));
     }
 }
