@@ -118,7 +118,7 @@ static bool lex(const ustr& q, std::vector<Tok>& out) {
       while (j < q.size() && (isWord(q[j]) || (q[j] == ':' && j + 1 < q.size() && isWord(q[j + 1])))) j++;
       out.push_back({'w', q.substr(i, j - i)});
       i = j;
-    } else if (strchr("()=,*", (char)c) && c < 128) { out.push_back({(char)c, ustr()}); i++; }
+    } else if (c < 128 && c && strchr("()=,*", (char)c)) { out.push_back({(char)c, ustr()}); i++; }
     else return false;
   }
   return true;
@@ -249,7 +249,7 @@ static std::vector<Obj*> pick(std::vector<Val>& rows, const Conds& cs, bool lock
 struct Ctx { Obj* svc; Obj* resId; bool fire, undo; };
 static Obj* feature(Obj* cls, Obj* row) {
   Obj* f = mk("AcMapFeature");
-  set(f, "ClassDefinition", cls);
+  own(f, "ClassDefinition", clone(cls));
   own(f, "Properties", clone(row));
   Obj* id = own(f, "Identity", mk("AcMapIdentityCollection"));
   if (Obj* p = named(row, gs(cls, "IdentityProperty"))) addOwn(id, clone(p));
@@ -464,7 +464,7 @@ EXPORT Obj* AcMapFeatureService_SelectAggregate(Obj*, Obj* res, const char16_t* 
     double sum = 0, lo = 0, hi = 0;
     for (Val& rv : rows->items) {
       Val v = value(named(rv.o, p));
-      if (p != u"*" && v.k != Val::Int && v.k != Val::Num) continue;
+      if (fn == u"count" ? p != u"*" && v.k == Val::None : v.k != Val::Int && v.k != Val::Num) continue;
       double d = v.num();
       lo = n ? std::min(lo, d) : d;
       hi = n ? std::max(hi, d) : d;
@@ -875,7 +875,7 @@ SQL_GET(Obj*, GetRaster, v.o ? ret(v.o) : nullptr)
 SQL_GET(Obj*, GetBLOB, v.o ? ret(v.o) : v.k == Val::Str ? reader(v.s, "application/octet-stream") : nullptr)
 SQL_GET(Obj*, GetCLOB, v.o ? ret(v.o) : v.k == Val::Str ? reader(v.s, "text/plain") : nullptr)
 EXPORT BOOL AcMapSqlDataReader_ReadNext(Obj* r) {
-  if (!sqlOpen(r)) return 0;
+  if (!r || !sqlOpen(r)) return 0;
   int64_t next = std::min<int64_t>(gi(r, "Position") + 1, r->items.size());
   set(r, "Position", next);
   return next < (int64_t)r->items.size();
@@ -891,7 +891,7 @@ EXPORT int AcMapSqlDataReader_GetPropertyIndex(Obj* r, const char16_t* n) {
 // <RowSet><Row><Property><Name/><Value/></Property>...</Row>...</RowSet>, every row of the reader.
 static ustr rowsXml(Obj* r, const char* rowTag) {
   ustr x;
-  for (Val& row : r->items) {
+  if (r) for (Val& row : r->items) {
     ustr props;
     for (Val& p : row.o->items) {
       Val v = value(p.o);
@@ -1118,11 +1118,12 @@ static Obj* contextRow(const ustr& name, const Val& wkt, bool active) {
 }
 EXPORT void AcMapFeatureService_CreateFeatureSource(Obj* svc, Obj* res, Obj* params) {
   ustr id = rid(res), file = gs(params, "FileName");
-  const Provider* p = is(params, "MgFileFeatureSourceParams") ? provider(gs(params, "ProviderName")) : nullptr;
-  if (!p || file.empty()) {
-    if (!is(params, "MgFileFeatureSourceParams") || file.empty()) fail(eArgument, "file feature source parameters with a file name are needed", "sourceParams");
+  if (!is(params, "MgFileFeatureSourceParams") || file.empty()) {
+    fail(eArgument, "file feature source parameters with a file name are needed", "sourceParams");
     return;
   }
+  const Provider* p = provider(gs(params, "ProviderName"));
+  if (!p) return;
   Obj* schemas = mk("MgFeatureSchemaCollection");
   if (Obj* schema = go(params, "FeatureSchema")) addOwn(schemas, clone(schema));
   std::string text = N(schemaXml(schemas));
@@ -1233,7 +1234,7 @@ GET_OBJ(AcMapFeature_GetClassDefinition, "ClassDefinition")
 GET_OBJ(AcMapFeature_GetProperties, "Properties")
 GET_OBJ(AcMapFeature_GetIdentity, "Identity")
 
-static bool at(Obj* c, int i, bool end = false) {
+static bool inList(Obj* c, int i, bool end = false) {
   if (c && i >= 0 && i < (int)c->items.size() + (end ? 1 : 0)) return true;
   fail(eArgumentOutOfRange, "index out of range", "index");
   return false;
@@ -1244,12 +1245,12 @@ static int indexOf(Obj* c, Obj* v) {
 }
 EXPORT Obj* new_AcMapFeatureCollection() { return mk("AcMapFeatureCollection"); }
 EXPORT int AcMapFeatureCollection_GetCount(Obj* c) { return c ? (int)c->items.size() : 0; }
-EXPORT Obj* AcMapFeatureCollection_GetItem(Obj* c, int i) { return at(c, i) && c->items[i].o ? ret(c->items[i].o) : nullptr; }
-EXPORT void AcMapFeatureCollection_SetItem(Obj* c, int i, Obj* v) { if (at(c, i)) c->items[i] = Val(v); }
+EXPORT Obj* AcMapFeatureCollection_GetItem(Obj* c, int i) { return inList(c, i) && c->items[i].o ? ret(c->items[i].o) : nullptr; }
+EXPORT void AcMapFeatureCollection_SetItem(Obj* c, int i, Obj* v) { if (inList(c, i)) c->items[i] = Val(v); }
 EXPORT void AcMapFeatureCollection_Add(Obj* c, Obj* v) { add(c, Val(v)); }
-EXPORT void AcMapFeatureCollection_Insert(Obj* c, int i, Obj* v) { if (at(c, i, true)) c->items.insert(c->items.begin() + i, Val(v)); }
+EXPORT void AcMapFeatureCollection_Insert(Obj* c, int i, Obj* v) { if (inList(c, i, true)) c->items.insert(c->items.begin() + i, Val(v)); }
 EXPORT void AcMapFeatureCollection_Clear(Obj* c) { if (c) c->items.clear(); }
-EXPORT void AcMapFeatureCollection_RemoveAt(Obj* c, int i) { if (at(c, i)) c->items.erase(c->items.begin() + i); }
+EXPORT void AcMapFeatureCollection_RemoveAt(Obj* c, int i) { if (inList(c, i)) c->items.erase(c->items.begin() + i); }
 EXPORT BOOL AcMapFeatureCollection_Remove(Obj* c, Obj* v) {
   int i = indexOf(c, v);
   if (i >= 0) c->items.erase(c->items.begin() + i);
