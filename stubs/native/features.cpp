@@ -4,8 +4,8 @@
 // A feature source is a resource of the repository whose "Content" names its <Provider> and <Parameter>s.
 // Per source id the store keeps its schemas (an MgFeatureSchemaCollection record), the rows of each class
 // (MgPropertyCollection records, keyed "Schema:Class"), spatial contexts, long transactions, open
-// transactions and the connection. Readers get copies of rows. Filters and SQL take the plain forms
-// `P = 'text'`, `P = 12`, `P = :param`, joined by AND. Feature commands raise the FeatureToBe* event
+// transactions and the connection. Readers get copies of rows. Filters take the plain forms `P = 'text'`
+// and `P = 12` joined by AND (SQL also `P = :param`). Feature commands raise the FeatureToBe* event
 // first, read back its cancel flag, then raise the done or the cancelled event; changes made through a
 // transaction wait in it (as command records) until Commit, and raise their events then.
 #include "host.h"
@@ -88,7 +88,7 @@ static Obj* property(const ustr& name, const Val& v, int id) {
   return p;
 }
 
-// ---- Filters: `P = 'text'`, `P = 12`, `P = :param`, joined by AND ----
+// ---- Filters: `P = 'text'`, `P = 12`, joined by AND; SQL also takes `P = :param` ----
 
 struct Tok { char k; ustr s; };                      // 'w' word, 's' string, 'n' number, 'p' parameter, or the character
 static bool isWord(char16_t c) { return (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || (c >= '0' && c <= '9') || c == '_'; }
