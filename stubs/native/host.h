@@ -141,3 +141,10 @@ Obj* mapOf(Obj* layerOrGroup);                      // the map a layer, group or
 int64_t activeDrawing();                            // handle of the drawing the person works in, 0 if none
 void mapObjectModified(Obj* layerOrGroup, int modification);  // LayerModified or GroupModified on its map
 void layerCacheLoading(Obj* layer);                 // LayerCacheLoadingStarted and Ended on the layer's map
+
+// Features (features.cpp). The store functions above raise no feature events and report refusals through
+// fail(). The resource service tells the store of each resource it adds or removes; for a feature source
+// ("....FeatureSource") the feature service then raises FeatureSourceAdded / FeatureSourceRemoved, and a
+// removed source's schemas and rows are dropped.
+void featureSourceAdded(const ustr& id);
+void featureSourceRemoved(const ustr& id);
