@@ -43,6 +43,30 @@ class Program
         AcMapMapViewport shown = AcMapMapViewport.GetInstance(viewport);
         Console.WriteLine("viewport shows " + shown.AssociatedMap.GetName() + " at 1:" + shown.Scale + "; scale bars linked: " + System.Linq.Enumerable.Count(shown.ScaleBars));
 
+        // A site map in US survey feet: display-manager ids of the map and of a layer go out and come back, and
+        // the text drawn on the site (a tree block between two texts) becomes annotation values.
+        AcMapMap site = mapping.CreateNewMap("Site");
+        site.Create("PROJCS[\"CA-I\",UNIT[\"US survey foot\",0.3048006096]]", new MgEnvelope(0, 0, 1000, 1000), "Site");
+        mapping.CurrentMap = site;
+        site.CreateUniqueLayerElement("Trees");
+        var siteId = Autodesk.Gis.Map.Platform.Interop.AcMapDisplayManagementService.GetDMMapFromMap(site);
+        var treesId = Autodesk.Gis.Map.Platform.Interop.AcMapDisplayManagementService.GetDMElementFromLayer(site, "Trees");
+        Console.WriteLine("display-manager ids give back map " + Autodesk.Gis.Map.Platform.Interop.AcMapDisplayManagementService.GetMapFromDMMap(siteId).GetName() +
+                          " and layer " + Autodesk.Gis.Map.Platform.Interop.AcMapDisplayManagementService.GetLayerFromDMElement(treesId).GetName());
+        var texts = new[] {
+            drawing.Add(new Autodesk.AutoCAD.DatabaseServices.MText { Contents = "Main St", TextHeight = 2.5, Rotation = Math.PI / 2,
+                Location = new Autodesk.AutoCAD.Geometry.Point3d(10, 20, 0), Attachment = Autodesk.AutoCAD.DatabaseServices.AttachmentPoint.MiddleRight }),
+            drawing.Add(new Autodesk.AutoCAD.DatabaseServices.BlockReference { Name = "Tree" }),
+            drawing.Add(new Autodesk.AutoCAD.DatabaseServices.DBText { TextString = "Lot 7", Height = 1.5, Position = new Autodesk.AutoCAD.Geometry.Point3d(1, 2, 0) }) };
+        MgBatchPropertyCollection notes = Autodesk.AutoCAD.EditorInput.SelectionSet.FromObjectIds(texts).ConvertMTextToAnnotation("Geometry");
+        for (int i = 0; i < notes.GetCount(); i++)
+        {
+            MgPropertyCollection a = notes.GetItem(i);
+            Console.WriteLine("annotation: " + Text(a, "LABEL_TEXT") + ", size " + ((MgDoubleProperty)a.GetItem("SIZE")).GetValue().ToString("0.###") + ", " +
+                              Text(a, "HORIZONTAL_ALIGNMENT") + "/" + Text(a, "VERTICAL_ALIGNMENT") + ", " + ((MgDoubleProperty)a.GetItem("ORIENTATION")).GetValue() +
+                              " degrees at " + ((MgGeometryProperty)a.GetItem("Geometry")).GetValue());
+        }
+
         // Parcels in a new file-based source: inserted (one vetoed by a listener), selected, updated, deleted.
         MgFeatureSchema land = new MgFeatureSchema("Land", "parcels");
         MgClassDefinition parcels = new MgClassDefinition();
@@ -68,6 +92,8 @@ class Program
         p.Add(new MgStringProperty("Owner", owner));
         return p;
     }
+
+    static string Text(MgPropertyCollection p, string name) => ((MgStringProperty)p.GetItem(name)).GetValue();
 
     static string Owner(MgPropertyCollection p) => ((MgStringProperty)p.GetItem("Owner")).GetValue();
 
