@@ -49,6 +49,33 @@ public class Database : RXObject, IDisposable {
     return Add(obj);
   }
 
+  // Stand-in helper: what the drawing holds, in the order it was added.
+  public DBObject[] GetObjects() {
+    lock (objects) {
+      var serials = new List<long>(objects.Keys);
+      serials.Sort();
+      return serials.ConvertAll(s => objects[s]).ToArray();
+    }
+  }
+
+  // The map library draws text on a layer of a drawing through this door: it gets the new MText's id,
+  // or 0 if the id names no layer of a known drawing.
+  delegate long TextWriter(long layerId, [MarshalAs(UnmanagedType.LPWStr)] string text, double x, double y, double height);
+  [DllImport("MapApi")] static extern void Host_SetTextWriter(TextWriter writer);
+  static readonly TextWriter textWriter = WriteText;
+  static Database() { Host_SetTextWriter(textWriter); }
+
+  static long WriteText(long layerId, string text, double x, double y, double height) {
+    try {
+      ObjectId layer = new ObjectId(new IntPtr(layerId));
+      if (layerId == 0 || !(layer.GetStored() is LayerTableRecord)) return 0;
+      var mtext = new MText { Contents = text, Location = new Point3d(x, y, 0), TextHeight = height, LayerId = layer };
+      return layer.Database.Add(mtext).OldIdPtr.ToInt64();
+    } catch (Exception) {
+      return 0;
+    }
+  }
+
   [DllImport("MapApi")]
   static extern void Host_DrawingObject(long id, long ownerId, [MarshalAs(UnmanagedType.LPStr)] string kind,
                                         [MarshalAs(UnmanagedType.LPWStr)] string name);
@@ -131,6 +158,7 @@ public class BlockReference : DBObject {
 }
 
 public class MText : DBObject {
+  public ObjectId LayerId { get; set; }
   public string Contents { get; set; }
   public double TextHeight { get; set; }
   public double Rotation { get; set; }

@@ -78,6 +78,7 @@ public class MgLayerGroup : MgNamedSerializable {
   public static IntPtr getCPtr(MgLayerGroup obj) => Ptr(obj);
   public virtual string GetName() => GetS("Name");
   public virtual void SetVisible(bool visible) => SetB("Visible", visible);
+  public virtual bool IsVisible() => GetB("Visible");
   public virtual bool GetExpandInLegend() => GetB("ExpandInLegend");
   public virtual void SetExpandInLegend(bool expandInLegend) => SetB("ExpandInLegend", expandInLegend);
 }

@@ -148,3 +148,22 @@ void layerCacheLoading(Obj* layer);                 // LayerCacheLoadingStarted 
 // removed source's schemas and rows are dropped.
 void featureSourceAdded(const ustr& id);
 void featureSourceRemoved(const ustr& id);
+
+// ---- Layers, layer groups and selections (layers.cpp) ----
+// A layer also keeps "EditMode" (0 edit set, 1 direct update), "EditSet" (record whose items are the
+// pending changes: "Id" (identity value), "Status" (1 new, 2 modified, 4 deleted), "Row" (the feature
+// as edited)), "ReadOnly", "IsCached", "Order", "ExpandInLegend", "VisibleIn3d", "OrientationProperties"
+// (AcMapLayerOrientationProperties: "OrientationPropertyName", "OrientationUnits",
+// "OrientationBaseAngle", "OrientationDirection"), "HiddenFeatures" (items: identity values) and
+// "MTextLabels" (items: "Id" (drawing object id of the MText), "FeatureId", "Edited").
+// A selection (AcMapSelection) keeps "Map" (the map record); its items are one record per layer with
+// features selected: "Layer" (the AcMapLayer record), items = identity values of the selected features.
+bool selectFeature(Obj* selection, Obj* layer, const Val& id);  // false (and an error) if the layer isn't in the selection's map
+Obj* layerFeatures(Obj* layer, const ustr& filter);             // new MgFeatureReader of the layer's features as edited, or null (error)
+// Entry points of other areas that layers call.
+EXPORT Obj* AcMapFeatureService_UpdateFeatures__SWIG_0(Obj* svc, Obj* res, Obj* cmds, BOOL useTx);
+EXPORT Obj* AcMapFeatureService_GetLockedFeatures(Obj* svc, Obj* res, const char16_t* cls, Obj* options);
+EXPORT Obj* AcMapFeatureService_GetSpatialContexts(Obj* svc, Obj* res, BOOL activeOnly);
+EXPORT Obj* AcMapFeatureService_SelectAggregate(Obj* svc, Obj* res, const char16_t* cls, Obj* options);
+EXPORT void AcMapMap_ZoomToExtent(Obj* map, Obj* env);
+Obj* service(int type);                             // core.cpp: the service records the factory hands out
