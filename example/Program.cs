@@ -60,6 +60,27 @@ class Program
         Console.WriteLine("updated " + features.UpdateMatchingFeatures(landId, "Parcels", Props("Bea"), "Owner = 'Bob'") +
                           ", deleted " + features.DeleteFeatures(landId, "Parcels", "Owner = 'Ann'"));
         PrintParcels(features, landId, "now");
+
+        // A layer over the parcels on the current map: a parcel selected, renamed in the layer's edit set
+        // and saved, then a delete kept in the edit set and discarded.
+        MgResourceIdentifier parcelsLayer = new MgResourceIdentifier("Library://Example/Parcels.LayerDefinition");
+        resources.SetResource(parcelsLayer, new MgByteReader("<LayerDefinition><ResourceId>" + landId + "</ResourceId><FeatureName>Land:Parcels</FeatureName></LayerDefinition>", "text/xml"), null);
+        AcMapLayer layer = AcMapLayer.Create(parcelsLayer, resources);
+        mapping.CurrentMap.GetLayers().Add(layer);
+        MgFeatureReader picked = new AcMapSelection(mapping.CurrentMap, "<Selection><Layer><Name>Parcels</Name><ID>2</ID></Layer></Selection>").GetSelectedFeatures(layer, "Land:Parcels", false);
+        while (picked.ReadNext()) Console.WriteLine("selected: parcel " + picked.GetInt32("Id") + " of " + picked.GetString("Owner"));
+        MgFeatureCommandCollection edits = new MgFeatureCommandCollection();
+        edits.Add(new MgUpdateFeatures("Land:Parcels", Props("Cy"), "Id = 2"));
+        layer.UpdateFeatures(edits);
+        Console.WriteLine("edit set: " + layer.GetIdsOfEditSetFeatures().GetCount() + " parcel(s)");
+        PrintParcels(features, landId, "before saving");
+        layer.SaveFeatureChanges(new MgFeatureQueryOptions());
+        PrintParcels(features, landId, "saved");
+        edits.Clear();
+        edits.Add(new MgDeleteFeatures("Land:Parcels", "Id = 2"));
+        layer.UpdateFeatures(edits);
+        layer.DiscardFeatureChanges();
+        PrintParcels(features, landId, "after a discarded delete");
     }
 
     static MgPropertyCollection Props(string owner)

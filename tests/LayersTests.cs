@@ -174,7 +174,7 @@ public class LayersTests
     [Fact]
     public void J34_ReadClassContextFeaturesAndAggregates()
     {
-        AcMapLayer layer = NewLayer(out MgResourceIdentifier source, "", "A", "B", "C");
+        AcMapLayer layer = NewLayer("A", "B", "C");
         AcMapMap map = MapWith(layer);
         MgSpatialContextReader context = layer.GetSpatialContext();
         var options = new MgFeatureAggregateOptions();
