@@ -444,4 +444,100 @@ public class MapsTests
 
         Assert.Equal(("Library://Schema/Parcels.FeatureSource", "read only"), (seen, message));
     }
+
+    // A file-based source with class Data:Wells (Id, Name, Geom) holding the wells given as (name, x, y).
+    static MgResourceIdentifier Wells(string folder, params (string name, double x, double y)[] wells)
+    {
+        var features = (AcMapFeatureService)AcMapServiceFactory.GetService(MgServiceType.FeatureService);
+        var schema = new MgFeatureSchema("Data", "wells");
+        var wellClass = new MgClassDefinition();
+        wellClass.SetName("Wells");
+        wellClass.SetIdentityProperty("Id");
+        var id = new MgDataPropertyDefinition("Id");
+        id.SetDataType(10259);
+        wellClass.GetProperties().Add(id);
+        wellClass.GetProperties().Add(new MgDataPropertyDefinition("Name"));
+        wellClass.GetProperties().Add(new MgGeometricPropertyDefinition("Geom"));
+        schema.GetClasses().Add(wellClass);
+        var source = new MgResourceIdentifier("Library://" + folder + "/Wells.FeatureSource");
+        features.CreateDataStoreAndApplySchema(Path.Combine(Path.GetTempPath(), folder + "-" + Guid.NewGuid() + ".sdf"), source, Utm, schema);
+        var geometry = new MgGeometryFactory();
+        foreach (var (name, x, y) in wells)
+        {
+            var row = new MgPropertyCollection();
+            row.Add(new MgStringProperty("Name", name));
+            row.Add(new MgGeometryProperty("Geom", new MgAgfReaderWriter().Write(geometry.CreatePoint(geometry.CreateCoordinateXYZ(x, y, 0)))));
+            features.InsertFeatures(source, "Data:Wells", row);
+        }
+        return source;
+    }
+
+    [Fact]
+    public void J32_TextLayersLabelsAndUnits()
+    {
+        MgResourceIdentifier source = Wells("J32", ("Well A", 100, 100), ("Well B", 300, 300));
+        Store("Library://J32/Wells.LayerDefinition", "<LayerDefinition><ResourceId>" + source + "</ResourceId><FeatureName>Data:Wells</FeatureName>" +
+            "<Label><Text>Name</Text><Height>10</Height></Label></LayerDefinition>");
+        MgResourceIdentifier definition = Store("Library://J32/Wells.MapDefinition", "<MapDefinition><CoordinateSystem>" + Utm + "</CoordinateSystem>" +
+            "<MapLayer><ResourceId>Library://J32/Wells.LayerDefinition</ResourceId></MapLayer></MapDefinition>");
+        AcMapMap map = Drawing(out Database db).CreateNewMap("J32 map");
+        map.Create(null, definition, "J32 map");
+        map.ZoomToExtent(new MgEnvelope(0, 0, 400, 400));
+
+        ObjectId textLayer = map.CreateTextLayer(source.ToString(), "Data", "Wells");
+        double perPixel = map.GetViewScale() * 0.0254 / 96;
+        AcMapLabelInfoCollection labels = MapExtensions.GetTextInfoFromLocation(
+            (int)Math.Round(512 + (105 - 200) / perPixel), (int)Math.Round(384 - (105 - 200) / perPixel));
+
+        Assert.Same(db, textLayer.Database);
+        Assert.Equal(new[] { "Wells Text", "Wells" }, Names(map.GetLayers()));
+        AcMapLabelInfo label = Assert.Single(labels);
+        Assert.Equal(("Well A", "Name", 100.0, 100.0, 10.0), (label.Text, label.Expr, label.X, label.Y, label.TextHeight));
+        Assert.Equal((AcMapLabelHorizontal.kLeft, AcMapLabelVertical.kBase, AcMapLabelType.kLabel), (label.HAlign, label.VAlign, label.TextType));
+        Assert.Equal(1.0, db.GetMetersPerWorldUnit());
+        Assert.Equal((100.0, 300.0), (map.GetDataExtent().MinX, map.GetDataExtent().MaxY));
+        Assert.Empty(MapExtensions.GetTextInfoFromLocation(0, 0));
+    }
+
+    [Fact]
+    public void TheLabelsAreAList()
+    {
+        MgResourceIdentifier source = Wells("Labels", ("Well C", 0, 0), ("Well D", 3, 0));
+        AcMapLabelInfoCollection labels = new AcMapLabelInfoCollection();
+        var found = new List<AcMapLabelInfo>();
+        Store("Library://Labels/Wells.LayerDefinition", "<LayerDefinition><ResourceId>" + source + "</ResourceId><FeatureName>Data:Wells</FeatureName>" +
+            "<Label><Text>Id</Text><Height>1</Height></Label></LayerDefinition>");
+        AcMapMap map = Drawing(out _).CreateNewMap("Labels map");
+        map.Create(null, Store("Library://Labels/Wells.MapDefinition", "<MapDefinition><MapLayer><ResourceId>Library://Labels/Wells.LayerDefinition</ResourceId></MapLayer></MapDefinition>"), "Labels map");
+        map.ZoomToExtent(new MgEnvelope(-512, -384, 512, 384));
+        foreach (int x in new[] { 512, 515 }) found.AddRange(MapExtensions.GetTextInfoFromLocation(x, 383));
+
+        foreach (AcMapLabelInfo l in found) labels.Add(l);
+        labels.Insert(0, found[1]);
+        Assert.Equal(new[] { found[1].FeatureId, found[0].FeatureId, found[1].FeatureId }, labels.Select(l => l.FeatureId));
+        Assert.True(labels.Remove(found[1]));
+        Assert.Equal((0, true, 2), (labels.IndexOf(found[0]), labels.Contains(found[1]), labels.Count));
+        labels[0] = found[1];
+        AcMapLabelInfo[] copied = new AcMapLabelInfo[3];
+        labels.CopyTo(copied, 1);
+        Assert.Equal(new[] { found[1].FeatureId.ToString(), found[1].FeatureId.ToString() }, copied.Skip(1).Select(l => l.Text));
+        labels.RemoveAt(0);
+        labels.Clear();
+        Assert.Empty(labels);
+        Assert.Null(labels[0]);
+        Assert.IsType<ArgumentOutOfRangeException>(Host.Pending());
+    }
+
+    [Fact]
+    public void TextLayersAndUnitsNeedAKnownClassAndCoordinateSystem()
+    {
+        AcMapMap map = Drawing(out Database db).CreateNewMap("No units");
+
+        Assert.True(map.CreateTextLayer("Library://Nowhere/None.FeatureSource", "Data", "Wells").IsNull);
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.Equal(0.0, db.GetMetersPerWorldUnit());
+        Assert.IsType<InvalidOperationException>(Host.Pending());
+        map.Create("GEOGCS[\"LL84\",DATUM[\"WGS84\"],UNIT[\"Degree\",0.0174532925199433]]", new MgEnvelope(0, 0, 1, 1), "Degrees");
+        Assert.Equal(111319.49, db.GetMetersPerWorldUnit(), 2);
+    }
 }
