@@ -285,7 +285,7 @@ static int apply(Source& s, Obj* cmd, std::map<ustr, std::vector<Val>>& all, con
     return cancelled ? 0 : 1;
   }
   Conds cs;
-  parseFilter(gs(cmd, "Filter"), go(cmd, "Parameters"), cs);
+  parseFilter(gs(cmd, "Filter"), nullptr, cs);
   std::vector<Val> hit;
   for (Obj* r : pick(rows, cs)) hit.push_back(r);
   int n = 0;
@@ -417,7 +417,7 @@ static Obj* rowsReader(const char* cls, Obj* classDef, const std::vector<Obj*>& 
   for (Obj* row : rows) addOwn(r, clone(row));
   return r;
 }
-static Obj* select(const ustr& id, const ustr& className, const ustr& filter, bool locked, Obj** cls = nullptr, Conds* out = nullptr) {
+static Obj* select(const ustr& id, const ustr& className, const ustr& filter, bool locked, Obj** cls = nullptr) {
   Source* s = src(id);
   ustr q;
   Obj* c = s ? needClass(*s, className, &q) : nullptr;
@@ -425,7 +425,6 @@ static Obj* select(const ustr& id, const ustr& className, const ustr& filter, bo
   if (!c || !filterOk(filter, nullptr)) return nullptr;
   parseFilter(filter, nullptr, cs);
   if (cls) *cls = c;
-  if (out) *out = cs;
   return rowsReader("MgFeatureReader", c, pick(s->rows[q], cs, locked));
 }
 Obj* selectRows(const ustr& source, const ustr& className, const ustr& filter) { return select(source, className, filter, false); }
@@ -445,8 +444,7 @@ EXPORT Obj* AcMapFeatureService_GetLockedFeatures(Obj*, Obj* res, const char16_t
 // give one row; without them the matching rows come back as they are.
 EXPORT Obj* AcMapFeatureService_SelectAggregate(Obj*, Obj* res, const char16_t* className, Obj* options) {
   Obj* cls = nullptr;
-  Conds cs;
-  Obj* rows = select(rid(res), S(className), gs(options, "Filter"), false, &cls, &cs);
+  Obj* rows = select(rid(res), S(className), gs(options, "Filter"), false, &cls);
   if (!rows) return nullptr;
   Obj* r = rowsReader("MgDataReader", nullptr);
   if (!options || options->items.empty()) { r->items.swap(rows->items); release(rows); return r; }
