@@ -3,7 +3,6 @@ using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
-using Autodesk.Gis.Map.Platform.Interop;
 using OSGeo.MapGuide;
 using Xunit;
 

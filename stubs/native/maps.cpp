@@ -299,8 +299,10 @@ static bool rename(Obj* map, const ustr& name) {
   return true;
 }
 
-// Makes the map what a map definition (or a saved map) describes: coordinate system, extents,
-// background, finite scales, groups and layers; then keeps it in the session as "<name>.Map".
+// Makes the map what a map definition (or a saved map) describes: <CoordinateSystem> (WKT), <Extents>
+// (<MinX>, <MinY>, <MaxX>, <MaxY>), <BackgroundColor>, <FiniteDisplayScale> items, <MapLayerGroup> items
+// (<Name>, <Group>, <Visible>) and <MapLayer> items (<ResourceId> of the layer definition, <Name>, <Group>,
+// <Visible>); then keeps it in the session as "<name>.Map", from where Open reads it.
 static void build(Obj* map, const ustr& content, Obj* definition, const ustr& name) {
   std::vector<ustr> layerBlocks = blocks(content, "MapLayer"), groupBlocks = blocks(content, "MapLayerGroup");
   std::vector<Obj*> made;
