@@ -382,6 +382,21 @@ EXPORT Obj* AcMapMapManagementService_CreateNewMap(Obj* service, const char16_t*
   return map;
 }
 // The copy keeps the map's settings, layers and groups, under a name the drawing doesn't use yet.
+// A copy of a record and of the records it holds, so a duplicate shares nothing with its original.
+static Obj* clone(Obj* o);
+static Val cloneVal(const Val& v) {
+  if (v.k != Val::Ref) return v;
+  Obj* c = clone(v.o);
+  Val r(c);
+  release(c);
+  return r;
+}
+static Obj* clone(Obj* o) {
+  Obj* c = mk(o->id);
+  for (auto& v : o->vals) c->vals[v.first] = v.first == "Group" ? v.second : cloneVal(v.second);
+  for (const Val& i : o->items) c->items.push_back(cloneVal(i));
+  return c;
+}
 EXPORT Obj* AcMapMapManagementService_DuplicateMap(Obj* service, Obj* source) {
   if (!given(source, "map")) return nullptr;
   ustr name = gs(source, "Name");
@@ -390,12 +405,11 @@ EXPORT Obj* AcMapMapManagementService_DuplicateMap(Obj* service, Obj* source) {
   for (const char* v : {"MapDefinition", "MapSRS", "CoordinateSystemId", "MapExtent", "ViewCenter", "ViewScale", "DisplayDpi",
                         "DisplayWidth", "DisplayHeight", "BackgroundColor", "FiniteDisplayScales", "DrawOrderTextOnTop",
                         "DrawOrderHatchOnBottom", "SynchronousLoading"})
-    if (has(source, v)) set(map, v, source->vals[v]);
+    if (has(source, v)) set(map, v, cloneVal(source->vals[v]));
   std::map<Obj*, Obj*> copies;
   for (const char* c : {"LayerGroups", "Layers"})
     for (Val& item : go(source, c)->items) {
-      Obj* copy = mk(item.o->id);
-      copy->vals = item.o->vals;
+      Obj* copy = clone(item.o);
       set(copy, "Map", (int64_t)map);
       if (copies.count(go(copy, "Group"))) set(copy, "Group", copies[go(copy, "Group")]);
       add(go(map, c), copy);
