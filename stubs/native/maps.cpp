@@ -299,8 +299,10 @@ static bool rename(Obj* map, const ustr& name) {
   return true;
 }
 
-// Makes the map what a map definition (or a saved map) describes: coordinate system, extents,
-// background, finite scales, groups and layers; then keeps it in the session as "<name>.Map".
+// Makes the map what a map definition (or a saved map) describes: <CoordinateSystem> (WKT), <Extents>
+// (<MinX>, <MinY>, <MaxX>, <MaxY>), <BackgroundColor>, <FiniteDisplayScale> items, <MapLayerGroup> items
+// (<Name>, <Group>, <Visible>) and <MapLayer> items (<ResourceId> of the layer definition, <Name>, <Group>,
+// <Visible>); then keeps it in the session as "<name>.Map", from where Open reads it.
 static void build(Obj* map, const ustr& content, Obj* definition, const ustr& name) {
   std::vector<ustr> layerBlocks = blocks(content, "MapLayer"), groupBlocks = blocks(content, "MapLayerGroup");
   std::vector<Obj*> made;
@@ -380,6 +382,21 @@ EXPORT Obj* AcMapMapManagementService_CreateNewMap(Obj* service, const char16_t*
   return map;
 }
 // The copy keeps the map's settings, layers and groups, under a name the drawing doesn't use yet.
+// A copy of a record and of the records it holds, so a duplicate shares nothing with its original.
+static Obj* clone(Obj* o);
+static Val cloneVal(const Val& v) {
+  if (v.k != Val::Ref) return v;
+  Obj* c = clone(v.o);
+  Val r(c);
+  release(c);
+  return r;
+}
+static Obj* clone(Obj* o) {
+  Obj* c = mk(o->id);
+  for (auto& v : o->vals) c->vals[v.first] = v.first == "Group" ? v.second : cloneVal(v.second);
+  for (const Val& i : o->items) c->items.push_back(cloneVal(i));
+  return c;
+}
 EXPORT Obj* AcMapMapManagementService_DuplicateMap(Obj* service, Obj* source) {
   if (!given(source, "map")) return nullptr;
   ustr name = gs(source, "Name");
@@ -388,12 +405,11 @@ EXPORT Obj* AcMapMapManagementService_DuplicateMap(Obj* service, Obj* source) {
   for (const char* v : {"MapDefinition", "MapSRS", "CoordinateSystemId", "MapExtent", "ViewCenter", "ViewScale", "DisplayDpi",
                         "DisplayWidth", "DisplayHeight", "BackgroundColor", "FiniteDisplayScales", "DrawOrderTextOnTop",
                         "DrawOrderHatchOnBottom", "SynchronousLoading"})
-    if (has(source, v)) set(map, v, source->vals[v]);
+    if (has(source, v)) set(map, v, cloneVal(source->vals[v]));
   std::map<Obj*, Obj*> copies;
   for (const char* c : {"LayerGroups", "Layers"})
     for (Val& item : go(source, c)->items) {
-      Obj* copy = mk(item.o->id);
-      copy->vals = item.o->vals;
+      Obj* copy = clone(item.o);
       set(copy, "Map", (int64_t)map);
       if (copies.count(go(copy, "Group"))) set(copy, "Group", copies[go(copy, "Group")]);
       add(go(map, c), copy);
