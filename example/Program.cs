@@ -2,6 +2,7 @@
 using System;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
+using Autodesk.Gis.Map.Platform.Interop;
 using OSGeo.MapGuide;
 
 class Program
@@ -49,10 +50,10 @@ class Program
         site.Create("PROJCS[\"CA-I\",UNIT[\"US survey foot\",0.3048006096]]", new MgEnvelope(0, 0, 1000, 1000), "Site");
         mapping.CurrentMap = site;
         site.CreateUniqueLayerElement("Trees");
-        var siteId = Autodesk.Gis.Map.Platform.Interop.AcMapDisplayManagementService.GetDMMapFromMap(site);
-        var treesId = Autodesk.Gis.Map.Platform.Interop.AcMapDisplayManagementService.GetDMElementFromLayer(site, "Trees");
-        Console.WriteLine("display-manager ids give back map " + Autodesk.Gis.Map.Platform.Interop.AcMapDisplayManagementService.GetMapFromDMMap(siteId).GetName() +
-                          " and layer " + Autodesk.Gis.Map.Platform.Interop.AcMapDisplayManagementService.GetLayerFromDMElement(treesId).GetName());
+        var siteId = AcMapDisplayManagementService.GetDMMapFromMap(site);
+        var treesId = AcMapDisplayManagementService.GetDMElementFromLayer(site, "Trees");
+        Console.WriteLine("display-manager ids give back map " + AcMapDisplayManagementService.GetMapFromDMMap(siteId).GetName() +
+                          " and layer " + AcMapDisplayManagementService.GetLayerFromDMElement(treesId).GetName());
         var texts = new[] {
             drawing.Add(new Autodesk.AutoCAD.DatabaseServices.MText { Contents = "Main St", TextHeight = 2.5, Rotation = Math.PI / 2,
                 Location = new Autodesk.AutoCAD.Geometry.Point3d(10, 20, 0), Attachment = Autodesk.AutoCAD.DatabaseServices.AttachmentPoint.MiddleRight }),
@@ -105,6 +106,13 @@ class Program
         layer.UpdateFeatures(edits);
         layer.DiscardFeatureChanges();
         PrintParcels(features, landId, "after a discarded delete");
+
+        // The parcel as a feature entity in a selection set of the drawing, and from the set back to a feature selection.
+        var set = AcMapFeatureEntityService.AddFeaturesToSelectionSet(null, new AcMapSelection(mapping.CurrentMap, "<Selection><Layer><Name>Parcels</Name><ID>2</ID></Layer></Selection>"));
+        var entity = set.GetObjectIds()[0];
+        MgFeatureReader back = AcMapFeatureEntityService.GetSelection(set).GetSelectedFeatures(layer, "Land:Parcels", false);
+        while (back.ReadNext())
+            Console.WriteLine("entity of type " + AcMapFeatureEntityService.GetEntityType(entity) + " on layer " + AcMapFeatureEntityService.GetLayer(entity).GetName() + " selects parcel " + back.GetInt32("Id"));
     }
 
     static MgPropertyCollection Props(string owner)

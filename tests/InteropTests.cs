@@ -7,8 +7,10 @@ using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
 using Autodesk.Gis.Map.Platform.Interop;
 using OSGeo.MapGuide;
+using System.Runtime.InteropServices;
 using Xunit;
 using Fields = Autodesk.Gis.Map.Platform.Internal.UtilityExtensions.FieldNames;
+using Svc = Autodesk.Gis.Map.Platform.Interop.AcMapFeatureEntityService;
 
 namespace MapApi.Tests;
 
@@ -166,5 +168,135 @@ public class InteropTests
             Assert.Equal(expected[i].Item2, Str(result.GetItem(i), Fields.HorizontalAlignment));
             Assert.Equal(expected[i].Item3, Str(result.GetItem(i), Fields.VerticalAlignment));
         }
+    }
+
+    static readonly AcMapFeatureService Features = (AcMapFeatureService)AcMapServiceFactory.GetService(MgServiceType.FeatureService);
+    [DllImport("MapApi")] static extern IntPtr Host_GetObj(IntPtr o, [MarshalAs(UnmanagedType.LPStr)] string name);
+    [DllImport("MapApi")] static extern int Host_Count(IntPtr o);
+
+    // A new drawing the person works in whose current map shows a layer over parcels 1, 2 and 3 (Id, Owner)
+    // of a new source in the folder.
+    static AcMapLayer Parcels(string folder, out Database db)
+    {
+        AcMapMap map = Map(folder, out db);
+        var schema = new MgFeatureSchema("Land", "");
+        var cls = new MgClassDefinition();
+        cls.SetName("Parcels");
+        cls.SetIdentityProperty("Id");
+        var id = new MgDataPropertyDefinition("Id");
+        id.SetDataType(10259);
+        cls.GetProperties().Add(id);
+        cls.GetProperties().Add(new MgDataPropertyDefinition("Owner"));
+        schema.GetClasses().Add(cls);
+        var source = new MgResourceIdentifier("Library://" + folder + "/Land.FeatureSource");
+        Features.CreateDataStoreAndApplySchema(Path.Combine(Path.GetTempPath(), "interop-" + Guid.NewGuid().ToString("N") + ".sdf"), source, "LOCAL_CS[\"Plane\"]", schema);
+        foreach (string owner in new[] { "Ann", "Bob", "Cy" })
+        {
+            var props = new MgPropertyCollection();
+            props.Add(new MgStringProperty("Owner", owner));
+            Features.InsertFeatures(source, "Land:Parcels", props);
+        }
+        var res = (AcMapResourceService)AcMapServiceFactory.GetService(MgServiceType.ResourceService);
+        var def = new MgResourceIdentifier("Library://" + folder + "/Lots.LayerDefinition");
+        Store(res, def.ToString(), "<LayerDefinition><ResourceId>" + source + "</ResourceId><FeatureName>Land:Parcels</FeatureName></LayerDefinition>");
+        AcMapLayer layer = AcMapLayer.Create(def, res);
+        map.GetLayers().Add(layer);
+        return layer;
+    }
+
+    static AcMapSelection Select(AcMapLayer layer, params int[] ids) => new AcMapSelection(AcMapMap.GetCurrentMap(),
+        "<Selection><Layer><Name>" + layer.GetName() + "</Name>" + string.Concat(ids.Select(i => "<ID>" + i + "</ID>")) + "</Layer></Selection>");
+
+    // The ids of the layer's features in the selection.
+    static int[] Ids(MgSelectionBase s, AcMapLayer layer)
+    {
+        MgFeatureReader r = s.GetSelectedFeatures(layer, "Land:Parcels", false);
+        var ids = new List<int>();
+        while (r.ReadNext()) ids.Add(r.GetInt32("Id"));
+        return ids.ToArray();
+    }
+
+    static int Highlighted(AcMapLayer layer)
+    {
+        IntPtr lit = Host_GetObj(AcMapLayer.getCPtr(layer), "Highlighted");
+        return lit == IntPtr.Zero ? 0 : Host_Count(lit);
+    }
+
+    [Fact]
+    public void J43_SelectionSetsAndFeatures()
+    {
+        AcMapLayer layer = Parcels("J43", out Database db);
+        ObjectId text = db.Add(new MText { Contents = "Note" });
+        SelectionSet picked = Svc.AddFeaturesToSelectionSet(SelectionSet.FromObjectIds(new[] { text }), Select(layer, 1, 3));
+
+        ObjectId[] ids = picked.GetObjectIds();
+        Assert.Equal(3, ids.Length);
+        Assert.Equal(text, ids[0]);
+        Assert.Equal(2, Svc.AddFeaturesToSelectionSet(null, Select(layer, 1, 3)).GetObjectIds().Length);
+        Assert.Equal(new[] { 1, 3 }, Ids(Svc.GetSelection(picked), layer));
+        var cy = new MgFeatureQueryOptions();
+        cy.SetFilter("Owner = 'Cy'");
+        Assert.Equal(new[] { 3 }, Ids(Svc.GetFilteredSelection(picked, cy), layer));
+    }
+
+    [Fact]
+    public void J44_EntitiesOfFeatures()
+    {
+        AcMapLayer layer = Parcels("J44", out Database db);
+        ObjectId text = db.Add(new MText { Contents = "Note" });
+        ObjectId[] features = Svc.AddFeaturesToSelectionSet(null, Select(layer, 2, 3)).GetObjectIds();
+        ObjectId bulk = Svc.GetBulkEntity(layer);
+
+        Assert.Equal(EntityType.FeatureEntity, Svc.GetEntityType(features[0]));
+        Assert.Equal(EntityType.BulkEntity, Svc.GetEntityType(bulk));
+        Assert.Equal(EntityType.AutoCADEntity, Svc.GetEntityType(text));
+        Assert.Same(db, bulk.Database);
+        Assert.Equal(AcMapLayer.getCPtr(layer), AcMapLayer.getCPtr(Svc.GetLayer(features[1])));
+        Assert.Equal(AcMapLayer.getCPtr(layer), AcMapLayer.getCPtr(Svc.GetLayer(bulk)));
+        Assert.Null(Svc.GetLayer(text));
+
+        Assert.Equal(new[] { 2, 3 }, Ids(Svc.GetFeatures(new ObjectIdCollection(new[] { text, features[0], features[1] })), layer));
+        var cached = new[] { 0, 2 }.Select(i => new SelectedSubObject(new FullSubentityPath(new[] { bulk }, new SubentityId(SubentityType.Edge, new IntPtr(i))))).ToArray();
+        Assert.Equal(new[] { 1, 3 }, Ids(Svc.GetFeatures(cached), layer));
+        // An edge is a cache marker (the feature's position), any other sub-entity a graphics marker (position + 1).
+        var paths = new[] { new FullSubentityPath(new[] { bulk }, new SubentityId(SubentityType.Edge, new IntPtr(1))),
+                            new FullSubentityPath(new[] { bulk }, new SubentityId(SubentityType.Vertex, new IntPtr(1))) };
+        Assert.Equal(new[] { 1, 2 }, Ids(Svc.GetFeatures(paths), layer));
+
+        MgSelectionBase two = Select(layer, 1, 2);
+        Svc.HighlightFeatures(two);
+        Svc.HighlightFeatures(Select(layer, 2, 3));
+        Assert.Equal(3, Highlighted(layer));
+        Svc.UnhighlightFeatures(two);
+        Assert.Equal(1, Highlighted(layer));
+    }
+
+    [Fact]
+    public void EntitiesStandOnlyForFeaturesOfTheirMap()
+    {
+        AcMapLayer layer = Parcels("J44 rules", out Database db);
+        ObjectId bulk = Svc.GetBulkEntity(layer);
+        SelectionSet all = SelectionSet.FromObjectIds(new[] { bulk });
+        Assert.Equal(new[] { 1, 2, 3 }, Ids(Svc.GetSelection(all), layer));
+
+        // Markers past the layer's features and ids that are no bulk entity are refused.
+        var past = new[] { new FullSubentityPath(new[] { bulk }, new SubentityId(SubentityType.Vertex, new IntPtr(4))) };
+        Assert.Null(Svc.GetFeatures(past));
+        Assert.IsType<ArgumentOutOfRangeException>(Host.Pending());
+        var notBulk = new[] { new SelectedSubObject(new FullSubentityPath(new[] { db.Add(new DBText()) }, new SubentityId(SubentityType.Edge, IntPtr.Zero))) };
+        Assert.Null(Svc.GetFeatures(notBulk));
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Svc.GetEntityType(ObjectId.Null);
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.Empty(Ids(Svc.GetFeatures(Array.Empty<SelectedSubObject>()), layer));
+
+        // A selection on another map's current map leaves this map's entities out; a layer taken out of
+        // its map has no entities any more.
+        AcMapLayer other = Parcels("J44 rules other", out _);
+        Assert.Empty(Ids(Svc.GetSelection(all), other));
+        Assert.Null(Host.Pending());
+        AcMapMapManagementService.GetInstance(db).GetMaps().GetItem(0).GetLayers().Remove(layer);
+        Assert.Equal(EntityType.AutoCADEntity, Svc.GetEntityType(bulk));
+        Assert.Null(Svc.GetLayer(bulk));
     }
 }
