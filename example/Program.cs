@@ -50,6 +50,7 @@ class Program
         parcels.SetIdentityProperty("Id");
         parcels.GetProperties().Add(new MgDataPropertyDefinition("Id"));
         parcels.GetProperties().Add(new MgDataPropertyDefinition("Owner"));
+        parcels.GetProperties().Add(new MgGeometricPropertyDefinition("Geom"));
         land.GetClasses().Add(parcels);
         MgResourceIdentifier landId = new MgResourceIdentifier("Library://Example/Land.FeatureSource");
         features.CreateDataStoreAndApplySchema(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "example-land.sdf"), landId, "LOCAL_CS[\"Plane\"]", land);
@@ -81,7 +82,20 @@ class Program
         layer.UpdateFeatures(edits);
         layer.DiscardFeatureChanges();
         PrintParcels(features, landId, "after a discarded delete");
+
+        // The person picks a point (through the host stand-in's door): acquired as Dee's parcel into the layer, saved, read back.
+        IntPtr pick = Host_New(0);
+        Host_InsertNum(pick, -1, 12); Host_InsertNum(pick, -1, 34);
+        Host_PersonAction("Pick", IntPtr.Zero, pick);
+        Console.WriteLine("acquired: " + (AcMapEditingService.DigitizeReturnCodes)AcMapEditingService.GetInstance().AcquirePoint(layer, Props("Dee"), "Parcel point", null));
+        layer.SaveFeatureChanges(new MgFeatureQueryOptions());
+        for (MgFeatureReader r = layer.SelectFeatures(new MgFeatureQueryOptions()); r.ReadNext();)
+            if (!r.IsNull("Geom")) Console.WriteLine("stored: parcel " + r.GetInt32("Id") + " of " + r.GetString("Owner") + " at " + r.GetGeometry("Geom"));
     }
+
+    [System.Runtime.InteropServices.DllImport("MapApi")] static extern long Host_PersonAction(string action, IntPtr subject, IntPtr args);
+    [System.Runtime.InteropServices.DllImport("MapApi")] static extern IntPtr Host_New(int classId);
+    [System.Runtime.InteropServices.DllImport("MapApi")] static extern void Host_InsertNum(IntPtr o, int i, double v);
 
     static MgPropertyCollection Props(string owner)
     {

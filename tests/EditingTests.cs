@@ -1,4 +1,7 @@
 using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.AutoCAD.ApplicationServices.Core;
+using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
 using OSGeo.MapGuide;
@@ -10,9 +13,11 @@ namespace MapApi.Tests;
 public class EditingTests
 {
     [DllImport("MapApi")] static extern IntPtr Host_GetStr(IntPtr o, [MarshalAs(UnmanagedType.LPStr)] string name);
-    [DllImport("MapApi")] static extern void Host_InsertObj(IntPtr o, int i, IntPtr v);
 
     static AcMapEditingService Svc => AcMapEditingService.GetInstance();
+    static readonly AcMapFeatureService Features = (AcMapFeatureService)AcMapServiceFactory.GetService(MgServiceType.FeatureService);
+    static readonly AcMapResourceService Resources = (AcMapResourceService)AcMapServiceFactory.GetService(MgServiceType.ResourceService);
+    static int serial;
 
     static string Str(IntPtr o, string name)
     {
@@ -43,14 +48,48 @@ public class EditingTests
         return r;
     }
 
-    // A layer record over a feature source and class, as the host would hand one to a plug-in.
-    static AcMapLayer Layer(string source, string cls)
+    static MgDataPropertyDefinition Data(string name, int type)
     {
-        IntPtr p = Host.Host_New(30004);
-        Host.Host_SetStr(p, "FeatureSourceId", source);
-        Host.Host_SetStr(p, "FeatureClassName", cls);
-        return new AcMapLayer(p, true);
+        var d = new MgDataPropertyDefinition(name);
+        d.SetDataType(type);
+        return d;
     }
+    // A layer (in edit-set mode) over Land:Trees (Id, Name, Shape) of a new file-based feature source.
+    static AcMapLayer NewLayer(out MgResourceIdentifier source)
+    {
+        int n = Interlocked.Increment(ref serial);
+        var trees = new MgClassDefinition();
+        trees.SetName("Trees");
+        trees.SetIdentityProperty("Id");
+        trees.GetProperties().Add(Data("Id", 10259));
+        trees.GetProperties().Add(Data("Name", 2001));
+        trees.GetProperties().Add(new MgGeometricPropertyDefinition("Shape"));
+        var schema = new MgFeatureSchema("Land", "");
+        schema.GetClasses().Add(trees);
+        source = new MgResourceIdentifier("Library://EditingTests/Source" + n + ".FeatureSource");
+        Features.CreateDataStoreAndApplySchema(Path.Combine(Path.GetTempPath(), "editingtests-" + Guid.NewGuid().ToString("N") + ".sdf"), source, "LOCAL_CS[\"Plane\"]", schema);
+        var def = new MgResourceIdentifier("Library://EditingTests/Trees" + n + ".LayerDefinition");
+        Resources.SetResource(def, new MgByteReader("<LayerDefinition><ResourceId>" + source + "</ResourceId><FeatureName>Land:Trees</FeatureName></LayerDefinition>", "text/xml"), null);
+        return AcMapLayer.Create(def, Resources);
+    }
+    static AcMapLayer NewLayer() => NewLayer(out _);
+
+    static MgPropertyCollection Named(string name)
+    {
+        var p = new MgPropertyCollection();
+        p.Add(new MgStringProperty("Name", name));
+        return p;
+    }
+    // Features as a reader shows them: "Id Name geometry".
+    static List<string> Shown(MgFeatureReader r)
+    {
+        var l = new List<string>();
+        while (r.ReadNext()) l.Add(r.GetInt32("Id") + " " + r.GetString("Name") + " " + r.GetGeometry("Shape"));
+        return l;
+    }
+    static List<string> Shown(AcMapLayer layer) => Shown(layer.SelectFeatures(new MgFeatureQueryOptions()));
+    static List<string> Stored(MgResourceIdentifier source) => Shown(Features.SelectFeatures(source, "Land:Trees", new MgFeatureQueryOptions()));
+    static int Id(AcMapFeature f) => ((MgInt32Property)f.GetIdentity().GetItem("Id")).GetValue();
 
     // Subscribes to every editing event, noting the events raised in order, until disposed.
     sealed class Log : IDisposable
@@ -100,6 +139,80 @@ public class EditingTests
     }
 
     [Fact]
+    public void J46_AcquirePointLineAndPolygonIntoALayer()
+    {
+        AcMapLayer layer = NewLayer(out MgResourceIdentifier source);
+        var ids = new List<int>();
+        FeatureDigitizedHandler done = (o, e) => ids.Add(Id(e.GetFeature()));
+        Svc.FeatureDigitized += done;
+        try
+        {
+            Pick(2, 3);
+            Assert.Equal((int)Codes.eOk, Svc.AcquirePoint(layer, Named("Oak"), "Tree", null));
+            Pick(0, 0, 5, 0, 5, 5);
+            Assert.Equal((int)Codes.eOk, Svc.AcquireLineString(layer, Named("Hedge"), "Hedge", null));
+            Pick(0, 0, 4, 0, 4, 4, 0, 4);
+            var options = new AcMapFeatureAcquisitionOptions { GeometryPropertyName = "Shape" };
+            Assert.Equal((int)Codes.eOk, Svc.AcquirePolygon(layer, Named("Grove"), "Grove", options));
+            Host.Host_PersonAction("Escape", IntPtr.Zero, IntPtr.Zero);
+            Assert.Equal((int)Codes.eCancel, Svc.AcquirePoint(layer, Named("Elm"), "Tree", null));
+        }
+        finally { Svc.FeatureDigitized -= done; }
+        var expected = new[] { "1 Oak POINT (2 3)", "2 Hedge LINESTRING (0 0, 5 0, 5 5)", "3 Grove POLYGON ((0 0, 4 0, 4 4, 0 4, 0 0))" };
+        Assert.Equal(expected, Shown(layer));
+        Assert.Equal(new[] { 1, 2, 3 }, ids);
+        layer.SaveFeatureChanges(new MgFeatureQueryOptions());
+        Assert.Equal(expected, Stored(source));
+    }
+
+    [Fact]
+    public void AcquiredFeatureWaitsInTheEditSetOrGoesStraightToTheStoreWhoseCancelCancels()
+    {
+        AcMapLayer layer = NewLayer(out MgResourceIdentifier source);
+        Pick(1, 1);
+        Assert.Equal((int)Codes.eOk, Svc.AcquirePoint(layer, Named("A"), "Tree", null));
+        Assert.Empty(Stored(source));
+        Assert.Equal(1, layer.GetIdsOfEditSetFeatures().GetCount());
+
+        layer.SetEditMode(1);
+        FeatureToBeInsertedHandler veto = (o, e) => { if (((MgStringProperty)e.GetFeature().GetProperties().GetItem("Name")).GetValue() == "Veto") e.SetCancelled(); };
+        Features.FeatureToBeInserted += veto;
+        using var log = new Log();
+        try
+        {
+            Pick(2, 2);
+            Assert.Equal((int)Codes.eOk, Svc.AcquirePoint(layer, Named("B"), "Tree", null));
+            Pick(3, 3);
+            Assert.Equal((int)Codes.eCancel, Svc.AcquirePoint(layer, Named("Veto"), "Tree", null));
+        }
+        finally { Features.FeatureToBeInserted -= veto; }
+        Assert.Equal(new[] { "1 B POINT (2 2)" }, Stored(source));
+        Assert.Equal("DigitizeCanceled", log.Events[^1]);
+    }
+
+    [Fact]
+    public void AcquiringRefusesNoLayerAReadOnlyLayerAndPropertiesTheClassLacks()
+    {
+        using var log = new Log();
+        Assert.Equal((int)Codes.eError, Svc.AcquirePoint(null, null, "Spot", null));
+        Assert.IsType<ArgumentNullException>(Host.Pending());
+        AcMapLayer readOnly = NewLayer();
+        Assert.True(readOnly.SetLayerReadOnly());
+        Assert.Equal((int)Codes.eError, Svc.AcquirePoint(readOnly, Named("A"), "Spot", null));
+        Assert.IsType<InvalidOperationException>(Host.Pending());
+        Assert.Empty(log.Events);
+
+        AcMapLayer layer = NewLayer();
+        MgPropertyCollection props = Named("A");
+        props.Add(new MgStringProperty("Colour", "green"));
+        Pick(1, 1);
+        Assert.Equal((int)Codes.eError, Svc.AcquirePoint(layer, props, "Spot", null));
+        Assert.IsType<ArgumentException>(Host.Pending());
+        Assert.Equal("DigitizeCanceled", log.Events[^1]);
+        Assert.Empty(Shown(layer));
+    }
+
+    [Fact]
     public void J47_FireDigitizeNotificationAndTheEditingEvents()
     {
         var seen = new List<string>();
@@ -139,7 +252,7 @@ public class EditingTests
     [Fact]
     public void DigitizeEventsComeInOrderAndEscapeOrTooFewPointsCancel()
     {
-        var layer = Layer("Library://Order/Roads.FeatureSource", "Roads");
+        AcMapLayer layer = NewLayer();
         using var log = new Log();
         Pick(0, 0, 5, 0, 5, 5);
         Assert.Equal((int)Codes.eOk, Svc.AcquireLineString(layer, new MgPropertyCollection(), "Road", null));
@@ -156,12 +269,13 @@ public class EditingTests
         Assert.Equal((int)Codes.eCancel, Svc.AcquirePolygon(layer, new MgPropertyCollection(), "Area", null));
         Assert.Equal((int)Codes.eCancel, Svc.AcquirePoint(layer, new MgPropertyCollection(), "Spot", null));
         Assert.Equal("DigitizeCanceled", log.Events[^1]);
+        Assert.Single(Shown(layer));
     }
 
     [Fact]
     public void AddedKeyWordIsPromptedAndItsHandlerMayChangeThePoints()
     {
-        var layer = Layer("Library://Keys/Roads.FeatureSource", "Roads");
+        AcMapLayer layer = NewLayer();
         int pointsSeen = -1;
         AddDigitizePromptHandler addKey = (o, e) => { e.KeyWord = "Back"; e.LocalizedKeyWord = "Zurück"; e.PromptSeperator = " or "; e.KeyWordAdded = true; };
         DigitizeKeyWordSelectedHandler back = (o, e) =>
@@ -180,10 +294,11 @@ public class EditingTests
             Act("KeyWord", IntPtr.Zero, ("KeyWord", "Zurück"));
             Act("KeyWord", IntPtr.Zero, ("KeyWord", "Undo"));
             Pick(3, 0);
-            Assert.Equal((int)Codes.eOk, Svc.AcquireLineString(layer, new MgPropertyCollection(), "Next point", null));
+            Assert.Equal((int)Codes.eOk, Svc.AcquireLineString(layer, Named("Path"), "Next point", null));
             Assert.Equal("Next point or [Zurück]", Str(picks, "Prompt"));
             Assert.Equal(2, pointsSeen);
             Assert.Equal(new[] { "KeyWord Back" }, log.Events.Where(e => e.StartsWith("KeyWord")));
+            Assert.Equal(new[] { "1 Path LINESTRING (0 0, 3 0)" }, Shown(layer));
             Host.Host_Release(picks);
         }
         finally
@@ -194,9 +309,9 @@ public class EditingTests
     }
 
     [Fact]
-    public void AcquiringIsBlockedWhileDigitizingAndRefusesNoLayer()
+    public void AcquiringIsBlockedWhileDigitizing()
     {
-        var layer = Layer("Library://Block/Roads.FeatureSource", "Roads");
+        AcMapLayer layer = NewLayer();
         int nested = -1;
         FeatureToBeDigitizedHandler again = (o, e) => nested = Svc.AcquirePoint(layer, null, "Again", null);
         Svc.FeatureToBeDigitized += again;
@@ -207,14 +322,12 @@ public class EditingTests
             Assert.Equal((int)Codes.eApplicationBlocked, nested);
         }
         finally { Svc.FeatureToBeDigitized -= again; }
-        Assert.Equal((int)Codes.eError, Svc.AcquirePoint(null, null, "Spot", null));
-        Assert.IsType<ArgumentNullException>(Host.Pending());
     }
 
     [Fact]
     public void CreateCommandIsTakenOverByItsHandlerOrDigitizedByTheHost()
     {
-        var layer = Layer("Library://Create/Trees.FeatureSource", "Trees");
+        AcMapLayer layer = NewLayer();
         int type = -1;
         bool takeOver = true;
         CreateCommandInvokedHandler handler = (o, e) => { type = e.ActionType; if (takeOver) e.SetHandled(); };
@@ -227,8 +340,9 @@ public class EditingTests
             Assert.Equal((int)AcMapEditingService.MapActionTypes.kPolygon, type);
             Assert.Equal("CreateCommand", log.Text);
             takeOver = false;
-            Assert.Equal((long)Codes.eOk, Act("CreateFeature", AcMapLayer.getCPtr(layer), ("ActionType", 0)));
+            Assert.Equal((long)Codes.eOk, Act("CreateFeature", AcMapLayer.getCPtr(layer), ("ActionType", 0), ("Properties", MgPropertyCollection.getCPtr(Named("Ash")))));
             Assert.Equal("CreateCommand, CreateCommand, ToBeDigitized, Prompt, Digitized", log.Text);
+            Assert.Equal(new[] { "1 Ash POINT (1 2)" }, Shown(layer));
             Assert.Equal((long)Codes.eError, Act("CreateFeature", AcMapLayer.getCPtr(layer), ("ActionType", 6)));
         }
         finally { Svc.CreateCommandInvoked -= handler; }
@@ -237,7 +351,7 @@ public class EditingTests
     [Fact]
     public void ContextMenuAndBulkCommandsReportWhatHandlersAndThePersonDid()
     {
-        var layer = Layer("Library://Menu/Trees.FeatureSource", "Trees");
+        AcMapLayer layer = NewLayer();
         string menuLayer = null;
         MapAppendContextMenuHandler menu = (o, e) => { menuLayer = e.Layer == null ? null : "layer"; e.SetHandled(); };
         using var log = new Log();
@@ -251,44 +365,57 @@ public class EditingTests
     }
 
     [Fact]
-    public void EraseHonoursPreventionAndTheConfirmationDialog()
+    public void EraseDeletesTheSelectedFeaturesUnlessTheConfirmationIsDeclined()
     {
+        AcMapLayer layer = NewLayer(out MgResourceIdentifier source);
+        foreach (string name in new[] { "A", "B", "C" }) Features.InsertFeatures(source, "Land:Trees", Named(name));
+        var db = new Database();
+        Application.DocumentManager.MdiActiveDocument = new Document(db);
+        AcMapMap map = AcMapMapManagementService.GetInstance(db).CreateNewMap("EditingTests map");
+        map.GetLayers().Add(layer);
+        var selection = new AcMapSelection(map, "<Selection><Layer><Name>" + layer.GetName() + "</Name><ID>1</ID><ID>3</ID></Layer></Selection>");
         bool dialog = true;
         BulkFeaturesToBeErasedHandler handler = (o, e) => e.DisplayConfirmationDialog = dialog;
         Svc.BulkFeaturesToBeErased += handler;
         using var log = new Log();
         try
         {
-            Assert.Equal(0, Act("EraseFeatures", IntPtr.Zero, ("Confirm", 0)));
-            Assert.Equal(1, Act("EraseFeatures", IntPtr.Zero));
+            Assert.Equal(0, Act("EraseFeatures", AcMapSelection.getCPtr(selection), ("Confirm", 0)));
+            Assert.Equal(3, Shown(layer).Count);
             dialog = false;
-            Assert.Equal(1, Act("EraseFeatures", IntPtr.Zero, ("Confirm", 0)));
+            Assert.Equal(2, Act("EraseFeatures", AcMapSelection.getCPtr(selection), ("Confirm", 0)));
         }
         finally { Svc.BulkFeaturesToBeErased -= handler; }
-        Assert.Equal("BulkStarted ERASE, ToBeErased, BulkCancelled ERASE", string.Join(", ", log.Events.Take(3)));
-        Assert.Equal("BulkEnded ERASE", log.Events[5]);
+        Assert.Equal(new[] { "2 B " }, Shown(layer));
+        Assert.Equal("BulkStarted ERASE, ToBeErased, BulkCancelled ERASE, BulkStarted ERASE, ToBeErased, BulkEnded ERASE", log.Text);
     }
 
     [Fact]
-    public void CloningHonoursSupportCancelAndHandled()
+    public void CloningStoresCopiesWithNewIdentitiesUnlessUnsupportedCancelledOrHandled()
     {
-        IntPtr originals = Host.Host_New(30075);
-        IntPtr feature = Host.Host_New(30017);
-        Host.Host_SetObj(feature, "Properties", MgPropertyCollection.getCPtr(new MgPropertyCollection()));
-        Host_InsertObj(originals, -1, feature);
-        var source = new MgResourceIdentifier("Library://Clone/Trees.FeatureSource");
+        AcMapLayer layer = NewLayer(out MgResourceIdentifier source);
+        var originals = new AcMapFeatureCollection();
+        FeatureDigitizedHandler keep = (o, e) => originals.Add(e.GetFeature());
+        Svc.FeatureDigitized += keep;
+        Pick(1, 1);
+        try { Svc.AcquirePoint(layer, Named("Oak"), "Tree", null); }
+        finally { Svc.FeatureDigitized -= keep; }
         bool? supported = null, cancel = false, handled = false;
         string seenSource = null;
+        var clonedIds = new List<int>();
         IsEditingCloningSupportedHandler ask = (o, e) => { if (supported != null) { e.Handled = true; e.EditingCloningSupported = supported.Value; } };
         FeaturesToBeClonedHandler toBe = (o, e) => { seenSource = e.ResourceIdentifier.ToString(); e.Cancel = cancel.Value; e.Handled = handled.Value; };
+        FeaturesClonedHandler cloned = (o, e) => { if (!handled.Value) clonedIds.AddRange(e.FeaturesCloned.Select(Id)); };
         Svc.IsEditingCloningSupported += ask;
         Svc.FeaturesToBeCloned += toBe;
+        Svc.FeaturesCloned += cloned;
         using var log = new Log();
         try
         {
-            long Clone() => Act("CloneFeatures", originals, ("ResourceIdentifier", MgResourceIdentifier.getCPtr(source)));
+            long Clone() => Act("CloneFeatures", AcMapFeatureCollection.getCPtr(originals), ("Layer", AcMapLayer.getCPtr(layer)));
             Assert.Equal(1, Clone());
-            Assert.Equal("Library://Clone/Trees.FeatureSource", seenSource);
+            Assert.Equal(source.ToString(), seenSource);
+            Assert.Equal(new[] { 2 }, clonedIds);
             handled = true;
             Assert.Equal(0, Clone());
             cancel = true;
@@ -300,30 +427,38 @@ public class EditingTests
         {
             Svc.IsEditingCloningSupported -= ask;
             Svc.FeaturesToBeCloned -= toBe;
+            Svc.FeaturesCloned -= cloned;
         }
+        Assert.Equal(new[] { "1 Oak POINT (1 1)", "2 Oak POINT (1 1)" }, Shown(layer));
         Assert.Equal("CloningSupported?, ToBeCloned, Cloned, CloningSupported?, ToBeCloned, Cloned, " +
                      "CloningSupported?, ToBeCloned, CloneCanceled, CloningSupported?", log.Text);
-        Host.Host_Release(feature);
-        Host.Host_Release(originals);
     }
 
     [Fact]
-    public void GripEditRaisesItsEventsPerDragAndRefusesAMissingVertex()
+    public void GripEditWritesTheMovedVertexUnlessCancelledAndRefusesAMissingVertex()
     {
-        var props = new MgPropertyCollection();
-        props.Add(new MgGeometryProperty("Shape", new MgByteReader("LINESTRING (0 0, 4 0)", "text/plain")));
-        IntPtr feature = Host.Host_New(30017);
-        Host.Host_SetObj(feature, "Properties", MgPropertyCollection.getCPtr(props));
+        AcMapLayer layer = NewLayer();
+        AcMapFeature line = null;
+        FeatureDigitizedHandler keep = (o, e) => line = e.GetFeature();
+        Svc.FeatureDigitized += keep;
+        Pick(0, 0, 4, 0);
+        try { Svc.AcquireLineString(layer, Named("Fence"), "Fence", null); }
+        finally { Svc.FeatureDigitized -= keep; }
         using var log = new Log();
         IntPtr drags = Host.Host_New(0);
         foreach (double v in new double[] { 4, 1, 4, 2 }) Host.Host_InsertNum(drags, -1, v);
         Host.Host_SetInt(drags, "Vertex", 1);
-        Assert.Equal(2, Host.Host_PersonAction("GripEdit", feature, drags));
+        Host.Host_SetObj(drags, "Layer", AcMapLayer.getCPtr(layer));
+        Assert.Equal(2, Host.Host_PersonAction("GripEdit", AcMapFeature.getCPtr(line), drags));
         Assert.Equal("ToBeGripEdited, GripBegin, GripDrag, GripDrag, GripEnd", log.Text);
+        Assert.Equal(new[] { "1 Fence LINESTRING (0 0, 4 2)" }, Shown(layer));
+        Host.Host_SetInt(drags, "Vertex", 0);
+        Host.Host_SetInt(drags, "Cancel", 1);
+        Assert.Equal(0, Host.Host_PersonAction("GripEdit", AcMapFeature.getCPtr(line), drags));
+        Assert.Equal(new[] { "1 Fence LINESTRING (0 0, 4 2)" }, Shown(layer));
         Host.Host_SetInt(drags, "Vertex", 2);
-        Assert.Equal(0, Host.Host_PersonAction("GripEdit", feature, drags));
+        Assert.Equal(0, Host.Host_PersonAction("GripEdit", AcMapFeature.getCPtr(line), drags));
         Assert.IsType<ArgumentOutOfRangeException>(Host.Pending());
         Host.Host_Release(drags);
-        Host.Host_Release(feature);
     }
 }

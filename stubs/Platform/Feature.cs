@@ -77,6 +77,7 @@ public class MgFeatureReader : MgSerializable {
   public double GetDouble(string name) => Rows.Num(P(name));
   public bool GetBoolean(string name) => Rows.Int(P(name)) != 0;
   public bool IsNull(string name) => Rows.Null(P(name));
+  public MgByteReader GetGeometry(string name) => Rows.Obj<MgByteReader>(P(name));
   public void Close() => SetI("Closed", 1);
   public MgClassDefinition GetClassDefinition() => GetO<MgClassDefinition>("ClassDefinition");
 }

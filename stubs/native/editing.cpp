@@ -1,11 +1,12 @@
 // Stand-in for the host program's native map library: the editing service, the acquisition options and
 // the editing event args, and the person's editing actions in the drawing that raise the editing events.
 #include "host.h"
+#include <algorithm>
 #include <array>
 #include <cstdio>
 
-Obj* service(int type);                             // core.cpp: the factory's service records (4 = editing)
-static Obj* editing() { return service(4); }
+static Obj* editing() { return service(4); }      // the factory's editing service record
+EXPORT Obj* AcMapLayer_UpdateFeatures(Obj* layer, Obj* commands);  // layers.cpp
 
 // ---- Acquisition options and event args: one named value per getter/setter ----
 EXPORT Obj* new_AcMapFeatureAcquisitionOptions() { return mk("AcMapFeatureAcquisitionOptions"); }
@@ -189,10 +190,16 @@ static Geo parse(const ustr& t) {
   return g;
 }
 
-static Obj* copyProps(Obj* props) {
-  Obj* c = mk("MgPropertyCollection");
-  if (props) for (const Val& v : props->items) if (v.o) { Obj* p = mk(v.o->id); p->vals = v.o->vals; add(c, p); release(p); }
+static Obj* copy(Obj* o) {
+  Obj* c = mk(o->id);
+  for (auto& kv : o->vals) if (kv.second.k == Val::Ref) { Obj* v = copy(kv.second.o); set(c, kv.first.c_str(), v); release(v); } else c->vals[kv.first] = kv.second;
+  for (const Val& v : o->items) if (v.k == Val::Ref) { Obj* x = copy(v.o); add(c, x); release(x); } else add(c, v);
   return c;
+}
+static Obj* copyProps(Obj* props) { return props ? copy(props) : mk("MgPropertyCollection"); }
+static Obj* named(Obj* coll, const ustr& name) {
+  if (coll) for (const Val& v : coll->items) if (v.o && gs(v.o, "Name") == name) return v.o;
+  return nullptr;
 }
 static Obj* geometryOf(Obj* props) {                 // the first geometry property, borrowed
   if (props) for (const Val& v : props->items) if (is(v.o, "MgGeometryProperty")) return v.o;
@@ -208,8 +215,7 @@ static Obj* newFeature(Obj* classDef, Obj* props, Obj* identity) {
 // A copy of the feature whose properties hold the geometry under geomName (added if missing).
 static Obj* withGeometry(Obj* feature, const ustr& geomName, const Geo& g) {
   Obj* props = copyProps(go(feature, "Properties"));
-  Obj* gp = nullptr;
-  for (const Val& v : props->items) if (gs(v.o, "Name") == geomName) gp = v.o;
+  Obj* gp = named(props, geomName);
   if (!gp) { gp = mk("MgGeometryProperty"); set(gp, "Name", geomName); add(props, gp); release(gp); }
   Obj* r = reader(text(g), "text/plain");
   set(gp, "Value", r);
@@ -226,8 +232,63 @@ static void raiseEditing(const char* event, const char* cls, Obj* resource, Obj*
   release(raise(event, editingArgs(cls, resource, feature)));
 }
 
-// ---- Digitizing: the person's input, given beforehand through the actions below ----
+// ---- Storing through the layer: into its edit set or straight to the store, as its edit mode says ----
 enum { eOk, eCancel, eError, eApplicationBlocked };  // AcMapEditingService.DigitizeReturnCodes
+
+// The layer's feature class (with a reference for the caller), or null (and an error) when the layer
+// has none or is read-only: the host edits no such layer.
+static Obj* editableClass(Obj* layer) {
+  if (!layer) { fail(eArgumentNull, "no layer to edit", "layer"); return nullptr; }
+  Obj* cls = findClass(gs(layer, "FeatureSourceId"), gs(layer, "FeatureClassName"));
+  if (!cls) fail(eInvalidOperation, "the layer has no feature class: " + N(gs(layer, "FeatureClassName")));
+  else if (gi(layer, "ReadOnly")) { fail(eInvalidOperation, "the layer is read-only"); return nullptr; }
+  return cls ? ret(cls) : nullptr;
+}
+static Obj* layerSource(Obj* layer) { return newRid(gs(layer, "FeatureSourceId")); }
+// `Id = 5` or `Id = 'text'`, by the class's identity property.
+static ustr idFilter(Obj* cls, const Val& id) {
+  ustr v;
+  for (char16_t c : id.s) { v += c; if (c == '\'') v += c; }
+  return gs(cls, "IdentityProperty") + u" = " + (id.k == Val::Str ? u"'" + v + u"'" : W(std::to_string(id.integer())));
+}
+// The feature's identity value: from its identity collection, else from its properties.
+static Val identityOf(Obj* cls, Obj* feature) {
+  ustr name = gs(cls, "IdentityProperty");
+  Obj* p = named(go(feature, "Identity"), name);
+  if (!p) p = named(go(feature, "Properties"), name);
+  auto v = p ? p->vals.find("Value") : std::map<std::string, Val>::iterator();
+  return p && v != p->vals.end() ? v->second : Val();
+}
+// One feature command through the layer (AcMapLayer_UpdateFeatures); its result, null when refused.
+static Obj* throughLayer(Obj* layer, const char* kind, Obj* props, const ustr& filter) {
+  Obj* cmd = mk(kind), *cmds = mk("MgFeatureCommandCollection");
+  set(cmd, "ClassName", gs(layer, "FeatureClassName"));
+  set(cmd, "Properties", props);
+  set(cmd, "Filter", filter);
+  add(cmds, cmd);
+  Obj* r = AcMapLayer_UpdateFeatures(layer, cmds);
+  release(cmd); release(cmds);
+  return r;
+}
+// Inserts the feature's properties as a new feature of the layer's class. eOk with the feature as
+// stored (its identity given) in *stored; eCancel when a feature-service handler cancelled the insert;
+// eError when the layer refused it.
+static int store(Obj* layer, Obj* cls, Obj* feature, Obj** stored) {
+  *stored = nullptr;
+  Obj* r = throughLayer(layer, "MgInsertFeatures", go(feature, "Properties"), ustr());
+  if (!r) return eError;
+  Obj* rows = r->items.empty() ? nullptr : go(r->items[0].o, "Value");
+  if (rows && !rows->items.empty()) {
+    Obj* row = rows->items[0].o, *c = copy(cls), *props = copy(row), *identity = mk("AcMapIdentityCollection");
+    if (Obj* id = named(row, gs(cls, "IdentityProperty"))) { Obj* x = copy(id); add(identity, x); release(x); }
+    *stored = newFeature(c, props, identity);
+    release(c); release(props); release(identity);
+  }
+  release(r);
+  return *stored ? eOk : eCancel;
+}
+
+// ---- Digitizing: the person's input, given beforehand through the actions below ----
 struct Input { enum Kind { Pick, Enter, Escape, Word } kind; Pt p; ustr word; Val args; };
 static std::vector<Input> inputs;                   // what the person will type or pick, in order
 static bool digitizing;                             // the host runs one acquisition at a time
@@ -248,11 +309,6 @@ PERSON_ACTION(Enter) { inputs.push_back({Input::Enter, {}, ustr(), Val(args)}); 
 PERSON_ACTION(Escape) { inputs.push_back({Input::Escape, {}, ustr(), Val(args)}); return (int64_t)inputs.size(); }
 // Types the keyword args "KeyWord" at the prompt.
 PERSON_ACTION(KeyWord) { inputs.push_back({Input::Word, {}, gs(args, "KeyWord"), Val(args)}); return (int64_t)inputs.size(); }
-
-static ustr layerSource(Obj* layer) { Obj* r = go(layer, "FeatureSourceId"); return r ? rid(r) : gs(layer, "FeatureSourceId"); }
-
-// Stores a digitized feature in the layer's class; the stored feature, or null when the store refuses.
-static Obj* store(Obj* layer, Obj* feature) { (void)layer; return ret(feature); }
 
 // The keyword the person typed, with the points so far: a handler that handles it may change the points.
 static void keyWordSelected(const ustr& word, std::vector<Pt>& ring) {
@@ -278,21 +334,24 @@ static void keyWordSelected(const ustr& word, std::vector<Pt>& ring) {
 }
 
 // One acquisition of a point, line or polygon into the layer, from the person's input: the digitize
-// events around it, the options (Z, M, inner rings, geometry property) and the handlers' answers.
+// events around it, the options (Z, M, inner rings, geometry property: the class's own if unnamed) and
+// the handlers' answers. The feature, the given properties with its geometry, is stored through the layer.
 static int digitize(Obj* layer, Obj* props, const ustr& prompt, Obj* options, int kind) {
   if (digitizing) return eApplicationBlocked;
-  if (!layer) { fail(eArgumentNull, "no layer to acquire into", "pFeatureLayer"); return eError; }
+  Obj* cls = editableClass(layer);
+  if (!cls) return eError;
+  ustr geomName = gs(options, "GeometryPropertyName");
+  for (const Val& p : cls->items) if (geomName.empty() && is(p.o, "MgGeometricPropertyDefinition")) geomName = gs(p.o, "Name");
+  if (geomName.empty()) { fail(eInvalidOperation, "the layer's class has no geometry"); release(cls); return eError; }
   digitizing = true;
   Geo g;
   g.kind = kind; g.z = gi(options, "HasZ"); g.m = gi(options, "HasM");
   g.rings.emplace_back();
   bool innerRings = kind == kPolygon && gi(options, "AllowPolygonInnerRings");
-  ustr geomName = gs(options, "GeometryPropertyName");
-  if (geomName.empty()) geomName = u"Geometry";
-  Obj* res = newRid(layerSource(layer));
-  Obj* given = copyProps(props);
-  Obj* f = newFeature(nullptr, given, nullptr);
-  release(given);
+  Obj* res = layerSource(layer);
+  Obj* given = copyProps(props), *c = copy(cls);
+  Obj* f = newFeature(c, given, nullptr);
+  release(given); release(c);
   raiseEditing("FeatureToBeDigitized", "AcMapEditingEventArgs", res, f);
 
   Obj* pa = mk("AcMapEditingDigitizeAddPromptArgs");
@@ -330,13 +389,12 @@ static int digitize(Obj* layer, Obj* props, const ustr& prompt, Obj* options, in
   Obj* stored = nullptr;
   if (result == eOk) {
     Obj* done = withGeometry(f, geomName, g);
-    stored = store(layer, done);
+    result = store(layer, cls, done, &stored);
     release(done);
-    if (!stored) result = eError;
   }
   if (stored) raiseEditing("FeatureDigitized", "AcMapEditingEventArgs", res, stored);
   else raiseEditing("FeatureDigitizeCanceled", "AcMapEditingEventArgs", res, cur);
-  release(stored); release(cur); release(f); release(res);
+  release(stored); release(cur); release(f); release(res); release(cls);
   digitizing = false;
   return result;
 }
@@ -394,51 +452,71 @@ PERSON_ACTION(BulkCommand) {
   return cancelled;
 }
 
-// Erasing the subject selection, args "Confirm" (the person's answer to the confirmation dialog, yes if
-// unset): the handlers may prevent the erase or turn the dialog off. 1 when the features were erased.
+// Erasing the subject selection (AcMapSelection), args "Confirm" (the person's answer to the confirmation
+// dialog, yes if unset): the handlers may prevent the erase or turn the dialog off. The selected features
+// are deleted through their layers; returns the number erased.
 PERSON_ACTION(EraseFeatures) {
   release(raise("BulkCommandStarted", bulkArgs(u"ERASE", false)));
   Obj* a = raise("BulkFeaturesToBeErased", new_AcMapBulkFeaturesToBeErasedEventArgs(subject));
   bool confirmed = !gi(a, "DisplayConfirmationDialog") || !has(args, "Confirm") || gi(args, "Confirm");
   bool erase = !gi(a, "PreventEraseOfFeatures") && confirmed;
   release(a);
+  int64_t erased = 0;
+  if (erase && subject) for (const Val& sel : subject->items) {
+    Obj* layer = go(sel.o, "Layer"), *cls = editableClass(layer);
+    if (cls) for (const Val& id : sel.o->items) {
+      Obj* r = throughLayer(layer, "MgDeleteFeatures", nullptr, idFilter(cls, id));
+      if (r && !r->items.empty()) erased += gi(r->items[0].o, "Value");
+      release(r);
+    }
+    release(cls);
+  }
   release(raise("BulkCommandEndedOrCancelled", bulkArgs(u"ERASE", !erase)));
-  return erase;
+  return erased;
 }
 
-// Copying the features of the subject AcMapFeatureCollection, args "ResourceIdentifier" (their feature
-// source), "AdditionalClonedData". Cloning goes on unless a handler that handles the question says it is
-// not supported; a handler may cancel it, or handle it (the host then stores no copies itself).
-// Returns the number of copies the host stored.
+// Copying the features of the subject AcMapFeatureCollection in args "Layer" (the layer they are of),
+// args "AdditionalClonedData". Cloning goes on unless a handler that handles the question says it is
+// not supported; a handler may cancel it, or handle it (the host then stores no copies itself), and may
+// change the copies before. The host inserts the copies, with new identities, through the layer, and
+// FeaturesCloned carries them as stored. Returns the number of copies the host stored.
 PERSON_ACTION(CloneFeatures) {
-  Obj* res = go(args, "ResourceIdentifier"), *data = go(args, "AdditionalClonedData");
+  Obj* layer = go(args, "Layer"), *data = go(args, "AdditionalClonedData");
+  Obj* cls = editableClass(layer);
+  if (!cls) return 0;
   Obj* sa = mk("AcMapEditingCloningSupportedEventArgs");
   set(sa, "Handled", 0);
   set(sa, "EditingCloningSupported", 0);
   raise("IsEditingCloningSupported", sa);
   bool supported = !gi(sa, "Handled") || gi(sa, "EditingCloningSupported");
   release(sa);
-  if (!supported) return 0;
-  Obj* clones = mk("AcMapFeatureCollection");
+  if (!supported) { release(cls); return 0; }
+  Obj* res = layerSource(layer), *clones = mk("AcMapFeatureCollection");
   if (subject) for (const Val& v : subject->items) if (v.o) {
-    Obj* props = copyProps(go(v.o, "Properties"));
-    Obj* c = newFeature(go(v.o, "ClassDefinition"), props, nullptr);
-    add(clones, c);
-    release(c); release(props);
+    Obj* props = copyProps(go(v.o, "Properties")), *c = copy(cls);
+    std::vector<Val>& ps = props->items;
+    ps.erase(std::remove_if(ps.begin(), ps.end(), [&](const Val& p) { return gs(p.o, "Name") == gs(cls, "IdentityProperty"); }), ps.end());
+    Obj* f = newFeature(c, props, nullptr);
+    add(clones, f);
+    release(f); release(c); release(props);
   }
   Obj* ta = raise("FeaturesToBeCloned", cloningArgs("AcMapCloningCancelHandledEventArgs", res, subject, clones, data));
   bool cancel = gi(ta, "Cancel"), handled = gi(ta, "Handled");
   release(ta);
   int64_t stored = 0;
-  if (!cancel && !handled) stored = (int64_t)clones->items.size();
+  if (!cancel && !handled) for (Val& v : clones->items) {
+    Obj* done = nullptr;
+    if (v.o && store(layer, cls, v.o, &done) == eOk) { v = Val(done); stored++; }
+    release(done);
+  }
   release(raise(cancel ? "FeaturesCloneCanceled" : "FeaturesCloned", cloningArgs("AcMapCloningEventArgs", res, subject, clones, data)));
-  release(clones);
+  release(clones); release(res); release(cls);
   return stored;
 }
 
-// Dragging vertex args "Vertex" (counted over all rings) of the subject feature through the args'
-// positions (x y number pairs), args "ResourceIdentifier"; "Cancel" drops the edit at the end.
-// Returns the number of drag positions kept (0 when cancelled).
+// Dragging vertex args "Vertex" (counted over all rings) of the subject feature of args "Layer" through
+// the args' positions (x y number pairs); "Cancel" drops the edit at the end. The moved geometry is
+// written through the layer. Returns the number of drag positions kept (0 when cancelled or refused).
 PERSON_ACTION(GripEdit) {
   Obj* gp = geometryOf(go(subject, "Properties"));
   if (!gp) { fail(eArgument, "the feature has no geometry", "subject"); return 0; }
@@ -447,7 +525,17 @@ PERSON_ACTION(GripEdit) {
   Pt* vertex = nullptr;
   for (auto& r : g.rings) for (Pt& p : r) if (count++ == v) vertex = &p;
   if (!vertex) { fail(eArgumentOutOfRange, "the feature has no such vertex", "Vertex"); return 0; }
-  Obj* res = go(args, "ResourceIdentifier");
+  Obj* layer = go(args, "Layer"), *cls = editableClass(layer);
+  if (!cls) return 0;
+  ustr filter = idFilter(cls, identityOf(cls, subject));
+  Obj* found = layerFeatures(layer, filter);
+  if (!found || found->items.empty()) {
+    fail(eArgument, "the feature is not one of the layer's", "subject");
+    release(found); release(cls);
+    return 0;
+  }
+  release(found);
+  Obj* res = layerSource(layer);
   raiseEditing("FeatureToBeGripEdited", "AcMapGripEditEventArgs", res, subject);
   raiseEditing("GripEditBegin", "AcMapGripEditEventArgs", res, subject);
   Obj* moved = ret(subject);
@@ -459,9 +547,16 @@ PERSON_ACTION(GripEdit) {
     moved = withGeometry(subject, gs(gp, "Name"), g);
     raiseEditing("GripEditDrag", "AcMapGripEditEventArgs", res, moved);
   }
-  bool cancel = gi(args, "Cancel");
-  raiseEditing("GripEditEnd", "AcMapGripEditEventArgs", res, cancel ? subject : moved);
-  if (!cancel) set(subject, "Properties", go(moved, "Properties"));
-  release(moved);
-  return cancel ? 0 : drags;
+  bool kept = !gi(args, "Cancel");
+  if (kept) {
+    Obj* one = mk("MgPropertyCollection");
+    add(one, named(go(moved, "Properties"), gs(gp, "Name")));
+    Obj* r = throughLayer(layer, "MgUpdateFeatures", one, filter);
+    kept = r != nullptr;
+    release(r); release(one);
+  }
+  raiseEditing("GripEditEnd", "AcMapGripEditEventArgs", res, kept ? moved : subject);
+  if (kept) set(subject, "Properties", go(moved, "Properties"));
+  release(moved); release(res); release(cls);
+  return kept ? drags : 0;
 }
