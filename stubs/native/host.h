@@ -109,6 +109,9 @@ ustr rid(Obj* resourceIdentifier);                  // the "Id" of an MgResource
 Obj* newRid(const ustr& id);                        // new MgResourceIdentifier record
 Obj* reader(const ustr& content, const char* mimeType = "text/xml");  // new MgByteReader record
 
+// The x and y of a geometry property holding a point: "POINT (x y)" or "POINT XYZ (x y z)" (XYM, XYZM).
+bool pointOf(Obj* property, double& x, double& y);
+
 // Drawing object ids as the drawing stand-in reads them: a 16-byte block {drawing handle, serial}.
 int64_t newObjectId(int64_t drawingHandle);         // serials from 2^32 up, apart from the drawing's own
 int64_t drawingOfId(int64_t id);                    // 0 for a null id

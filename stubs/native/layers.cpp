@@ -296,10 +296,10 @@ EXPORT void AcMapLayer_ForceRefresh__SWIG_1(Obj* layer, Obj* ids) {
   refresh(layer);
 }
 
-// Points of the layer's shown features: "POINT XYZ (x y z)".
+// Points of the layer's shown features.
 static bool at(Obj* row, double& x, double& y) {
   for (Val& p : row->items)
-    if (is(p.o, "MgGeometryProperty") && sscanf(N(gs(go(p.o, "Value"), "Content")).c_str(), "POINT XYZ (%lf %lf", &x, &y) == 2) return true;
+    if (pointOf(p.o, x, y)) return true;
   return false;
 }
 EXPORT Obj* AcMapLayer_GetExtents(Obj* layer) {

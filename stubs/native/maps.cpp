@@ -516,7 +516,7 @@ EXPORT Obj* AcMapMap_GetDataExtent(Obj* map) {
     for (Val& row : rows ? rows->items : std::vector<Val>())
       for (Val& p : row.o->items) {
         double x, y;
-        if (!is(p.o, "MgGeometryProperty") || sscanf(N(gs(go(p.o, "Value"), "Content")).c_str(), "POINT XYZ (%lf %lf", &x, &y) != 2) continue;
+        if (!pointOf(p.o, x, y)) continue;
         if (!any) { x0 = x1 = x; y0 = y1 = y; any = true; }
         x0 = std::min(x0, x); y0 = std::min(y0, y); x1 = std::max(x1, x); y1 = std::max(y1, y);
       }
@@ -754,7 +754,7 @@ EXPORT Obj* AcMapMap_GetFeatureLabelFromPointInternal(int sx, int sy) {
       for (Val& p : row.o->items) {
         ustr n = gs(p.o, "Name");
         if (is(p.o, "MgGeometryProperty"))
-          at = sscanf(N(gs(go(p.o, "Value"), "Content")).c_str(), "POINT XYZ (%lf %lf", &x, &y) == 2;
+          at = pointOf(p.o, x, y);
         if (n == gs(cls, "IdentityProperty")) fid = gi(p.o, "Value");
         if (n == expr) text = is(p.o, "MgStringProperty") ? gs(p.o, "Value") : W(std::to_string(gi(p.o, "Value")));
       }

@@ -1,5 +1,6 @@
 // Stand-in for the host program's native map library: the resource table and drawing object ids.
 #include "host.h"
+#include <cstdio>
 
 std::map<ustr, Val>& repository() { static std::map<ustr, Val> r; return r; }
 Obj* resourceAt(const ustr& id) { auto it = repository().find(id); return it == repository().end() ? nullptr : it->second.o; }
@@ -10,6 +11,13 @@ Obj* reader(const ustr& content, const char* mimeType) {
   set(r, "Content", content);
   set(r, "MimeType", W(mimeType));
   return r;
+}
+
+bool pointOf(Obj* property, double& x, double& y) {
+  if (!is(property, "MgGeometryProperty")) return false;
+  std::string text = N(gs(go(property, "Value"), "Content"));
+  size_t open = text.find('(');
+  return text.compare(0, 5, "POINT") == 0 && open != std::string::npos && sscanf(text.c_str() + open, "(%lf %lf", &x, &y) == 2;
 }
 
 int64_t newObjectId(int64_t drawingHandle) {
