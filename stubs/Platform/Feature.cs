@@ -67,9 +67,10 @@ public class MgFeatureProperty : MgProperty {
   public MgFeatureReader GetValue() => GetO<MgFeatureReader>("Value");
 }
 
-public class MgFeatureReader : MgSerializable {
-  public MgFeatureReader(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
-  IntPtr P(string name) => Rows.Prop(this, name);
+// The row-reading members the feature, data, spatial context and long transaction readers share.
+public class MgRowReader : MgSerializable {
+  public MgRowReader(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
+  private protected IntPtr P(string name) => Rows.Prop(this, name);
   public bool ReadNext() => Rows.ReadNext(this);
   public string GetString(string name) => Rows.Str(P(name));
   public int GetInt32(string name) => (int)Rows.Int(P(name));
@@ -77,50 +78,27 @@ public class MgFeatureReader : MgSerializable {
   public double GetDouble(string name) => Rows.Num(P(name));
   public bool GetBoolean(string name) => Rows.Int(P(name)) != 0;
   public bool IsNull(string name) => Rows.Null(P(name));
-  public MgByteReader GetGeometry(string name) => Rows.Obj<MgByteReader>(P(name));
   public void Close() => SetI("Closed", 1);
+}
+
+public class MgFeatureReader : MgRowReader {
+  public MgFeatureReader(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
+  public MgByteReader GetGeometry(string name) => Rows.Obj<MgByteReader>(P(name));
   public MgClassDefinition GetClassDefinition() => GetO<MgClassDefinition>("ClassDefinition");
 }
 
-public class MgDataReader : MgSerializable {
+public class MgDataReader : MgRowReader {
   public MgDataReader(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
-  IntPtr P(string name) => Rows.Prop(this, name);
-  public bool ReadNext() => Rows.ReadNext(this);
-  public string GetString(string name) => Rows.Str(P(name));
-  public int GetInt32(string name) => (int)Rows.Int(P(name));
-  public long GetInt64(string name) => Rows.Int(P(name));
-  public double GetDouble(string name) => Rows.Num(P(name));
-  public bool GetBoolean(string name) => Rows.Int(P(name)) != 0;
-  public bool IsNull(string name) => Rows.Null(P(name));
-  public void Close() => SetI("Closed", 1);
 }
 
 // Each row holds a "CoordinateSystemWkt" string property.
-public class MgSpatialContextReader : MgSerializable {
+public class MgSpatialContextReader : MgRowReader {
   public MgSpatialContextReader(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
-  IntPtr P(string name) => Rows.Prop(this, name);
-  public bool ReadNext() => Rows.ReadNext(this);
-  public string GetString(string name) => Rows.Str(P(name));
-  public int GetInt32(string name) => (int)Rows.Int(P(name));
-  public long GetInt64(string name) => Rows.Int(P(name));
-  public double GetDouble(string name) => Rows.Num(P(name));
-  public bool GetBoolean(string name) => Rows.Int(P(name)) != 0;
-  public bool IsNull(string name) => Rows.Null(P(name));
-  public void Close() => SetI("Closed", 1);
   public string CoordinateSystemWkt => GetString("CoordinateSystemWkt");
 }
 
-public class MgLongTransactionReader : MgSerializable {
+public class MgLongTransactionReader : MgRowReader {
   public MgLongTransactionReader(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
-  IntPtr P(string name) => Rows.Prop(this, name);
-  public bool ReadNext() => Rows.ReadNext(this);
-  public string GetString(string name) => Rows.Str(P(name));
-  public int GetInt32(string name) => (int)Rows.Int(P(name));
-  public long GetInt64(string name) => Rows.Int(P(name));
-  public double GetDouble(string name) => Rows.Num(P(name));
-  public bool GetBoolean(string name) => Rows.Int(P(name)) != 0;
-  public bool IsNull(string name) => Rows.Null(P(name));
-  public void Close() => SetI("Closed", 1);
 }
 
 // The property type of a column is the class id of its property record.
