@@ -105,17 +105,38 @@ EXPORT int64_t Host_PersonAction(const char* action, Obj* subject, Obj* args) {
   return it->second(subject, args);
 }
 
-// Generic exports for the managed platform stand-in.
-static bool inRange(Obj* o, int i, bool end = false) {
-  if (o && i >= 0 && i < (int)o->items.size() + (end ? 1 : 0)) return true;
+// Item lists.
+bool itemInRange(Obj* list, int i, bool end) {
+  if (list && i >= 0 && i < (int)list->items.size() + (end ? 1 : 0)) return true;
   fail(eArgumentOutOfRange, "index out of range", "index");
   return false;
 }
-static const Val& item(Obj* o, int i) { return inRange(o, i) ? o->items[i] : none; }
-static void insert(Obj* o, int i, const Val& v) {
-  if (i < 0) add(o, v);
-  else if (inRange(o, i, true)) o->items.insert(o->items.begin() + i, v);
+int itemWhere(Obj* list, const std::function<bool(const Val&)>& match) {
+  for (size_t i = 0; list && i < list->items.size(); i++) if (match(list->items[i])) return (int)i;
+  return -1;
 }
+int itemOf(Obj* list, Obj* record) { return itemWhere(list, [record](const Val& v) { return v.o == record; }); }
+int itemNamed(Obj* list, const char* key, const ustr& name) {
+  return itemWhere(list, [&](const Val& v) { return gs(v.o, key) == name; });
+}
+bool itemInsert(Obj* list, int i, const Val& v) {
+  if (!itemInRange(list, i, true)) return false;
+  list->items.insert(list->items.begin() + i, v);
+  return true;
+}
+bool itemRemoveAt(Obj* list, int i) {
+  if (!itemInRange(list, i)) return false;
+  list->items.erase(list->items.begin() + i);
+  return true;
+}
+bool itemRemove(Obj* list, Obj* record) {
+  int i = itemOf(list, record);
+  return i >= 0 && itemRemoveAt(list, i);
+}
+
+// Generic exports for the managed platform stand-in.
+static const Val& item(Obj* o, int i) { return itemInRange(o, i) ? o->items[i] : none; }
+static void insert(Obj* o, int i, const Val& v) { if (i < 0) add(o, v); else itemInsert(o, i, v); }
 EXPORT Obj* Host_New(int id) { return mk(id); }
 EXPORT void Host_AddRef(Obj* o) { addref(o); }
 EXPORT void Host_Release(Obj* o) { release(o); }
@@ -129,7 +150,7 @@ EXPORT int64_t Host_GetInt(Obj* o, const char* n) { return gi(o, n); }
 EXPORT void Host_SetInt(Obj* o, const char* n, int64_t v) { set(o, n, v); }
 EXPORT Obj* Host_GetObj(Obj* o, const char* n) { Obj* v = go(o, n); return v ? ret(v) : nullptr; }
 EXPORT void Host_SetObj(Obj* o, const char* n, Obj* v) { set(o, n, Val(v)); }
-EXPORT int Host_Count(Obj* o) { return o ? (int)o->items.size() : 0; }
+EXPORT int Host_Count(Obj* o) { return itemCount(o); }
 EXPORT char16_t* Host_ItemStr(Obj* o, int i) { const Val& v = item(o, i); return v.k == Val::Str ? out(v.s) : nullptr; }
 EXPORT double Host_ItemNum(Obj* o, int i) { return item(o, i).num(); }
 EXPORT int64_t Host_ItemInt(Obj* o, int i) { return item(o, i).integer(); }
@@ -138,11 +159,11 @@ EXPORT void Host_InsertStr(Obj* o, int i, const char16_t* v) { insert(o, i, S(v)
 EXPORT void Host_InsertNum(Obj* o, int i, double v) { insert(o, i, v); }
 EXPORT void Host_InsertInt(Obj* o, int i, int64_t v) { insert(o, i, v); }
 EXPORT void Host_InsertObj(Obj* o, int i, Obj* v) { insert(o, i, Val(v)); }
-EXPORT void Host_SetItemStr(Obj* o, int i, const char16_t* v) { if (inRange(o, i)) o->items[i] = S(v); }
-EXPORT void Host_SetItemNum(Obj* o, int i, double v) { if (inRange(o, i)) o->items[i] = v; }
-EXPORT void Host_SetItemInt(Obj* o, int i, int64_t v) { if (inRange(o, i)) o->items[i] = v; }
-EXPORT void Host_SetItemObj(Obj* o, int i, Obj* v) { if (inRange(o, i)) o->items[i] = Val(v); }
-EXPORT void Host_RemoveAt(Obj* o, int i) { if (inRange(o, i)) o->items.erase(o->items.begin() + i); }
+EXPORT void Host_SetItemStr(Obj* o, int i, const char16_t* v) { if (itemInRange(o, i)) o->items[i] = S(v); }
+EXPORT void Host_SetItemNum(Obj* o, int i, double v) { if (itemInRange(o, i)) o->items[i] = v; }
+EXPORT void Host_SetItemInt(Obj* o, int i, int64_t v) { if (itemInRange(o, i)) o->items[i] = v; }
+EXPORT void Host_SetItemObj(Obj* o, int i, Obj* v) { if (itemInRange(o, i)) o->items[i] = Val(v); }
+EXPORT void Host_RemoveAt(Obj* o, int i) { itemRemoveAt(o, i); }
 EXPORT void Host_Clear(Obj* o) { if (o) o->items.clear(); }
 
 // Services the factory hands out, one record per service type: 0 resource, 1 feature,

@@ -398,14 +398,14 @@ EXPORT char16_t* AcMapFeatureTransaction_AddSavePoint(Obj* t, const char16_t* su
 EXPORT void AcMapFeatureTransaction_ReleaseSavePoint(Obj* t, const char16_t* name) {
   Obj* p = savePoint(t, S(name), true);
   Obj* sp = go(t, "SavePoints");
-  if (p) sp->items.erase(std::find_if(sp->items.begin(), sp->items.end(), [&](const Val& v) { return v.o == p; }));
+  if (p) itemRemove(sp, p);
 }
 EXPORT void AcMapFeatureTransaction_Rollback__SWIG_1(Obj* t, const char16_t* name) {
   Obj* p = savePoint(t, S(name), true);
   if (!p) return;
   Obj* sp = go(t, "SavePoints");
   t->items.resize(std::min(t->items.size(), (size_t)value(p).i));
-  sp->items.erase(std::find_if(sp->items.begin(), sp->items.end(), [&](const Val& v) { return v.o == p; }) + 1, sp->items.end());
+  sp->items.erase(sp->items.begin() + itemOf(sp, p) + 1, sp->items.end());
 }
 
 // ---- Reading ----
@@ -879,13 +879,9 @@ EXPORT BOOL AcMapSqlDataReader_ReadNext(Obj* r) {
   return next < (int64_t)r->items.size();
 }
 EXPORT void AcMapSqlDataReader_Close(Obj* r) { set(r, "Closed", 1); }
-EXPORT int AcMapSqlDataReader_GetPropertyCount(Obj* r) { Obj* row = sqlRow(r); return row ? (int)row->items.size() : 0; }
+EXPORT int AcMapSqlDataReader_GetPropertyCount(Obj* r) { return itemCount(sqlRow(r)); }
 EXPORT char16_t* AcMapSqlDataReader_GetPropertyName(Obj* r, int i) { Obj* p = col(r, i); return p ? out(gs(p, "Name")) : nullptr; }
-EXPORT int AcMapSqlDataReader_GetPropertyIndex(Obj* r, const char16_t* n) {
-  Obj* row = sqlRow(r);
-  for (int i = 0; row && i < (int)row->items.size(); i++) if (gs(row->items[i].o, "Name") == S(n)) return i;
-  return -1;
-}
+EXPORT int AcMapSqlDataReader_GetPropertyIndex(Obj* r, const char16_t* n) { return itemNamed(sqlRow(r), "Name", S(n)); }
 // <RowSet><Row><Property><Name/><Value/></Property>...</Row>...</RowSet>, every row of the reader.
 static ustr rowsXml(Obj* r, const char* rowTag) {
   ustr x;
@@ -1232,28 +1228,17 @@ GET_OBJ(AcMapFeature_GetClassDefinition, "ClassDefinition")
 GET_OBJ(AcMapFeature_GetProperties, "Properties")
 GET_OBJ(AcMapFeature_GetIdentity, "Identity")
 
-static bool inList(Obj* c, int i, bool end = false) {
-  if (c && i >= 0 && i < (int)c->items.size() + (end ? 1 : 0)) return true;
-  fail(eArgumentOutOfRange, "index out of range", "index");
-  return false;
-}
-static int indexOf(Obj* c, Obj* v) {
-  for (int i = 0; c && v && i < (int)c->items.size(); i++) if (c->items[i].o == v) return i;
-  return -1;
-}
+// A null feature is never found in the list.
+static int indexOf(Obj* c, Obj* v) { return v ? itemOf(c, v) : -1; }
 EXPORT Obj* new_AcMapFeatureCollection() { return mk("AcMapFeatureCollection"); }
-EXPORT int AcMapFeatureCollection_GetCount(Obj* c) { return c ? (int)c->items.size() : 0; }
-EXPORT Obj* AcMapFeatureCollection_GetItem(Obj* c, int i) { return inList(c, i) && c->items[i].o ? ret(c->items[i].o) : nullptr; }
-EXPORT void AcMapFeatureCollection_SetItem(Obj* c, int i, Obj* v) { if (inList(c, i)) c->items[i] = Val(v); }
+EXPORT int AcMapFeatureCollection_GetCount(Obj* c) { return itemCount(c); }
+EXPORT Obj* AcMapFeatureCollection_GetItem(Obj* c, int i) { return itemInRange(c, i) ? ret(c->items[i].o) : nullptr; }
+EXPORT void AcMapFeatureCollection_SetItem(Obj* c, int i, Obj* v) { if (itemInRange(c, i)) c->items[i] = Val(v); }
 EXPORT void AcMapFeatureCollection_Add(Obj* c, Obj* v) { add(c, Val(v)); }
-EXPORT void AcMapFeatureCollection_Insert(Obj* c, int i, Obj* v) { if (inList(c, i, true)) c->items.insert(c->items.begin() + i, Val(v)); }
+EXPORT void AcMapFeatureCollection_Insert(Obj* c, int i, Obj* v) { itemInsert(c, i, Val(v)); }
 EXPORT void AcMapFeatureCollection_Clear(Obj* c) { if (c) c->items.clear(); }
-EXPORT void AcMapFeatureCollection_RemoveAt(Obj* c, int i) { if (inList(c, i)) c->items.erase(c->items.begin() + i); }
-EXPORT BOOL AcMapFeatureCollection_Remove(Obj* c, Obj* v) {
-  int i = indexOf(c, v);
-  if (i >= 0) c->items.erase(c->items.begin() + i);
-  return i >= 0;
-}
+EXPORT void AcMapFeatureCollection_RemoveAt(Obj* c, int i) { itemRemoveAt(c, i); }
+EXPORT BOOL AcMapFeatureCollection_Remove(Obj* c, Obj* v) { return v && itemRemove(c, v); }
 EXPORT BOOL AcMapFeatureCollection_Contains(Obj* c, Obj* v) { return indexOf(c, v) >= 0; }
 EXPORT int AcMapFeatureCollection_IndexOf(Obj* c, Obj* v) { return indexOf(c, v); }
 

@@ -73,6 +73,17 @@ Obj* go(Obj* o, const char* name);                  // borrowed, null if unset
 void set(Obj* o, const char* name, const Val& v);
 inline void add(Obj* o, const Val& v) { if (o) o->items.push_back(v); }
 
+// Item lists: the one bounds check, look-up, insert and remove every list entry point uses. A bad index is
+// refused as the host would: ArgumentOutOfRange "index out of range" (parameter "index") through fail().
+inline int itemCount(Obj* list) { return list ? (int)list->items.size() : 0; }
+bool itemInRange(Obj* list, int i, bool end = false);  // 0 <= i < count, or <= count with end (a place to insert)
+int itemWhere(Obj* list, const std::function<bool(const Val&)>& match);  // index of the first match, -1 if none
+int itemOf(Obj* list, Obj* record);                 // index of the item holding that record, -1 if none
+int itemNamed(Obj* list, const char* key, const ustr& name);  // index of the first item whose value key is name
+bool itemInsert(Obj* list, int i, const Val& v);    // at a checked place (0..count)
+bool itemRemoveAt(Obj* list, int i);                // at a checked index
+bool itemRemove(Obj* list, Obj* record);            // the item holding that record; false if none
+
 // Errors, reported as the host would through the SWIG callbacks MapApiPINVOKE registers
 enum ErrKind { eApplication, eArithmetic, eDivideByZero, eIndexOutOfRange, eInvalidCast, eInvalidOperation,
                eIO, eNullReference, eOutOfMemory, eOverflow, eSystem, eArgument, eArgumentNull, eArgumentOutOfRange };

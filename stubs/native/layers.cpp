@@ -37,10 +37,7 @@ static bool same(const Val& a, const Val& b) {
   if (a.k == Val::Str || b.k == Val::Str) return a.k == b.k && a.s == b.s;
   return (a.k == Val::Int || a.k == Val::Num) && (b.k == Val::Int || b.k == Val::Num) && a.num() == b.num();
 }
-static int indexOf(Obj* coll, const Val& v) {
-  for (size_t i = 0; coll && i < coll->items.size(); i++) if (same(coll->items[i], v)) return (int)i;
-  return -1;
-}
+static int indexOf(Obj* coll, const Val& v) { return itemWhere(coll, [&](const Val& x) { return same(x, v); }); }
 static bool given(Obj* o, const char* param) {
   if (o) return true;
   fail(eArgumentNull, std::string(param) + " is null", param);
@@ -214,10 +211,8 @@ static int keep(Obj* layer, Obj* cls, Obj* cmd, Obj* insertedRow) {
       own(e, "Row", copy(r.o));
       lock(layer, id, true);
     }
-    if (del && gi(e, "Status") == 1) {
-      std::vector<Val>& items = editSet(layer)->items;
-      items.erase(std::find_if(items.begin(), items.end(), [&](const Val& v) { return v.o == e; }));
-    } else {
+    if (del && gi(e, "Status") == 1) itemRemove(editSet(layer), e);
+    else {
       set(e, "Status", del ? 4 : gi(e, "Status") ? gi(e, "Status") : 2);
       if (!del) setProps(go(e, "Row"), go(cmd, "Properties"));
     }
@@ -256,9 +251,8 @@ SET_INT(AcMapLayer_SetExpandInLegend, "ExpandInLegend", BOOL)
 // The place in the draw order: the one set, else the place in the map's list.
 static int order(Obj* o, const char* list) {
   if (has(o, "Order")) return (int)gi(o, "Order");
-  Obj* coll = go(mapOf(o), list);
-  for (size_t i = 0; coll && i < coll->items.size(); i++) if (coll->items[i].o == o) return (int)i;
-  return 0;
+  int i = itemOf(go(mapOf(o), list), o);
+  return i < 0 ? 0 : i;
 }
 EXPORT int AcMapLayer_GetOrder(Obj* layer) { return order(layer, "Layers"); }
 EXPORT void AcMapLayer_SetOrder(Obj* layer, int value) {
@@ -377,7 +371,7 @@ EXPORT void AcMapLayer_SetFeatureVisibility(Obj* layer, Obj* selection, BOOL vis
   if (!hide) hide = own(layer, "HiddenFeatures", mk(0));
   for (Val& id : ids ? ids->items : std::vector<Val>()) {
     int i = indexOf(hide, id);
-    if (visible && i >= 0) hide->items.erase(hide->items.begin() + i);
+    if (visible && i >= 0) itemRemoveAt(hide, i);
     if (!visible && i < 0) add(hide, id);
   }
 }
@@ -441,7 +435,7 @@ EXPORT void AcMapLayer_SaveFeatureChanges(Obj* layer, Obj* options) {
     saved.push_back(e);
   }
   for (Val& id : unlock) cmds.push_back(command("MgUnlockFeatures", layer, idFilter(layer, id)));
-  for (Val& s : saved) items.erase(std::find_if(items.begin(), items.end(), [&](const Val& v) { return v.o == s.o; }));
+  for (Val& s : saved) itemRemove(editSet(layer), s.o);
   if (!cmds.empty()) release(runCommands(layer, cmds));
 }
 EXPORT void AcMapLayer_DiscardFeatureChanges(Obj* layer) {

@@ -41,19 +41,7 @@ static ustr sessionId() {
   return sid;
 }
 
-static int find(Obj* coll, Obj* o) {
-  for (size_t i = 0; coll && i < coll->items.size(); i++) if (coll->items[i].o == o) return (int)i;
-  return -1;
-}
-static int findName(Obj* coll, const ustr& name) {
-  for (size_t i = 0; coll && i < coll->items.size(); i++) if (gs(coll->items[i].o, "Name") == name) return (int)i;
-  return -1;
-}
-static bool valid(Obj* coll, int i, bool end = false) {
-  if (coll && i >= 0 && i < (int)coll->items.size() + (end ? 1 : 0)) return true;
-  fail(eArgumentOutOfRange, "index out of range", "index");
-  return false;
-}
+static int findName(Obj* coll, const ustr& name) { return itemNamed(coll, "Name", name); }
 static bool given(Obj* o, const char* param) {
   if (o) return true;
   fail(eArgumentNull, std::string(param) + " is null", param);
@@ -118,12 +106,12 @@ static bool addLayer(Obj* map, Obj* layer, int index) {
   if (!given(layer, "layer")) return false;
   if (!is(layer, "AcMapLayer")) { fail(eInvalidCast, "not a layer of this host", "layer"); return false; }
   Obj* other = mapOf(layer);
-  if (other && find(go(other, "Layers"), layer) >= 0) { fail(eArgument, "the layer is already in a map", "layer"); return false; }
+  if (other && itemOf(go(other, "Layers"), layer) >= 0) { fail(eArgument, "the layer is already in a map", "layer"); return false; }
   if (findName(layers, gs(layer, "Name")) >= 0) {
     fail(eArgument, "the map already has a layer named " + N(gs(layer, "Name")), "layer");
     return false;
   }
-  if (index >= 0 && !valid(layers, index, true)) return false;
+  if (index >= 0 && !itemInRange(layers, index, true)) return false;
   if (index < 0) add(layers, layer); else layers->items.insert(layers->items.begin() + index, Val(layer));
   set(layer, "Map", (int64_t)map);
   beginBatch(map);
@@ -147,7 +135,7 @@ static bool addGroup(Obj* map, Obj* group) {
   Obj* groups = go(map, "LayerGroups");
   if (!given(group, "group")) return false;
   if (!is(group, "AcMapLayerGroup")) { fail(eInvalidCast, "not a layer group of this host", "group"); return false; }
-  if (find(groups, group) >= 0 || findName(groups, gs(group, "Name")) >= 0) {
+  if (itemOf(groups, group) >= 0 || findName(groups, gs(group, "Name")) >= 0) {
     fail(eArgument, "the map already has a group named " + N(gs(group, "Name")), "group");
     return false;
   }
@@ -264,11 +252,11 @@ static bool addMap(Obj* service, Obj* map, int index) {
   Obj* maps = go(service, "Maps");
   if (!given(map, "map")) return false;
   if (!is(map, "AcMapMap")) { fail(eInvalidCast, "not a map of this host", "map"); return false; }
-  if (find(maps, map) >= 0 || findName(maps, gs(map, "Name")) >= 0) {
+  if (itemOf(maps, map) >= 0 || findName(maps, gs(map, "Name")) >= 0) {
     fail(eArgument, "the drawing already has a map named " + N(gs(map, "Name")), "map");
     return false;
   }
-  if (index >= 0 && !valid(maps, index, true)) return false;
+  if (index >= 0 && !itemInRange(maps, index, true)) return false;
   if (gi(map, "Drawing") != gi(service, "Drawing")) {
     set(map, "Drawing", gi(service, "Drawing"));
     set(map, "DMMapId", newObjectId(gi(service, "Drawing")));
@@ -289,7 +277,7 @@ static void removeMap(Obj* service, int index) {
 static bool rename(Obj* map, const ustr& name) {
   Obj* service = serviceOf(map);
   Obj* maps = go(service, "Maps");
-  bool listed = find(maps, map) >= 0;
+  bool listed = itemOf(maps, map) >= 0;
   ustr old = gs(map, "Name");
   if (name.empty()) { fail(eArgument, "a map needs a name", "mapName"); return false; }
   if (old == name) return true;
@@ -421,37 +409,37 @@ EXPORT Obj* AcMapMapManagementService_DuplicateMap(Obj* service, Obj* source) {
 }
 EXPORT void AcMapMapManagementService_SetCurrentMap(Obj* service, Obj* map) {
   if (!given(map, "map")) return;
-  if (find(go(service, "Maps"), map) < 0) { fail(eArgument, "the map is not a map of this drawing", "map"); return; }
+  if (itemOf(go(service, "Maps"), map) < 0) { fail(eArgument, "the map is not a map of this drawing", "map"); return; }
   makeCurrent(service, map);
 }
 
 // ---- AcMapMapCollection (the drawing's list of maps) ----
 static Obj* serviceOfList(Obj* maps) { return drawing(gi(maps, "Drawing")); }
-EXPORT int AcMapMapCollection_GetCount(Obj* maps) { return maps ? (int)maps->items.size() : 0; }
-EXPORT Obj* AcMapMapCollection_GetItemInternal__SWIG_0(Obj* maps, int i) { return valid(maps, i) ? ret(maps->items[i].o) : nullptr; }
+EXPORT int AcMapMapCollection_GetCount(Obj* maps) { return itemCount(maps); }
+EXPORT Obj* AcMapMapCollection_GetItemInternal__SWIG_0(Obj* maps, int i) { return itemInRange(maps, i) ? ret(maps->items[i].o) : nullptr; }
 EXPORT Obj* AcMapMapCollection_GetItemInternal__SWIG_1(Obj* maps, const char16_t* name) {
   int i = findName(maps, S(name));
   return i < 0 ? nullptr : ret(maps->items[i].o);
 }
 EXPORT void AcMapMapCollection_Add(Obj* maps, Obj* map) { addMap(serviceOfList(maps), map, -1); }
-EXPORT void AcMapMapCollection_Insert(Obj* maps, int i, Obj* map) { if (valid(maps, i, true)) addMap(serviceOfList(maps), map, i); }
+EXPORT void AcMapMapCollection_Insert(Obj* maps, int i, Obj* map) { if (itemInRange(maps, i, true)) addMap(serviceOfList(maps), map, i); }
 EXPORT void AcMapMapCollection_SetItem(Obj* maps, int i, Obj* map) {
-  if (!valid(maps, i) || !given(map, "map") || maps->items[i].o == map) return;
+  if (!itemInRange(maps, i) || !given(map, "map") || maps->items[i].o == map) return;
   Val old = maps->items[i];
   removeMap(serviceOfList(maps), i);
   if (!addMap(serviceOfList(maps), map, i)) addMap(serviceOfList(maps), old.o, i);
 }
-EXPORT void AcMapMapCollection_RemoveAt(Obj* maps, int i) { if (valid(maps, i)) removeMap(serviceOfList(maps), i); }
+EXPORT void AcMapMapCollection_RemoveAt(Obj* maps, int i) { if (itemInRange(maps, i)) removeMap(serviceOfList(maps), i); }
 EXPORT BOOL AcMapMapCollection_Remove(Obj* maps, Obj* map) {
-  int i = find(maps, map);
+  int i = itemOf(maps, map);
   if (i >= 0) removeMap(serviceOfList(maps), i);
   return i >= 0;
 }
 EXPORT void AcMapMapCollection_Clear(Obj* maps) { while (maps && !maps->items.empty()) removeMap(serviceOfList(maps), 0); }
 EXPORT BOOL AcMapMapCollection_Contains__SWIG_0(Obj* maps, const char16_t* name) { return findName(maps, S(name)) >= 0; }
-EXPORT BOOL AcMapMapCollection_Contains__SWIG_1(Obj* maps, Obj* map) { return find(maps, map) >= 0; }
+EXPORT BOOL AcMapMapCollection_Contains__SWIG_1(Obj* maps, Obj* map) { return itemOf(maps, map) >= 0; }
 EXPORT int AcMapMapCollection_IndexOf__SWIG_0(Obj* maps, const char16_t* name) { return findName(maps, S(name)); }
-EXPORT int AcMapMapCollection_IndexOf__SWIG_1(Obj* maps, Obj* map) { return find(maps, map); }
+EXPORT int AcMapMapCollection_IndexOf__SWIG_1(Obj* maps, Obj* map) { return itemOf(maps, map); }
 
 // ---- AcMapMap ----
 EXPORT Obj* AcMapMap_GetCurrentMapInternal() { Obj* m = currentMap(); return m ? ret(m) : nullptr; }
@@ -481,10 +469,10 @@ GET_INT(AcMapMap_IsDrawOrderTextOnTopInternal, "DrawOrderTextOnTop", BOOL)
 SET_INT(AcMapMap_SetDrawOrderTextOnTopInternal, "DrawOrderTextOnTop", BOOL)
 GET_INT(AcMapMap_IsDrawOrderHatchOnBottomInternal, "DrawOrderHatchOnBottom", BOOL)
 SET_INT(AcMapMap_SetDrawOrderHatchOnBottomInternal, "DrawOrderHatchOnBottom", BOOL)
-EXPORT int AcMapMap_GetFiniteDisplayScaleCount(Obj* map) { Obj* s = go(map, "FiniteDisplayScales"); return s ? (int)s->items.size() : 0; }
+EXPORT int AcMapMap_GetFiniteDisplayScaleCount(Obj* map) { return itemCount(go(map, "FiniteDisplayScales")); }
 EXPORT double AcMapMap_GetFiniteDisplayScaleAt(Obj* map, int i) {
   Obj* s = go(map, "FiniteDisplayScales");
-  return valid(s, i) ? s->items[i].num() : 0;
+  return itemInRange(s, i) ? s->items[i].num() : 0;
 }
 // "#AARRGGBB"
 EXPORT void AcMapMap_SetBackgroundColorInternal(Obj* map, const char16_t* color) {
@@ -803,11 +791,11 @@ EXPORT void MgLayerCollection_Add(Obj* layers, Obj* layer) {
   else if (given(layer, "layer")) add(layers, layer);
 }
 EXPORT void MgLayerCollection_RemoveAt(Obj* layers, int i) {
-  if (!valid(layers, i)) return;
+  if (!itemInRange(layers, i)) return;
   if (Obj* map = mapOf(layers)) removeLayer(map, i); else layers->items.erase(layers->items.begin() + i);
 }
 EXPORT BOOL MgLayerCollection_Remove(Obj* layers, Obj* layer) {
-  int i = find(layers, layer);
+  int i = itemOf(layers, layer);
   if (i >= 0) MgLayerCollection_RemoveAt(layers, i);
   return i >= 0;
 }
@@ -817,33 +805,29 @@ EXPORT void MgLayerGroupCollection_Add(Obj* groups, Obj* group) {
   else if (given(group, "group")) add(groups, group);
 }
 EXPORT void MgLayerGroupCollection_RemoveAt(Obj* groups, int i) {
-  if (!valid(groups, i)) return;
+  if (!itemInRange(groups, i)) return;
   if (Obj* map = mapOf(groups)) removeGroup(map, i); else groups->items.erase(groups->items.begin() + i);
 }
 EXPORT BOOL MgLayerGroupCollection_Remove(Obj* groups, Obj* group) {
-  int i = find(groups, group);
+  int i = itemOf(groups, group);
   if (i >= 0) MgLayerGroupCollection_RemoveAt(groups, i);
   return i >= 0;
 }
 
 // ---- Labels as a list ----
 EXPORT Obj* new_AcMapLabelInfoCollection() { return mk("AcMapLabelInfoCollection"); }
-EXPORT int AcMapLabelInfoCollection_GetCount(Obj* c) { return c ? (int)c->items.size() : 0; }
-EXPORT Obj* AcMapLabelInfoCollection_GetItem(Obj* c, int i) { return valid(c, i) ? ret(c->items[i].o) : nullptr; }
-EXPORT void AcMapLabelInfoCollection_SetItem(Obj* c, int i, Obj* v) { if (valid(c, i) && given(v, "value")) c->items[i] = Val(v); }
+EXPORT int AcMapLabelInfoCollection_GetCount(Obj* c) { return itemCount(c); }
+EXPORT Obj* AcMapLabelInfoCollection_GetItem(Obj* c, int i) { return itemInRange(c, i) ? ret(c->items[i].o) : nullptr; }
+EXPORT void AcMapLabelInfoCollection_SetItem(Obj* c, int i, Obj* v) { if (itemInRange(c, i) && given(v, "value")) c->items[i] = Val(v); }
 EXPORT void AcMapLabelInfoCollection_Add(Obj* c, Obj* v) { if (given(v, "value")) add(c, v); }
 EXPORT void AcMapLabelInfoCollection_Insert(Obj* c, int i, Obj* v) {
-  if (valid(c, i, true) && given(v, "value")) c->items.insert(c->items.begin() + i, Val(v));
+  if (itemInRange(c, i, true) && given(v, "value")) c->items.insert(c->items.begin() + i, Val(v));
 }
 EXPORT void AcMapLabelInfoCollection_Clear(Obj* c) { if (c) c->items.clear(); }
-EXPORT void AcMapLabelInfoCollection_RemoveAt(Obj* c, int i) { if (valid(c, i)) c->items.erase(c->items.begin() + i); }
-EXPORT BOOL AcMapLabelInfoCollection_Remove(Obj* c, Obj* v) {
-  int i = find(c, v);
-  if (i >= 0) c->items.erase(c->items.begin() + i);
-  return i >= 0;
-}
-EXPORT BOOL AcMapLabelInfoCollection_Contains(Obj* c, Obj* v) { return find(c, v) >= 0; }
-EXPORT int AcMapLabelInfoCollection_IndexOf(Obj* c, Obj* v) { return find(c, v); }
+EXPORT void AcMapLabelInfoCollection_RemoveAt(Obj* c, int i) { itemRemoveAt(c, i); }
+EXPORT BOOL AcMapLabelInfoCollection_Remove(Obj* c, Obj* v) { return itemRemove(c, v); }
+EXPORT BOOL AcMapLabelInfoCollection_Contains(Obj* c, Obj* v) { return itemOf(c, v) >= 0; }
+EXPORT int AcMapLabelInfoCollection_IndexOf(Obj* c, Obj* v) { return itemOf(c, v); }
 GET_INT(AcMapLabelInfo_GetFeatureId, "FeatureId", int)
 GET_NUM(AcMapLabelInfo_GetX, "X")
 GET_NUM(AcMapLabelInfo_GetY, "Y")

@@ -115,7 +115,7 @@ PERSON_ACTION(EraseEntity) {
   placed().erase(key(entity));
   if (!e) return 0;
   Val keep(e);
-  for (size_t i = 0; i < l->items.size(); i++) if (l->items[i].o == e) { l->items.erase(l->items.begin() + i); break; }
+  itemRemove(l, e);
   set(e, "Layout", (int64_t)0);
   raise("AcMapPrintLayoutService_PrintLayoutElementRemoved", l, e);
   return 1;
@@ -338,38 +338,21 @@ GET_INT(AcMapPrintLayoutElementModifiedEventArgs_GetModification, "Modification"
 
 // Collections: object items; the name of a print layout or element is its "Name", of a legend item
 // its "DisplayName".
-static bool at(Obj* c, int i) {
-  if (c && i >= 0 && i < (int)c->items.size()) return true;
-  fail(eArgumentOutOfRange, "index out of range", "index");
-  return false;
-}
-static int indexOf(Obj* c, Obj* v) {
-  for (size_t i = 0; c && i < c->items.size(); i++) if (c->items[i].o == v) return (int)i;
-  return -1;
-}
-static int indexOf(Obj* c, const char* nameKey, const char16_t* name) {
-  for (size_t i = 0; c && i < c->items.size(); i++) if (gs(c->items[i].o, nameKey) == S(name)) return (int)i;
-  return -1;
-}
-static Obj* item(Obj* c, int i) { return at(c, i) ? found(c->items[i].o) : nullptr; }
-static Obj* named(Obj* c, const char* nameKey, const char16_t* name) { int i = indexOf(c, nameKey, name); return i < 0 ? nullptr : ret(c->items[i].o); }
-static BOOL removeItem(Obj* c, Obj* v) { int i = indexOf(c, v); if (i >= 0) c->items.erase(c->items.begin() + i); return i >= 0; }
-static void insertItem(Obj* c, int i, Obj* v) {
-  if (i == (int)c->items.size() || at(c, i)) c->items.insert(c->items.begin() + i, Val(v));
-}
+static Obj* item(Obj* c, int i) { return itemInRange(c, i) ? ret(c->items[i].o) : nullptr; }
+static Obj* named(Obj* c, const char* nameKey, const char16_t* name) { int i = itemNamed(c, nameKey, S(name)); return i < 0 ? nullptr : ret(c->items[i].o); }
 #define COLLECTION(C, nameKey) \
-  EXPORT int C##_GetCount(Obj* o) { return o ? (int)o->items.size() : 0; } \
-  EXPORT BOOL C##_Contains__SWIG_0(Obj* o, const char16_t* name) { return indexOf(o, nameKey, name) >= 0; } \
-  EXPORT BOOL C##_Contains__SWIG_1(Obj* o, Obj* v) { return indexOf(o, v) >= 0; } \
-  EXPORT int C##_IndexOf__SWIG_0(Obj* o, const char16_t* name) { return indexOf(o, nameKey, name); } \
-  EXPORT int C##_IndexOf__SWIG_1(Obj* o, Obj* v) { return indexOf(o, v); }
+  EXPORT int C##_GetCount(Obj* o) { return itemCount(o); } \
+  EXPORT BOOL C##_Contains__SWIG_0(Obj* o, const char16_t* name) { return itemNamed(o, nameKey, S(name)) >= 0; } \
+  EXPORT BOOL C##_Contains__SWIG_1(Obj* o, Obj* v) { return itemOf(o, v) >= 0; } \
+  EXPORT int C##_IndexOf__SWIG_0(Obj* o, const char16_t* name) { return itemNamed(o, nameKey, S(name)); } \
+  EXPORT int C##_IndexOf__SWIG_1(Obj* o, Obj* v) { return itemOf(o, v); }
 #define EDITABLE(C) \
   EXPORT void C##_Add(Obj* o, Obj* v) { add(o, v); } \
-  EXPORT void C##_Insert(Obj* o, int i, Obj* v) { insertItem(o, i, v); } \
-  EXPORT void C##_SetItem(Obj* o, int i, Obj* v) { if (at(o, i)) o->items[i] = Val(v); } \
+  EXPORT void C##_Insert(Obj* o, int i, Obj* v) { itemInsert(o, i, v); } \
+  EXPORT void C##_SetItem(Obj* o, int i, Obj* v) { if (itemInRange(o, i)) o->items[i] = Val(v); } \
   EXPORT void C##_Clear(Obj* o) { o->items.clear(); } \
-  EXPORT BOOL C##_Remove(Obj* o, Obj* v) { return removeItem(o, v); } \
-  EXPORT void C##_RemoveAt(Obj* o, int i) { if (at(o, i)) o->items.erase(o->items.begin() + i); }
+  EXPORT BOOL C##_Remove(Obj* o, Obj* v) { return itemRemove(o, v); } \
+  EXPORT void C##_RemoveAt(Obj* o, int i) { itemRemoveAt(o, i); }
 COLLECTION(MgPrintLayoutCollection, "Name")
 EXPORT Obj* MgPrintLayoutCollection_GetItem__SWIG_0(Obj* o, int i) { return item(o, i); }
 EXPORT Obj* MgPrintLayoutCollection_GetItem__SWIG_1(Obj* o, const char16_t* n) { return named(o, "Name", n); }

@@ -293,16 +293,12 @@ EXPORT Obj* AcMapResourceService_GetGlobalResourceId(Obj*, Obj* resource) {
 
 // ---- data items: MgByteReader records with "Name", "Type", "Content", "MimeType" ----
 
-static int dataIndex(Obj* r, const ustr& name) {
-  for (size_t i = 0; i < r->items.size(); i++) if (gs(r->items[i].o, "Name") == name) return (int)i;
-  return -1;
-}
 // The resource record and the index of its data item of that name; false (and an error) if either is missing.
 static bool dataArg(Obj* resource, const char16_t* name, Obj*& r, int& i) {
   ustr id;
   if (!arg(resource, id)) return false;
   r = resourceAt(id);
-  i = dataIndex(r, S(name));
+  i = itemNamed(r, "Name", S(name));
   if (i < 0) fail(eArgument, "resource data not found: " + N(S(name)), "dataName");
   return i >= 0;
 }
@@ -318,7 +314,7 @@ EXPORT void AcMapResourceService_SetResourceData(Obj* svc, Obj* resource, const 
     Obj* d = reader(contentOf(data), N(gs(data, "MimeType")).c_str());
     set(d, "Name", name);
     set(d, "Type", type);
-    int i = dataIndex(r, name);
+    int i = itemNamed(r, "Name", name);
     if (i < 0) add(r, d); else r->items[i] = d;
     release(d);
   });
@@ -341,7 +337,7 @@ EXPORT void AcMapResourceService_RenameResourceData(Obj* svc, Obj* resource, con
   Obj* r; int i;
   if (!dataArg(resource, oldName, r, i)) return;
   ustr to = S(newName);
-  int j = dataIndex(r, to);
+  int j = itemNamed(r, "Name", to);
   if (to.empty()) { fail(eArgument, "data name is empty", "newDataName"); return; }
   if (j >= 0 && j != i && !overwrite) { fail(eInvalidOperation, "resource data already exists: " + N(to), "newDataName"); return; }
   change(svc, {{Modify, rid(resource)}}, [&] {
@@ -370,30 +366,18 @@ GET_OBJ(AcMapResourceEventArgs_GetResourceIdentifier, "ResourceIdentifier")
 
 // ---- MgDoubleCollection: number items ----
 
-static bool at(Obj* o, int i, bool end = false) {
-  if (o && i >= 0 && i < (int)o->items.size() + (end ? 1 : 0)) return true;
-  fail(eArgumentOutOfRange, "index out of range", "index");
-  return false;
-}
-static int indexOf(Obj* o, double v) {
-  for (size_t i = 0; o && i < o->items.size(); i++) if (o->items[i].num() == v) return (int)i;
-  return -1;
-}
+static int indexOf(Obj* o, double v) { return itemWhere(o, [v](const Val& x) { return x.num() == v; }); }
 EXPORT Obj* new_MgDoubleCollection() { return mk("MgDoubleCollection"); }
-EXPORT int MgDoubleCollection_GetCount(Obj* o) { return o ? (int)o->items.size() : 0; }
-EXPORT double MgDoubleCollection_GetItem(Obj* o, int i) { return at(o, i) ? o->items[i].num() : 0; }
-EXPORT void MgDoubleCollection_SetItem(Obj* o, int i, double v) { if (at(o, i)) o->items[i] = v; }
+EXPORT int MgDoubleCollection_GetCount(Obj* o) { return itemCount(o); }
+EXPORT double MgDoubleCollection_GetItem(Obj* o, int i) { return itemInRange(o, i) ? o->items[i].num() : 0; }
+EXPORT void MgDoubleCollection_SetItem(Obj* o, int i, double v) { if (itemInRange(o, i)) o->items[i] = v; }
 EXPORT void MgDoubleCollection_Add(Obj* o, double v) { add(o, v); }
-EXPORT void MgDoubleCollection_Insert(Obj* o, int i, double v) { if (at(o, i, true)) o->items.insert(o->items.begin() + i, v); }
+EXPORT void MgDoubleCollection_Insert(Obj* o, int i, double v) { itemInsert(o, i, v); }
 EXPORT void MgDoubleCollection_Clear(Obj* o) { if (o) o->items.clear(); }
 EXPORT BOOL MgDoubleCollection_Contains(Obj* o, double v) { return indexOf(o, v) >= 0; }
 EXPORT int MgDoubleCollection_IndexOf(Obj* o, double v) { return indexOf(o, v); }
-EXPORT void MgDoubleCollection_RemoveAt(Obj* o, int i) { if (at(o, i)) o->items.erase(o->items.begin() + i); }
-EXPORT BOOL MgDoubleCollection_Remove(Obj* o, double v) {
-  int i = indexOf(o, v);
-  if (i >= 0) o->items.erase(o->items.begin() + i);
-  return i >= 0;
-}
+EXPORT void MgDoubleCollection_RemoveAt(Obj* o, int i) { itemRemoveAt(o, i); }
+EXPORT BOOL MgDoubleCollection_Remove(Obj* o, double v) { int i = indexOf(o, v); return i >= 0 && itemRemoveAt(o, i); }
 EXPORT Obj* MgDoubleCollection_ToXml(Obj* o) {
   ustr xml = u"<DoubleCollection>";
   for (const Val& v : o ? o->items : std::vector<Val>()) {
