@@ -45,6 +45,13 @@ ustr xmlValue(const ustr& xml, const char* tag) {
   size_t b = xml.find(close, a);
   return b == ustr::npos ? ustr() : xml.substr(a, b - a);
 }
+std::vector<ustr> xmlBlocks(const ustr& xml, const char* tag) {
+  std::vector<ustr> found;
+  ustr open = W(std::string("<") + tag + ">"), close = W(std::string("</") + tag + ">");
+  for (size_t a = xml.find(open), b; a != ustr::npos && (b = xml.find(close, a)) != ustr::npos; a = xml.find(open, b))
+    found.push_back(xml.substr(a + open.size(), b - a - open.size()));
+  return found;
+}
 
 static const Val none;
 static const Val& get(Obj* o, const char* name) {
@@ -111,6 +118,7 @@ bool itemInRange(Obj* list, int i, bool end) {
   fail(eArgumentOutOfRange, "index out of range", "index");
   return false;
 }
+Obj* itemRecord(Obj* list, int i) { return itemInRange(list, i) ? ret(list->items[i].o) : nullptr; }
 int itemWhere(Obj* list, const std::function<bool(const Val&)>& match) {
   for (size_t i = 0; list && i < list->items.size(); i++) if (match(list->items[i])) return (int)i;
   return -1;
@@ -134,6 +142,26 @@ bool itemRemove(Obj* list, Obj* record) {
   return i >= 0 && itemRemoveAt(list, i);
 }
 
+Obj* setOwned(Obj* o, const char* name, Obj* v) { set(o, name, v); release(v); return v; }
+Obj* addOwned(Obj* list, Obj* v) { add(list, v); release(v); return v; }
+Obj* deepCopy(Obj* o) {
+  if (!o) return nullptr;
+  Obj* c = mk(o->id);
+  for (auto& kv : o->vals) if (kv.second.k == Val::Ref) setOwned(c, kv.first.c_str(), deepCopy(kv.second.o)); else c->vals[kv.first] = kv.second;
+  for (Val& v : o->items) if (v.k == Val::Ref) addOwned(c, deepCopy(v.o)); else add(c, v);
+  return c;
+}
+Obj* byName(Obj* list, const ustr& name) {
+  int i = itemWhere(list, [&](const Val& v) { return v.o && gs(v.o, "Name") == name; });
+  return i < 0 ? nullptr : list->items[i].o;
+}
+Val valueOf(Obj* o, const char* name) { return get(o, name); }
+bool notNull(Obj* o, const char* param) {
+  if (o) return true;
+  fail(eArgumentNull, std::string(param) + " is null", param);
+  return false;
+}
+
 // Generic exports for the managed platform stand-in.
 static const Val& item(Obj* o, int i) { return itemInRange(o, i) ? o->items[i] : none; }
 static void insert(Obj* o, int i, const Val& v) { if (i < 0) add(o, v); else itemInsert(o, i, v); }
@@ -148,13 +176,13 @@ EXPORT double Host_GetNum(Obj* o, const char* n) { return gn(o, n); }
 EXPORT void Host_SetNum(Obj* o, const char* n, double v) { set(o, n, v); }
 EXPORT int64_t Host_GetInt(Obj* o, const char* n) { return gi(o, n); }
 EXPORT void Host_SetInt(Obj* o, const char* n, int64_t v) { set(o, n, v); }
-EXPORT Obj* Host_GetObj(Obj* o, const char* n) { Obj* v = go(o, n); return v ? ret(v) : nullptr; }
+EXPORT Obj* Host_GetObj(Obj* o, const char* n) { return ret(go(o, n)); }
 EXPORT void Host_SetObj(Obj* o, const char* n, Obj* v) { set(o, n, Val(v)); }
 EXPORT int Host_Count(Obj* o) { return itemCount(o); }
 EXPORT char16_t* Host_ItemStr(Obj* o, int i) { const Val& v = item(o, i); return v.k == Val::Str ? out(v.s) : nullptr; }
 EXPORT double Host_ItemNum(Obj* o, int i) { return item(o, i).num(); }
 EXPORT int64_t Host_ItemInt(Obj* o, int i) { return item(o, i).integer(); }
-EXPORT Obj* Host_ItemObj(Obj* o, int i) { Obj* v = item(o, i).o; return v ? ret(v) : nullptr; }
+EXPORT Obj* Host_ItemObj(Obj* o, int i) { return itemRecord(o, i); }
 EXPORT void Host_InsertStr(Obj* o, int i, const char16_t* v) { insert(o, i, S(v)); }
 EXPORT void Host_InsertNum(Obj* o, int i, double v) { insert(o, i, v); }
 EXPORT void Host_InsertInt(Obj* o, int i, int64_t v) { insert(o, i, v); }
@@ -176,7 +204,7 @@ Obj* service(int type) {
   if (!made[type]) made[type] = mk(serviceClasses[type]);
   return made[type];
 }
-EXPORT Obj* AcMapServiceFactory_GetServiceInternal(int type) { Obj* s = service(type); return s ? ret(s) : nullptr; }
+EXPORT Obj* AcMapServiceFactory_GetServiceInternal(int type) { return ret(service(type)); }
 EXPORT Obj* AcMapEditingService_GetInstanceInternal() { return ret(service(4)); }
 
 // Entry points that release a record, up-cast it (the same pointer) or report its class id.

@@ -7,6 +7,7 @@
 
 static Obj* editing() { return service(4); }      // the factory's editing service record
 EXPORT Obj* AcMapLayer_UpdateFeatures(Obj* layer, Obj* commands);  // layers.cpp
+EXPORT Obj* new_AcMapFeature(Obj* classDef, Obj* props, Obj* identity);  // features.cpp
 
 // ---- Acquisition options and event args: one named value per getter/setter ----
 EXPORT Obj* new_AcMapFeatureAcquisitionOptions() { return mk("AcMapFeatureAcquisitionOptions"); }
@@ -190,37 +191,20 @@ static Geo parse(const ustr& t) {
   return g;
 }
 
-static Obj* copy(Obj* o) {
-  Obj* c = mk(o->id);
-  for (auto& kv : o->vals) if (kv.second.k == Val::Ref) { Obj* v = copy(kv.second.o); set(c, kv.first.c_str(), v); release(v); } else c->vals[kv.first] = kv.second;
-  for (const Val& v : o->items) if (v.k == Val::Ref) { Obj* x = copy(v.o); add(c, x); release(x); } else add(c, v);
-  return c;
-}
-static Obj* copyProps(Obj* props) { return props ? copy(props) : mk("MgPropertyCollection"); }
-static Obj* named(Obj* coll, const ustr& name) {
-  if (coll) for (const Val& v : coll->items) if (v.o && gs(v.o, "Name") == name) return v.o;
-  return nullptr;
-}
+static Obj* copyProps(Obj* props) { return props ? deepCopy(props) : mk("MgPropertyCollection"); }
 static Obj* geometryOf(Obj* props) {                 // the first geometry property, borrowed
   if (props) for (const Val& v : props->items) if (is(v.o, "MgGeometryProperty")) return v.o;
   return nullptr;
 }
-static Obj* newFeature(Obj* classDef, Obj* props, Obj* identity) {
-  Obj* f = mk("AcMapFeature");
-  set(f, "ClassDefinition", classDef);
-  set(f, "Properties", props);
-  set(f, "Identity", identity);
-  return f;
-}
 // A copy of the feature whose properties hold the geometry under geomName (added if missing).
 static Obj* withGeometry(Obj* feature, const ustr& geomName, const Geo& g) {
   Obj* props = copyProps(go(feature, "Properties"));
-  Obj* gp = named(props, geomName);
+  Obj* gp = byName(props, geomName);
   if (!gp) { gp = mk("MgGeometryProperty"); set(gp, "Name", geomName); add(props, gp); release(gp); }
   Obj* r = reader(text(g), "text/plain");
   set(gp, "Value", r);
   release(r);
-  Obj* f = newFeature(go(feature, "ClassDefinition"), props, go(feature, "Identity"));
+  Obj* f = new_AcMapFeature(go(feature, "ClassDefinition"), props, go(feature, "Identity"));
   release(props);
   return f;
 }
@@ -239,25 +223,15 @@ enum { eOk, eCancel, eError, eApplicationBlocked };  // AcMapEditingService.Digi
 // has none or is read-only: the host edits no such layer.
 static Obj* editableClass(Obj* layer) {
   if (!layer) { fail(eArgumentNull, "no layer to edit", "layer"); return nullptr; }
-  Obj* cls = findClass(gs(layer, "FeatureSourceId"), gs(layer, "FeatureClassName"));
-  if (!cls) fail(eInvalidOperation, "the layer has no feature class: " + N(gs(layer, "FeatureClassName")));
-  else if (gi(layer, "ReadOnly")) { fail(eInvalidOperation, "the layer is read-only"); return nullptr; }
-  return cls ? ret(cls) : nullptr;
-}
-static Obj* layerSource(Obj* layer) { return newRid(gs(layer, "FeatureSourceId")); }
-// `Id = 5` or `Id = 'text'`, by the class's identity property.
-static ustr idFilter(Obj* cls, const Val& id) {
-  ustr v;
-  for (char16_t c : id.s) { v += c; if (c == '\'') v += c; }
-  return gs(cls, "IdentityProperty") + u" = " + (id.k == Val::Str ? u"'" + v + u"'" : W(std::to_string(id.integer())));
+  Obj* cls = layerClass(layer);
+  return cls && layerWritable(layer) ? ret(cls) : nullptr;
 }
 // The feature's identity value: from its identity collection, else from its properties.
 static Val identityOf(Obj* cls, Obj* feature) {
   ustr name = gs(cls, "IdentityProperty");
-  Obj* p = named(go(feature, "Identity"), name);
-  if (!p) p = named(go(feature, "Properties"), name);
-  auto v = p ? p->vals.find("Value") : std::map<std::string, Val>::iterator();
-  return p && v != p->vals.end() ? v->second : Val();
+  Obj* p = byName(go(feature, "Identity"), name);
+  if (!p) p = byName(go(feature, "Properties"), name);
+  return valueOf(p);
 }
 // One feature command through the layer (AcMapLayer_UpdateFeatures); its result, null when refused.
 static Obj* throughLayer(Obj* layer, const char* kind, Obj* props, const ustr& filter) {
@@ -279,9 +253,9 @@ static int store(Obj* layer, Obj* cls, Obj* feature, Obj** stored) {
   if (!r) return eError;
   Obj* rows = r->items.empty() ? nullptr : go(r->items[0].o, "Value");
   if (rows && !rows->items.empty()) {
-    Obj* row = rows->items[0].o, *c = copy(cls), *props = copy(row), *identity = mk("AcMapIdentityCollection");
-    if (Obj* id = named(row, gs(cls, "IdentityProperty"))) { Obj* x = copy(id); add(identity, x); release(x); }
-    *stored = newFeature(c, props, identity);
+    Obj* row = rows->items[0].o, *c = deepCopy(cls), *props = deepCopy(row), *identity = mk("AcMapIdentityCollection");
+    if (Obj* id = byName(row, gs(cls, "IdentityProperty"))) addOwned(identity, deepCopy(id));
+    *stored = new_AcMapFeature(c, props, identity);
     release(c); release(props); release(identity);
   }
   release(r);
@@ -348,9 +322,9 @@ static int digitize(Obj* layer, Obj* props, const ustr& prompt, Obj* options, in
   g.kind = kind; g.z = gi(options, "HasZ"); g.m = gi(options, "HasM");
   g.rings.emplace_back();
   bool innerRings = kind == kPolygon && gi(options, "AllowPolygonInnerRings");
-  Obj* res = layerSource(layer);
-  Obj* given = copyProps(props), *c = copy(cls);
-  Obj* f = newFeature(c, given, nullptr);
+  Obj* res = layerSourceId(layer);
+  Obj* given = copyProps(props), *c = deepCopy(cls);
+  Obj* f = new_AcMapFeature(c, given, nullptr);
   release(given); release(c);
   raiseEditing("FeatureToBeDigitized", "AcMapEditingEventArgs", res, f);
 
@@ -415,7 +389,7 @@ EXPORT void AcMapEditingService_FireDigitizeNotificationInternal(Obj*, Obj* reso
                                                                  Obj* identity, int info) {
   if (!resource) { fail(eArgumentNull, "no resource identifier", "resource"); return; }
   if (info < eOk || info > eApplicationBlocked) { fail(eArgumentOutOfRange, "unknown digitize return code", "info"); return; }
-  Obj* f = newFeature(classDef, props, identity);
+  Obj* f = new_AcMapFeature(classDef, props, identity);
   raiseEditing(info == eOk ? "FeatureDigitized" : "FeatureDigitizeCanceled", "AcMapEditingEventArgs", resource, f);
   release(f);
 }
@@ -465,7 +439,7 @@ PERSON_ACTION(EraseFeatures) {
   if (erase && subject) for (const Val& sel : subject->items) {
     Obj* layer = go(sel.o, "Layer"), *cls = editableClass(layer);
     if (cls) for (const Val& id : sel.o->items) {
-      Obj* r = throughLayer(layer, "MgDeleteFeatures", nullptr, idFilter(cls, id));
+      Obj* r = throughLayer(layer, "MgDeleteFeatures", nullptr, identityFilter(gs(cls, "IdentityProperty"), id));
       if (r && !r->items.empty()) erased += gi(r->items[0].o, "Value");
       release(r);
     }
@@ -491,12 +465,12 @@ PERSON_ACTION(CloneFeatures) {
   bool supported = !gi(sa, "Handled") || gi(sa, "EditingCloningSupported");
   release(sa);
   if (!supported) { release(cls); return 0; }
-  Obj* res = layerSource(layer), *clones = mk("AcMapFeatureCollection");
+  Obj* res = layerSourceId(layer), *clones = mk("AcMapFeatureCollection");
   if (subject) for (const Val& v : subject->items) if (v.o) {
-    Obj* props = copyProps(go(v.o, "Properties")), *c = copy(cls);
+    Obj* props = copyProps(go(v.o, "Properties")), *c = deepCopy(cls);
     std::vector<Val>& ps = props->items;
     ps.erase(std::remove_if(ps.begin(), ps.end(), [&](const Val& p) { return gs(p.o, "Name") == gs(cls, "IdentityProperty"); }), ps.end());
-    Obj* f = newFeature(c, props, nullptr);
+    Obj* f = new_AcMapFeature(c, props, nullptr);
     add(clones, f);
     release(f); release(c); release(props);
   }
@@ -527,7 +501,7 @@ PERSON_ACTION(GripEdit) {
   if (!vertex) { fail(eArgumentOutOfRange, "the feature has no such vertex", "Vertex"); return 0; }
   Obj* layer = go(args, "Layer"), *cls = editableClass(layer);
   if (!cls) return 0;
-  ustr filter = idFilter(cls, identityOf(cls, subject));
+  ustr filter = identityFilter(gs(cls, "IdentityProperty"), identityOf(cls, subject));
   Obj* found = layerFeatures(layer, filter);
   if (!found || found->items.empty()) {
     fail(eArgument, "the feature is not one of the layer's", "subject");
@@ -535,7 +509,7 @@ PERSON_ACTION(GripEdit) {
     return 0;
   }
   release(found);
-  Obj* res = layerSource(layer);
+  Obj* res = layerSourceId(layer);
   raiseEditing("FeatureToBeGripEdited", "AcMapGripEditEventArgs", res, subject);
   raiseEditing("GripEditBegin", "AcMapGripEditEventArgs", res, subject);
   Obj* moved = ret(subject);
@@ -550,7 +524,7 @@ PERSON_ACTION(GripEdit) {
   bool kept = !gi(args, "Cancel");
   if (kept) {
     Obj* one = mk("MgPropertyCollection");
-    add(one, named(go(moved, "Properties"), gs(gp, "Name")));
+    add(one, byName(go(moved, "Properties"), gs(gp, "Name")));
     Obj* r = throughLayer(layer, "MgUpdateFeatures", one, filter);
     kept = r != nullptr;
     release(r); release(one);

@@ -13,28 +13,8 @@
 #include <cstdio>
 #include <cstring>
 
-Obj* service(int type);                              // core.cpp: the service records the factory hands out
-
 // ---- Records and text ----
 
-static Obj* own(Obj* o, const char* name, Obj* v) { set(o, name, v); release(v); return v; }
-static Obj* addOwn(Obj* o, Obj* v) { add(o, v); release(v); return v; }
-static Obj* clone(Obj* o) {
-  if (!o) return nullptr;
-  Obj* c = mk(o->id);
-  for (auto& kv : o->vals) if (kv.second.k == Val::Ref) own(c, kv.first.c_str(), clone(kv.second.o)); else c->vals[kv.first] = kv.second;
-  for (Val& v : o->items) if (v.k == Val::Ref) addOwn(c, clone(v.o)); else add(c, v);
-  return c;
-}
-static Obj* named(Obj* coll, const ustr& name) {
-  if (coll) for (Val& v : coll->items) if (v.o && gs(v.o, "Name") == name) return v.o;
-  return nullptr;
-}
-static Val value(Obj* prop) {
-  if (!prop) return Val();
-  auto it = prop->vals.find("Value");
-  return it == prop->vals.end() ? Val() : it->second;
-}
 static ustr lower(ustr s) { for (char16_t& c : s) if (c >= 'A' && c <= 'Z') c += 32; return s; }
 static ustr num(const Val& v) {
   char b[40];
@@ -130,7 +110,7 @@ static bool literal(const Tok& t, Obj* params, Val& v) {
   if (t.k == 's') { v = Val(t.s); return true; }
   if (t.k == 'n') { if (t.s.find(u'.') == ustr::npos) v = Val((int64_t)atoll(N(t.s).c_str())); else v = Val(atof(N(t.s).c_str())); return true; }
   if (t.k != 'p' || !params) return false;
-  for (Val& p : params->items) { Obj* prop = go(p.o, "Value"); if (prop && gs(prop, "Name") == t.s) { v = value(prop); return true; } }
+  for (Val& p : params->items) { Obj* prop = go(p.o, "Value"); if (prop && gs(prop, "Name") == t.s) { v = valueOf(prop); return true; } }
   return false;
 }
 typedef std::vector<std::pair<ustr, Val>> Conds;
@@ -152,7 +132,7 @@ static bool parseFilter(const ustr& filter, Obj* params, Conds& out) {
 }
 static bool holds(Obj* row, const Conds& cs) {
   for (auto& c : cs) {
-    Val v = value(named(row, c.first));
+    Val v = valueOf(byName(row, c.first));
     bool same = c.second.k == Val::Str ? v.k == Val::Str && v.s == c.second.s
                                        : (v.k == Val::Int || v.k == Val::Num) && v.num() == c.second.num();
     if (!same) return false;
@@ -197,7 +177,7 @@ static Obj* classIn(Source& s, const ustr& name, ustr* q = nullptr) {
   ustr sn = c == ustr::npos ? ustr() : name.substr(0, c), cn = c == ustr::npos ? name : name.substr(c + 1);
   for (Val& sv : s.schemas.o->items) {
     if (!sn.empty() && gs(sv.o, "Name") != sn) continue;
-    if (Obj* cls = named(sv.o, cn)) { if (q) *q = gs(sv.o, "Name") + u":" + cn; return cls; }
+    if (Obj* cls = byName(sv.o, cn)) { if (q) *q = gs(sv.o, "Name") + u":" + cn; return cls; }
   }
   return nullptr;
 }
@@ -212,28 +192,35 @@ Obj* findClass(const ustr& source, const ustr& className) {
 }
 static bool propsOk(Obj* cls, Obj* props) {
   if (props) for (Val& p : props->items)
-    if (!named(cls, gs(p.o, "Name"))) { fail(eArgument, "unknown property: " + N(gs(p.o, "Name")), "propertyValues"); return false; }
+    if (!byName(cls, gs(p.o, "Name"))) { fail(eArgument, "unknown property: " + N(gs(p.o, "Name")), "propertyValues"); return false; }
   return true;
 }
 
 // A new row from the given properties; an integer identity left out is given the next value.
 static Obj* makeRow(Source& s, const ustr& q, Obj* cls, Obj* props) {
   Obj* row = mk("MgPropertyCollection");
-  if (props) for (Val& p : props->items) addOwn(row, clone(p.o));
+  if (props) for (Val& p : props->items) addOwned(row, deepCopy(p.o));
   ustr idName = gs(cls, "IdentityProperty");
-  Obj* idDef = named(cls, idName);
+  Obj* idDef = byName(cls, idName);
   int type = idDef ? (int)gi(idDef, "DataType") : 0;
-  Obj* idProp = named(row, idName);
+  Obj* idProp = byName(row, idName);
   if (idDef && !idProp && (type == 0 || type == 10259 || type == 10260))
-    addOwn(row, property(idName, Val(++s.lastId[q]), type ? type : 10259));
-  else if (idProp && value(idProp).k == Val::Int)
-    s.lastId[q] = std::max(s.lastId[q], value(idProp).i);
+    addOwned(row, property(idName, Val(++s.lastId[q]), type ? type : 10259));
+  else if (idProp && valueOf(idProp).k == Val::Int)
+    s.lastId[q] = std::max(s.lastId[q], valueOf(idProp).i);
   return row;
 }
-static void setProps(Obj* row, Obj* props) {
+ustr identityFilter(const ustr& property, const Val& id) {
+  if (id.k != Val::Str) return property + W(" = " + std::to_string(id.integer()));
+  ustr v;
+  for (char16_t c : id.s) { v += c; if (c == '\'') v += c; }
+  return property + W(" = '") + v + W("'");
+}
+// Sets copies of the properties of props on row, replacing those of the same name.
+void setProperties(Obj* row, Obj* props) {
   if (props) for (Val& p : props->items) {
-    Obj* old = named(row, gs(p.o, "Name"));
-    Obj* c = clone(p.o);
+    Obj* old = byName(row, gs(p.o, "Name"));
+    Obj* c = deepCopy(p.o);
     if (old) for (Val& v : row->items) { if (v.o == old) { v = Val(c); break; } } else add(row, c);
     release(c);
   }
@@ -249,10 +236,10 @@ static std::vector<Obj*> pick(std::vector<Val>& rows, const Conds& cs, bool lock
 struct Ctx { Obj* svc; Obj* resId; bool fire, undo; };
 static Obj* feature(Obj* cls, Obj* row) {
   Obj* f = mk("AcMapFeature");
-  own(f, "ClassDefinition", clone(cls));
-  own(f, "Properties", clone(row));
-  Obj* id = own(f, "Identity", mk("AcMapIdentityCollection"));
-  if (Obj* p = named(row, gs(cls, "IdentityProperty"))) addOwn(id, clone(p));
+  setOwned(f, "ClassDefinition", deepCopy(cls));
+  setOwned(f, "Properties", deepCopy(row));
+  Obj* id = setOwned(f, "Identity", mk("AcMapIdentityCollection"));
+  if (Obj* p = byName(row, gs(cls, "IdentityProperty"))) addOwned(id, deepCopy(p));
   return f;
 }
 // Raises AcMapFeatureService_<event> with new args; for a "ToBe" event returns whether a listener cancelled.
@@ -260,8 +247,8 @@ static bool raise(const Ctx& c, const char* event, Obj* cls, Obj* row, Obj* orig
   bool toBe = strstr(event, "ToBe") != nullptr;
   Obj* a = mk(toBe ? "AcMapFeatureToBeEventArgs" : "AcMapFeatureEventArgs");
   set(a, "ResourceIdentifier", c.resId);
-  own(a, "Feature", feature(cls, row));
-  if (original) own(a, "OriginalFeature", feature(cls, original));
+  setOwned(a, "Feature", feature(cls, row));
+  if (original) setOwned(a, "OriginalFeature", feature(cls, original));
   set(a, "Undoing", 0);
   if (toBe) set(a, "RecordForUndo", (int)c.undo);
   fire((std::string("AcMapFeatureService_") + event).c_str(), c.svc, a);
@@ -277,7 +264,7 @@ static int apply(Source& s, Obj* cmd, std::map<ustr, std::vector<Val>>& all, con
   Obj* cls = classIn(s, q);
   std::vector<Val>& rows = all[q];
   if (is(cmd, "MgInsertFeatures")) {
-    Obj* row = clone(go(cmd, "Properties"));
+    Obj* row = deepCopy(go(cmd, "Properties"));
     bool cancelled = ev && raise(*ev, "FeatureToBeInserted", cls, row);
     if (!cancelled) rows.push_back(row);
     if (ev) raise(*ev, cancelled ? "FeatureInsertCancelled" : "FeatureInserted", cls, row);
@@ -293,13 +280,13 @@ static int apply(Source& s, Obj* cmd, std::map<ustr, std::vector<Val>>& all, con
     Obj* row = h.o;
     if (is(cmd, "MgLockFeatures") || is(cmd, "MgUnlockFeatures")) { set(row, "Locked", (int)is(cmd, "MgLockFeatures")); n++; continue; }
     bool del = is(cmd, "MgDeleteFeatures");
-    Obj* next = clone(row);
-    if (!del) setProps(next, go(cmd, "Properties"));
+    Obj* next = deepCopy(row);
+    if (!del) setProperties(next, go(cmd, "Properties"));
     bool cancelled = ev && raise(*ev, del ? "FeatureToBeDeleted" : "FeatureToBeUpdated", cls, next, row);
     if (!cancelled) {
       n++;
       auto at = std::find_if(rows.begin(), rows.end(), [&](const Val& v) { return v.o == row; });
-      if (!del) setProps(row, go(cmd, "Properties"));
+      if (!del) setProperties(row, go(cmd, "Properties"));
       else if (at != rows.end()) rows.erase(at);
     }
     if (ev) raise(*ev, del ? (cancelled ? "FeatureDeleteCancelled" : "FeatureDeleted") : (cancelled ? "FeatureUpdateCancelled" : "FeatureUpdated"),
@@ -313,7 +300,7 @@ static int apply(Source& s, Obj* cmd, std::map<ustr, std::vector<Val>>& all, con
 
 static std::map<ustr, std::vector<Val>> view(Source& s, Obj* trans) {    // the rows as the transaction sees them
   std::map<ustr, std::vector<Val>> v;
-  for (auto& kv : s.rows) for (Val& r : kv.second) { Obj* c = clone(r.o); v[kv.first].push_back(c); release(c); }
+  for (auto& kv : s.rows) for (Val& r : kv.second) { Obj* c = deepCopy(r.o); v[kv.first].push_back(c); release(c); }
   for (Val& t : s.open) {
     for (Val& c : t.o->items) apply(s, c.o, v, nullptr);
     if (t.o == trans) break;
@@ -367,7 +354,7 @@ EXPORT Obj* AcMapFeatureService_BeginTransaction(Obj* svc, Obj* res) {
   Source* s = src(res);
   if (!s) return nullptr;
   Obj* t = mk("AcMapFeatureTransaction");
-  own(t, "FeatureSource", newRid(rid(res)));
+  setOwned(t, "FeatureSource", newRid(rid(res)));
   set(t, "Service", svc);
   set(t, "Nested", (int)!s->open.empty());
   s->open.push_back(t);
@@ -382,8 +369,8 @@ GET_INT(AcMapFeatureTransaction_IsNestedTransaction, "Nested", BOOL)
 static Obj* savePoint(Obj* t, const ustr& name, bool need) {
   if (!txSource(t)) return nullptr;
   Obj* sp = go(t, "SavePoints");
-  if (!sp) sp = own(t, "SavePoints", mk("MgPropertyCollection"));
-  Obj* p = named(sp, name);
+  if (!sp) sp = setOwned(t, "SavePoints", mk("MgPropertyCollection"));
+  Obj* p = byName(sp, name);
   if (!p && need) fail(eArgument, "unknown save point: " + N(name), "savePointName");
   return need ? p : sp;
 }
@@ -391,8 +378,8 @@ EXPORT char16_t* AcMapFeatureTransaction_AddSavePoint(Obj* t, const char16_t* su
   Obj* sp = savePoint(t, ustr(), false);
   if (!sp) return nullptr;
   ustr base = S(suggested).empty() ? W("SavePoint") : S(suggested), name = base;
-  for (int i = 2; named(sp, name); i++) name = base + W(std::to_string(i));
-  addOwn(sp, property(name, Val((int64_t)t->items.size()), 10259));
+  for (int i = 2; byName(sp, name); i++) name = base + W(std::to_string(i));
+  addOwned(sp, property(name, Val((int64_t)t->items.size()), 10259));
   return out(name);
 }
 EXPORT void AcMapFeatureTransaction_ReleaseSavePoint(Obj* t, const char16_t* name) {
@@ -404,7 +391,7 @@ EXPORT void AcMapFeatureTransaction_Rollback__SWIG_1(Obj* t, const char16_t* nam
   Obj* p = savePoint(t, S(name), true);
   if (!p) return;
   Obj* sp = go(t, "SavePoints");
-  t->items.resize(std::min(t->items.size(), (size_t)value(p).i));
+  t->items.resize(std::min(t->items.size(), (size_t)valueOf(p).i));
   sp->items.erase(sp->items.begin() + itemOf(sp, p) + 1, sp->items.end());
 }
 
@@ -413,8 +400,8 @@ EXPORT void AcMapFeatureTransaction_Rollback__SWIG_1(Obj* t, const char16_t* nam
 static Obj* rowsReader(const char* cls, Obj* classDef, const std::vector<Obj*>& rows = {}) {
   Obj* r = mk(cls);
   set(r, "Position", (int64_t)-1);
-  if (classDef) own(r, "ClassDefinition", clone(classDef));
-  for (Obj* row : rows) addOwn(r, clone(row));
+  if (classDef) setOwned(r, "ClassDefinition", deepCopy(classDef));
+  for (Obj* row : rows) addOwned(r, deepCopy(row));
   return r;
 }
 static Obj* select(const ustr& id, const ustr& className, const ustr& filter, bool locked, Obj** cls = nullptr) {
@@ -448,12 +435,12 @@ EXPORT Obj* AcMapFeatureService_SelectAggregate(Obj*, Obj* res, const char16_t* 
   if (!rows) return nullptr;
   Obj* r = rowsReader("MgDataReader", nullptr);
   if (!options || options->items.empty()) { r->items.swap(rows->items); release(rows); return r; }
-  Obj* row = addOwn(r, mk("MgPropertyCollection"));
+  Obj* row = addOwned(r, mk("MgPropertyCollection"));
   for (Val& e : options->items) {
     ustr x = gs(e.o, "Value");
     size_t a = x.find(u'('), b = x.rfind(u')');
     ustr fn = a == ustr::npos ? ustr() : lower(x.substr(0, a)), p = a == ustr::npos || b < a ? ustr() : x.substr(a + 1, b - a - 1);
-    if ((fn != u"count" && fn != u"sum" && fn != u"min" && fn != u"max" && fn != u"avg") || (p != u"*" && !named(cls, p))) {
+    if ((fn != u"count" && fn != u"sum" && fn != u"min" && fn != u"max" && fn != u"avg") || (p != u"*" && !byName(cls, p))) {
       fail(eArgument, "unsupported expression: " + N(x), "options");
       release(rows); release(r);
       return nullptr;
@@ -461,7 +448,7 @@ EXPORT Obj* AcMapFeatureService_SelectAggregate(Obj*, Obj* res, const char16_t* 
     int64_t n = 0;
     double sum = 0, lo = 0, hi = 0;
     for (Val& rv : rows->items) {
-      Val v = value(named(rv.o, p));
+      Val v = valueOf(byName(rv.o, p));
       if (fn == u"count" ? p != u"*" && v.k == Val::None : v.k != Val::Int && v.k != Val::Num) continue;
       double d = v.num();
       lo = n ? std::min(lo, d) : d;
@@ -470,7 +457,7 @@ EXPORT Obj* AcMapFeatureService_SelectAggregate(Obj*, Obj* res, const char16_t* 
       n++;
     }
     Val v = fn == u"count" ? Val(n) : fn == u"sum" ? Val(sum) : !n ? Val() : Val(fn == u"min" ? lo : fn == u"max" ? hi : sum / n);
-    addOwn(row, property(gs(e.o, "Name"), v, fn == u"count" ? 10260 : 10257));
+    addOwned(row, property(gs(e.o, "Name"), v, fn == u"count" ? 10260 : 10257));
   }
   release(rows);
   return r;
@@ -491,8 +478,8 @@ static Obj* insert(Obj* svc, Obj* res, const char16_t* className, Obj* values, b
   for (Obj* p : lists) {
     Obj* cmd = mk("MgInsertFeatures");
     set(cmd, "ClassName", q);
-    Obj* row = own(cmd, "Properties", makeRow(*s, q, cls, p));
-    if (run(*s, cmd, trans, Ctx{svc, res, true, true})) addOwn(r, clone(row));
+    Obj* row = setOwned(cmd, "Properties", makeRow(*s, q, cls, p));
+    if (run(*s, cmd, trans, Ctx{svc, res, true, true})) addOwned(r, deepCopy(row));
     release(cmd);
   }
   return r;
@@ -512,7 +499,7 @@ static int matching(const char* kind, Obj* svc, Obj* res, const ustr& id, const 
   Obj* cmd = mk(kind);
   set(cmd, "ClassName", q);
   set(cmd, "Filter", filter);
-  if (props) own(cmd, "Properties", clone(props));
+  if (props) setOwned(cmd, "Properties", deepCopy(props));
   int n = run(*s, cmd, trans, Ctx{svc, res, fire, true});
   release(cmd);
   return n;
@@ -573,12 +560,12 @@ static Obj* updateFeatures(Obj* svc, Obj* res, Obj* commands, bool atomic, Obj* 
     set(cmd, "ClassName", q);
     set(cmd, "Filter", gs(cmds[i], "Filter"));
     bool ins = is(cmd, "MgInsertFeatures");
-    Obj* props = ins ? makeRow(*s, q, cls, go(cmds[i], "Properties")) : clone(go(cmds[i], "Properties"));
-    if (props) own(cmd, "Properties", props);
+    Obj* props = ins ? makeRow(*s, q, cls, go(cmds[i], "Properties")) : deepCopy(go(cmds[i], "Properties"));
+    if (props) setOwned(cmd, "Properties", props);
     int n = run(*s, cmd, trans, Ctx{svc, res, fire, undo});
-    Obj* p = addOwn(result, ins ? mk("MgFeatureProperty") : property(ustr(), Val(n), 10259));
+    Obj* p = addOwned(result, ins ? mk("MgFeatureProperty") : property(ustr(), Val(n), 10259));
     set(p, "Name", W(std::to_string(i)));
-    if (ins) { Obj* r = own(p, "Value", rowsReader("MgFeatureReader", cls)); if (n) addOwn(r, clone(props)); }
+    if (ins) { Obj* r = setOwned(p, "Value", rowsReader("MgFeatureReader", cls)); if (n) addOwned(r, deepCopy(props)); }
     release(cmd);
   }
   return result;
@@ -650,10 +637,10 @@ static Obj* parseSchemas(const ustr& xml) {
   Obj* coll = mk("MgFeatureSchemaCollection");
   Obj *schema = nullptr, *cls = nullptr;
   while ((k = nextTag(xml, at, name, a)) == 1) {
-    if (name == u"FeatureSchema") { schema = addOwn(coll, mk("MgFeatureSchema")); set(schema, "Name", a["Name"]); set(schema, "Description", a["Description"]); }
-    else if (name == u"ClassDefinition" && schema) { cls = addOwn(schema, mk("MgClassDefinition")); set(cls, "Name", a["Name"]); set(cls, "IdentityProperty", a["IdentityProperty"]); }
+    if (name == u"FeatureSchema") { schema = addOwned(coll, mk("MgFeatureSchema")); set(schema, "Name", a["Name"]); set(schema, "Description", a["Description"]); }
+    else if (name == u"ClassDefinition" && schema) { cls = addOwned(schema, mk("MgClassDefinition")); set(cls, "Name", a["Name"]); set(cls, "IdentityProperty", a["IdentityProperty"]); }
     else if ((name == u"DataProperty" || name == u"GeometricProperty") && cls) {
-      Obj* p = addOwn(cls, mk(name == u"DataProperty" ? "MgDataPropertyDefinition" : "MgGeometricPropertyDefinition"));
+      Obj* p = addOwned(cls, mk(name == u"DataProperty" ? "MgDataPropertyDefinition" : "MgGeometricPropertyDefinition"));
       set(p, "Name", a["Name"]);
       if (a.count("DataType")) {
         const DataType* t = typeNamed(a["DataType"]);
@@ -671,7 +658,7 @@ static Obj* parseSchemas(const ustr& xml) {
 static Obj* describe(Obj* res, const ustr& schemaName, Obj* classNames) {
   Source* s = src(res);
   if (!s) return nullptr;
-  if (!schemaName.empty() && !named(s->schemas.o, schemaName)) { fail(eArgument, "unknown schema: " + N(schemaName), "schemaName"); return nullptr; }
+  if (!schemaName.empty() && !byName(s->schemas.o, schemaName)) { fail(eArgument, "unknown schema: " + N(schemaName), "schemaName"); return nullptr; }
   std::vector<Obj*> wanted;
   if (classNames) for (Val& n : classNames->items) {
     Obj* c = needClass(*s, schemaName.empty() || n.s.find(u':') != ustr::npos ? n.s : schemaName + u":" + n.s, nullptr);
@@ -684,7 +671,7 @@ static Obj* describe(Obj* res, const ustr& schemaName, Obj* classNames) {
     Obj* copy = mk(sv.o->id);
     copy->vals = sv.o->vals;
     for (Val& c : sv.o->items)
-      if (!classNames || std::count(wanted.begin(), wanted.end(), c.o)) addOwn(copy, clone(c.o));
+      if (!classNames || std::count(wanted.begin(), wanted.end(), c.o)) addOwned(copy, deepCopy(c.o));
     if (!classNames || !copy->items.empty()) add(out, copy);
     release(copy);
   }
@@ -706,11 +693,11 @@ EXPORT Obj* AcMapFeatureService_XmlToSchema(Obj*, const char16_t* xml) { return 
 
 // A schema applied to a source adds its classes or replaces those of the same name; rows stay.
 static void applySchema(Source& s, Obj* schema) {
-  Obj* have = named(s.schemas.o, gs(schema, "Name"));
-  if (!have) { addOwn(s.schemas.o, clone(schema)); return; }
+  Obj* have = byName(s.schemas.o, gs(schema, "Name"));
+  if (!have) { addOwned(s.schemas.o, deepCopy(schema)); return; }
   for (Val& c : schema->items) {
-    Obj* old = named(have, gs(c.o, "Name"));
-    Obj* copy = clone(c.o);
+    Obj* old = byName(have, gs(c.o, "Name"));
+    Obj* copy = deepCopy(c.o);
     if (old) { for (Val& v : have->items) if (v.o == old) { v = Val(copy); break; } }
     else add(have, copy);
     release(copy);
@@ -739,7 +726,7 @@ EXPORT Obj* AcMapFeatureService_GetClasses(Obj*, Obj* res, const char16_t* sn) {
 EXPORT Obj* AcMapFeatureService_GetClassDefinition(Obj*, Obj* res, const char16_t* sn, const char16_t* cn) {
   Source* s = src(res);
   Obj* c = s ? needClass(*s, S(sn).empty() ? S(cn) : S(sn) + u":" + S(cn), nullptr) : nullptr;
-  return clone(c);
+  return deepCopy(c);
 }
 
 // ---- SQL: SELECT */cols FROM C [WHERE f]; INSERT INTO C (cols) VALUES (vals); UPDATE C SET col = v, ...
@@ -776,16 +763,16 @@ static Obj* sqlQuery(Obj* res, const char16_t* sql, Obj* params, Obj* trans) {
   Source* s = src(res);
   Obj* def = s ? needClass(*s, cls, &qn) : nullptr;
   if (!def || !txOk(*s, trans, res)) return nullptr;
-  for (ustr& c : cols) if (!named(def, c)) { fail(eArgument, "unknown property: " + N(c), "sqlStatement"); return nullptr; }
+  for (ustr& c : cols) if (!byName(def, c)) { fail(eArgument, "unknown property: " + N(c), "sqlStatement"); return nullptr; }
   auto v = trans ? view(*s, trans) : std::map<ustr, std::vector<Val>>();
   Conds cs;
   parseFilter(f, nullptr, cs);
   Obj* r = rowsReader("AcMapSqlDataReader", nullptr);
   for (Obj* row : pick(trans ? v[qn] : s->rows[qn], cs)) {
-    Obj* out = addOwn(r, cols.empty() ? clone(row) : mk("MgPropertyCollection"));
+    Obj* out = addOwned(r, cols.empty() ? deepCopy(row) : mk("MgPropertyCollection"));
     for (ustr& c : cols) {
-      Obj* p = named(row, c);
-      addOwn(out, p ? clone(p) : property(c, Val(), (int)gi(named(def, c), "DataType")));
+      Obj* p = byName(row, c);
+      addOwned(out, p ? deepCopy(p) : property(c, Val(), (int)gi(byName(def, c), "DataType")));
     }
   }
   return r;
@@ -813,13 +800,13 @@ static int sqlNonQuery(Obj* svc, Obj* res, const char16_t* sql, Obj* params, Obj
   Obj* def = s ? needClass(*s, cls, &qn) : nullptr;
   if (!def) return 0;
   Obj* props = mk("MgPropertyCollection");
-  for (size_t i = 0; i < cols.size(); i++) addOwn(props, property(cols[i], vals[i], (int)gi(named(def, cols[i]), "DataType")));
+  for (size_t i = 0; i < cols.size(); i++) addOwned(props, property(cols[i], vals[i], (int)gi(byName(def, cols[i]), "DataType")));
   int n = 0;
   if (strcmp(kind, "MgInsertFeatures")) n = matching(kind, svc, res, rid(res), qn, cols.empty() ? nullptr : props, f, trans, false);
   else if (propsOk(def, props) && txOk(*s, trans, res)) {
     Obj* cmd = mk(kind);
     set(cmd, "ClassName", qn);
-    own(cmd, "Properties", makeRow(*s, qn, def, props));
+    setOwned(cmd, "Properties", makeRow(*s, qn, def, props));
     n = run(*s, cmd, trans, Ctx{svc, res, false, false});
     release(cmd);
   }
@@ -844,7 +831,7 @@ static bool sqlOpen(Obj* r) {
   return false;
 }
 static Obj* col(Obj* r, const char16_t* name) {
-  Obj* p = sqlOpen(r) ? named(sqlRow(r), S(name)) : nullptr;
+  Obj* p = sqlOpen(r) ? byName(sqlRow(r), S(name)) : nullptr;
   if (!p && !gi(r, "Closed")) fail(eArgument, "unknown property: " + N(S(name)), "propertyName");
   return p;
 }
@@ -855,8 +842,8 @@ static Obj* col(Obj* r, int i) {
   return nullptr;
 }
 #define SQL_GET(T, fn, expr) \
-  EXPORT T AcMapSqlDataReader_##fn##__SWIG_0(Obj* r, const char16_t* n) { Obj* p = col(r, n); Val v = value(p); return expr; } \
-  EXPORT T AcMapSqlDataReader_##fn##__SWIG_1(Obj* r, int i) { Obj* p = col(r, i); Val v = value(p); return expr; }
+  EXPORT T AcMapSqlDataReader_##fn##__SWIG_0(Obj* r, const char16_t* n) { Obj* p = col(r, n); Val v = valueOf(p); return expr; } \
+  EXPORT T AcMapSqlDataReader_##fn##__SWIG_1(Obj* r, int i) { Obj* p = col(r, i); Val v = valueOf(p); return expr; }
 SQL_GET(BOOL, IsNull, p && v.k == Val::None)
 SQL_GET(int, GetPropertyType, p ? p->id : 0)
 SQL_GET(BOOL, GetBoolean, v.integer() != 0)
@@ -867,9 +854,9 @@ SQL_GET(int64_t, GetInt64, v.integer())
 SQL_GET(float, GetSingle, (float)v.num())
 SQL_GET(double, GetDouble, v.num())
 SQL_GET(char16_t*, GetString, v.k == Val::None || v.k == Val::Ref ? nullptr : out(v.k == Val::Str ? v.s : num(v)))
-SQL_GET(Obj*, GetDateTime, v.o ? ret(v.o) : nullptr)
-SQL_GET(Obj*, GetGeometry, v.o ? ret(v.o) : nullptr)
-SQL_GET(Obj*, GetRaster, v.o ? ret(v.o) : nullptr)
+SQL_GET(Obj*, GetDateTime, ret(v.o))
+SQL_GET(Obj*, GetGeometry, ret(v.o))
+SQL_GET(Obj*, GetRaster, ret(v.o))
 SQL_GET(Obj*, GetBLOB, v.o ? ret(v.o) : v.k == Val::Str ? reader(v.s, "application/octet-stream") : nullptr)
 SQL_GET(Obj*, GetCLOB, v.o ? ret(v.o) : v.k == Val::Str ? reader(v.s, "text/plain") : nullptr)
 EXPORT BOOL AcMapSqlDataReader_ReadNext(Obj* r) {
@@ -888,7 +875,7 @@ static ustr rowsXml(Obj* r, const char* rowTag) {
   if (r) for (Val& row : r->items) {
     ustr props;
     for (Val& p : row.o->items) {
-      Val v = value(p.o);
+      Val v = valueOf(p.o);
       props += elem("Property", elem("Name", esc(gs(p.o, "Name"))) + (v.k == Val::None ? ustr() : elem("Value", text(v))));
     }
     x += elem(rowTag, props);
@@ -946,7 +933,7 @@ static Obj* wfsFeature(Obj* res, const ustr& className, Obj* required, const ust
     ustr by = st[0].s;
     bool desc = kw(st, 1, "desc");
     std::stable_sort(rows->items.begin(), rows->items.end(), [&](const Val& a, const Val& b) {
-      Val x = value(named(a.o, by)), y = value(named(b.o, by));
+      Val x = valueOf(byName(a.o, by)), y = valueOf(byName(b.o, by));
       return desc ? before(y, x) : before(x, y);
     });
   }
@@ -963,7 +950,7 @@ static Obj* wfsFeature(Obj* res, const ustr& className, Obj* required, const ust
       ustr pn = gs(p.o, "Name");
       if (required && !required->items.empty() && std::none_of(required->items.begin(), required->items.end(), [&](const Val& v) { return v.s == pn; }))
         continue;
-      props += elem(pre + esc(pn), text(value(p.o)));
+      props += elem(pre + esc(pn), text(valueOf(p.o)));
     }
     x += elem("gml:featureMember", elem(n, props));
   }
@@ -1092,7 +1079,7 @@ EXPORT Obj* AcMapFeatureService_GetSchemaMapping(Obj*, const char16_t* prov, con
 
 static void raiseSource(const char* event, Obj* svc, const ustr& id) {
   Obj* a = mk("AcMapResourceEventArgs");
-  own(a, "ResourceIdentifier", newRid(id));
+  setOwned(a, "ResourceIdentifier", newRid(id));
   fire((std::string("AcMapFeatureService_") + event).c_str(), svc, a);
   release(a);
 }
@@ -1105,9 +1092,9 @@ void featureSourceRemoved(const ustr& id) {
 }
 static Obj* contextRow(const ustr& name, const Val& wkt, bool active) {
   Obj* row = mk("MgPropertyCollection");
-  addOwn(row, property(W("Name"), name, 2001));
-  if (wkt.k != Val::None) addOwn(row, property(W("CoordinateSystemWkt"), wkt, 2001));
-  addOwn(row, property(W("IsActive"), Val((int)active), 10253));
+  addOwned(row, property(W("Name"), name, 2001));
+  if (wkt.k != Val::None) addOwned(row, property(W("CoordinateSystemWkt"), wkt, 2001));
+  addOwned(row, property(W("IsActive"), Val((int)active), 10253));
   return row;
 }
 EXPORT void AcMapFeatureService_CreateFeatureSource(Obj* svc, Obj* res, Obj* params) {
@@ -1119,7 +1106,7 @@ EXPORT void AcMapFeatureService_CreateFeatureSource(Obj* svc, Obj* res, Obj* par
   const Provider* p = provider(gs(params, "ProviderName"));
   if (!p) return;
   Obj* schemas = mk("MgFeatureSchemaCollection");
-  if (Obj* schema = go(params, "FeatureSchema")) addOwn(schemas, clone(schema));
+  if (Obj* schema = go(params, "FeatureSchema")) addOwned(schemas, deepCopy(schema));
   std::string text = N(schemaXml(schemas));
   FILE* f = fopen(N(file).c_str(), "wb");
   if (!f) { release(schemas); fail(eIO, "cannot create " + N(file)); return; }
@@ -1138,7 +1125,7 @@ EXPORT void AcMapFeatureService_CreateFeatureSource(Obj* svc, Obj* res, Obj* par
   Source& s = sources()[id] = Source();
   for (Val& sv : schemas->items) applySchema(s, sv.o);
   release(schemas);
-  addOwn(s.contexts.o, contextRow(gs(params, "SpatialContextName"), gs(params, "SrsWkt"), true));
+  addOwned(s.contexts.o, contextRow(gs(params, "SpatialContextName"), gs(params, "SrsWkt"), true));
   if (added) raiseSource("FeatureSourceAdded", svc, id);
 }
 
@@ -1146,7 +1133,7 @@ EXPORT void AcMapFeatureService_CreateFeatureSource(Obj* svc, Obj* res, Obj* par
 
 static Obj* activeRows(const char* cls, Obj* rows, bool activeOnly) {
   std::vector<Obj*> r;
-  for (Val& row : rows->items) if (!activeOnly || value(named(row.o, W("IsActive"))).integer()) r.push_back(row.o);
+  for (Val& row : rows->items) if (!activeOnly || valueOf(byName(row.o, W("IsActive"))).integer()) r.push_back(row.o);
   return rowsReader(cls, nullptr, r);
 }
 EXPORT Obj* AcMapFeatureService_GetSpatialContexts(Obj*, Obj* res, BOOL activeOnly) {
@@ -1159,7 +1146,7 @@ EXPORT Obj* AcMapFeatureService_GetLongTransactions(Obj*, Obj* res, BOOL activeO
 }
 static Obj* ltArgs(bool toBe, Obj* res, const ustr& name) {
   Obj* a = mk(toBe ? "AcMapLongTransactionToBeEventArgs" : "AcMapLongTransactionEventArgs");
-  own(a, "ResourceIdentifier", newRid(rid(res)));
+  setOwned(a, "ResourceIdentifier", newRid(rid(res)));
   set(a, "LtName", name);
   return a;
 }
@@ -1176,11 +1163,11 @@ EXPORT BOOL AcMapFeatureService_SetLongTransaction(Obj* svc, Obj* res, const cha
   if (!handled) {
     Obj* row = nullptr;
     for (Val& r : s->lts.o->items) {
-      bool me = value(named(r.o, W("Name"))).s == S(name);
+      bool me = valueOf(byName(r.o, W("Name"))).s == S(name);
       if (me) row = r.o;
-      set(named(r.o, W("IsActive")), "Value", (int64_t)me);
+      set(byName(r.o, W("IsActive")), "Value", (int64_t)me);
     }
-    if (!row) addOwn(s->lts.o, contextRow(S(name), Val(), true));
+    if (!row) addOwned(s->lts.o, contextRow(S(name), Val(), true));
   }
   a = ltArgs(false, res, S(name));
   fire(handled ? "AcMapFeatureService_LongTransactionActivateCancelled" : "AcMapFeatureService_LongTransactionActivated", svc, a);
@@ -1232,7 +1219,7 @@ GET_OBJ(AcMapFeature_GetIdentity, "Identity")
 static int indexOf(Obj* c, Obj* v) { return v ? itemOf(c, v) : -1; }
 EXPORT Obj* new_AcMapFeatureCollection() { return mk("AcMapFeatureCollection"); }
 EXPORT int AcMapFeatureCollection_GetCount(Obj* c) { return itemCount(c); }
-EXPORT Obj* AcMapFeatureCollection_GetItem(Obj* c, int i) { return itemInRange(c, i) ? ret(c->items[i].o) : nullptr; }
+EXPORT Obj* AcMapFeatureCollection_GetItem(Obj* c, int i) { return itemRecord(c, i); }
 EXPORT void AcMapFeatureCollection_SetItem(Obj* c, int i, Obj* v) { if (itemInRange(c, i)) c->items[i] = Val(v); }
 EXPORT void AcMapFeatureCollection_Add(Obj* c, Obj* v) { add(c, Val(v)); }
 EXPORT void AcMapFeatureCollection_Insert(Obj* c, int i, Obj* v) { itemInsert(c, i, Val(v)); }

@@ -54,7 +54,7 @@ __attribute__((visibility("default"))) const char* className(int id);   // also 
 __attribute__((visibility("default"))) const char* nameSpace(int id);
 Obj* mk(const char* className);                     // new record, one reference for the caller
 Obj* mk(int id);
-inline Obj* ret(Obj* o) { addref(o); return o; }    // hand out a borrowed record with its own reference
+inline Obj* ret(Obj* o) { addref(o); return o; }    // hand out a borrowed record with its own reference (null stays null)
 bool is(Obj* o, const char* className);
 
 // Text
@@ -63,6 +63,7 @@ ustr W(const std::string& ascii);
 std::string N(const ustr& u);
 char16_t* out(const ustr& u);                       // malloc'd copy for the wrappers
 ustr xmlValue(const ustr& xml, const char* tag);    // text of the first <tag>...</tag>, "" if none
+std::vector<ustr> xmlBlocks(const ustr& xml, const char* tag);  // texts of every <tag>...</tag>, in order
 
 // Named values and items
 bool has(Obj* o, const char* name);
@@ -77,12 +78,21 @@ inline void add(Obj* o, const Val& v) { if (o) o->items.push_back(v); }
 // refused as the host would: ArgumentOutOfRange "index out of range" (parameter "index") through fail().
 inline int itemCount(Obj* list) { return list ? (int)list->items.size() : 0; }
 bool itemInRange(Obj* list, int i, bool end = false);  // 0 <= i < count, or <= count with end (a place to insert)
+Obj* itemRecord(Obj* list, int i);                 // the record at a checked index, with a reference for the caller
 int itemWhere(Obj* list, const std::function<bool(const Val&)>& match);  // index of the first match, -1 if none
 int itemOf(Obj* list, Obj* record);                 // index of the item holding that record, -1 if none
 int itemNamed(Obj* list, const char* key, const ustr& name);  // index of the first item whose value key is name
 bool itemInsert(Obj* list, int i, const Val& v);    // at a checked place (0..count)
 bool itemRemoveAt(Obj* list, int i);                // at a checked index
 bool itemRemove(Obj* list, Obj* record);            // the item holding that record; false if none
+
+// Records that hold records, and the null check of a record argument.
+Obj* setOwned(Obj* o, const char* name, Obj* v);    // set(o, name, v), taking over the caller's reference; returns v
+Obj* addOwned(Obj* list, Obj* v);                   // add(list, v), likewise
+Obj* deepCopy(Obj* o);                              // new copy of the record and of every record it holds; null stays null
+Obj* byName(Obj* list, const ustr& name);           // the first item record whose "Name" is name, borrowed, or null
+Val valueOf(Obj* o, const char* name = "Value");    // the named value as kept (a property's "Value" by default)
+bool notNull(Obj* o, const char* param);            // false (and ArgumentNull "<param> is null") when o is null
 
 // Errors, reported as the host would through the SWIG callbacks MapApiPINVOKE registers
 enum ErrKind { eApplication, eArithmetic, eDivideByZero, eIndexOutOfRange, eInvalidCast, eInvalidOperation,
@@ -103,7 +113,7 @@ struct ActionRegistrar { ActionRegistrar(const char* name, Action a); };
 #define GET_STR(fn, name) EXPORT char16_t* fn(Obj* o) { return out(gs(o, name)); }
 #define GET_NUM(fn, name) EXPORT double fn(Obj* o) { return gn(o, name); }
 #define GET_INT(fn, name, T) EXPORT T fn(Obj* o) { return (T)gi(o, name); }
-#define GET_OBJ(fn, name) EXPORT Obj* fn(Obj* o) { Obj* v = go(o, name); return v ? ret(v) : nullptr; }
+#define GET_OBJ(fn, name) EXPORT Obj* fn(Obj* o) { return ret(go(o, name)); }
 #define SET_STR(fn, name) EXPORT void fn(Obj* o, const char16_t* v) { set(o, name, S(v)); }
 #define SET_NUM(fn, name) EXPORT void fn(Obj* o, double v) { set(o, name, v); }
 #define SET_INT(fn, name, T) EXPORT void fn(Obj* o, T v) { set(o, name, (int64_t)v); }
@@ -126,13 +136,17 @@ bool pointOf(Obj* property, double& x, double& y);
 // Drawing object ids as the drawing stand-in reads them: a 16-byte block {drawing handle, serial}.
 int64_t newObjectId(int64_t drawingHandle);         // serials from 2^32 up, apart from the drawing's own
 int64_t drawingOfId(int64_t id);                    // 0 for a null id
+int64_t serialOfId(int64_t id);                     // 0 for a null id
+bool sameObjectId(int64_t a, int64_t b);            // the same {drawing, serial}
 
 // Feature store (features.cpp): per feature source id, its schemas and the rows of each class.
 // Rows are MgPropertyCollection records; class names are "Schema:Class" or "Class".
 Obj* findClass(const ustr& source, const ustr& className);          // MgClassDefinition, borrowed, or null
 bool matches(Obj* row, const ustr& filter);                          // `P = 'text'`, `P = 12`, joined by AND
+ustr identityFilter(const ustr& property, const Val& id);  // `P = 'text'` (quotes doubled) for a text id, else `P = 12`
 Obj* selectRows(const ustr& source, const ustr& className, const ustr& filter);  // new MgFeatureReader
 Obj* insertRow(const ustr& source, const ustr& className, Obj* props);          // stored row, borrowed
+void setProperties(Obj* row, Obj* props);           // copies of props' properties on row, replacing those of the same name
 int updateRows(const ustr& source, const ustr& className, Obj* props, const ustr& filter);
 int deleteRows(const ustr& source, const ustr& className, const ustr& filter);
 
@@ -174,6 +188,9 @@ void featureSourceRemoved(const ustr& id);
 // features selected: "Layer" (the AcMapLayer record), items = identity values of the selected features.
 bool selectFeature(Obj* selection, Obj* layer, const Val& id);  // false (and an error) if the layer isn't in the selection's map
 Obj* layerFeatures(Obj* layer, const ustr& filter);             // new MgFeatureReader of the layer's features as edited, or null (error)
+Obj* layerClass(Obj* layer, bool report = true);   // the layer's feature class, borrowed; null (and, with report, an error) if none
+Obj* layerSourceId(Obj* layer);                     // new MgResourceIdentifier of the layer's feature source
+bool layerWritable(Obj* layer);                     // false (and an error) when the layer is read-only
 // Entry points of other areas that layers call.
 EXPORT Obj* AcMapFeatureService_UpdateFeatures__SWIG_0(Obj* svc, Obj* res, Obj* cmds, BOOL useTx);
 EXPORT Obj* AcMapFeatureService_GetLockedFeatures(Obj* svc, Obj* res, const char16_t* cls, Obj* options);

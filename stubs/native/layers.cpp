@@ -14,44 +14,11 @@
 
 // ---- Records ----
 
-static Obj* own(Obj* o, const char* name, Obj* v) { set(o, name, v); release(v); return v; }
-static Obj* addOwn(Obj* o, Obj* v) { add(o, v); release(v); return v; }
-static Obj* copy(Obj* o) {
-  if (!o) return nullptr;
-  Obj* c = mk(o->id);
-  for (auto& kv : o->vals) if (kv.second.k == Val::Ref) own(c, kv.first.c_str(), copy(kv.second.o)); else c->vals[kv.first] = kv.second;
-  for (Val& v : o->items) if (v.k == Val::Ref) addOwn(c, copy(v.o)); else add(c, v);
-  return c;
-}
-static Obj* named(Obj* coll, const ustr& name) {
-  if (coll) for (Val& v : coll->items) if (v.o && gs(v.o, "Name") == name) return v.o;
-  return nullptr;
-}
-static Val val(Obj* o, const char* name) {
-  if (!o) return Val();
-  auto it = o->vals.find(name);
-  return it == o->vals.end() ? Val() : it->second;
-}
-static Val value(Obj* prop) { return val(prop, "Value"); }
 static bool same(const Val& a, const Val& b) {
   if (a.k == Val::Str || b.k == Val::Str) return a.k == b.k && a.s == b.s;
   return (a.k == Val::Int || a.k == Val::Num) && (b.k == Val::Int || b.k == Val::Num) && a.num() == b.num();
 }
 static int indexOf(Obj* coll, const Val& v) { return itemWhere(coll, [&](const Val& x) { return same(x, v); }); }
-static bool given(Obj* o, const char* param) {
-  if (o) return true;
-  fail(eArgumentNull, std::string(param) + " is null", param);
-  return false;
-}
-// Sets the properties of props on row, replacing those of the same name.
-static void setProps(Obj* row, Obj* props) {
-  if (props) for (Val& p : props->items) {
-    Obj* c = copy(p.o);
-    Obj* old = named(row, gs(p.o, "Name"));
-    if (old) { for (Val& v : row->items) if (v.o == old) { v = Val(c); break; } } else add(row, c);
-    release(c);
-  }
-}
 
 // ---- The layer's feature class ----
 
@@ -59,24 +26,17 @@ static ustr local(const ustr& c) { size_t i = c.find(':'); return i == ustr::npo
 static bool sameClass(const ustr& a, const ustr& b) {
   return a == b || ((a.find(':') == ustr::npos || b.find(':') == ustr::npos) && local(a) == local(b));
 }
-static Obj* classOf(Obj* layer, bool report = true) {
+Obj* layerClass(Obj* layer, bool report) {
   Obj* c = findClass(gs(layer, "FeatureSourceId"), gs(layer, "FeatureClassName"));
   if (!c && report) fail(eInvalidOperation, "the layer has no feature class: " + N(gs(layer, "FeatureClassName")));
   return c;
 }
-static Obj* sourceId(Obj* layer) { return newRid(gs(layer, "FeatureSourceId")); }
-static ustr identityName(Obj* layer) { return gs(classOf(layer, false), "IdentityProperty"); }
-static Val idOf(Obj* layer, Obj* row) { return value(named(row, identityName(layer))); }
-// `Id = 5` or `Id = 'text'`.
-static ustr idFilter(Obj* layer, const Val& id) {
-  if (id.k != Val::Str) return identityName(layer) + W(" = " + std::to_string(id.integer()));
-  ustr v;
-  for (char16_t c : id.s) { v += c; if (c == '\'') v += c; }
-  return identityName(layer) + W(" = '") + v + W("'");
-}
+Obj* layerSourceId(Obj* layer) { return newRid(gs(layer, "FeatureSourceId")); }
+static ustr identityName(Obj* layer) { return gs(layerClass(layer, false), "IdentityProperty"); }
+static Val idOf(Obj* layer, Obj* row) { return valueOf(byName(row, identityName(layer))); }
 // The identity value an ID text gives, by the type of the class's identity property.
 static Val idValue(Obj* layer, const ustr& text) {
-  Obj* def = named(classOf(layer, false), identityName(layer));
+  Obj* def = byName(layerClass(layer, false), identityName(layer));
   return gi(def, "DataType") == 2001 ? Val(text) : Val((int64_t)atoll(N(text).c_str()));
 }
 static bool hidden(Obj* layer, const Val& id) { return indexOf(go(layer, "HiddenFeatures"), id) >= 0; }
@@ -85,33 +45,33 @@ static bool hidden(Obj* layer, const Val& id) { return indexOf(go(layer, "Hidden
 
 static Obj* editSet(Obj* layer) {
   Obj* e = go(layer, "EditSet");
-  return e ? e : own(layer, "EditSet", mk(0));
+  return e ? e : setOwned(layer, "EditSet", mk(0));
 }
 static Obj* entryFor(Obj* layer, const Val& id) {
-  for (Val& e : editSet(layer)->items) if (same(val(e.o, "Id"), id)) return e.o;
+  for (Val& e : editSet(layer)->items) if (same(valueOf(e.o, "Id"), id)) return e.o;
   return nullptr;
 }
 static bool pending(Obj* layer) { return go(layer, "EditSet") && !go(layer, "EditSet")->items.empty(); }
 
 // The layer's features as edited (rows the caller owns), or false (and an error) without a class.
 static bool view(Obj* layer, std::vector<Val>& rows, bool report = true) {
-  if (!classOf(layer, report)) return false;
+  if (!layerClass(layer, report)) return false;
   Obj* r = selectRows(gs(layer, "FeatureSourceId"), gs(layer, "FeatureClassName"), ustr());
   if (!r) return false;
   for (Val& row : r->items) {
     Obj* e = entryFor(layer, idOf(layer, row.o));
     if (!e) rows.push_back(row);
-    else if (gi(e, "Status") == 2) { Obj* c = copy(go(e, "Row")); rows.push_back(c); release(c); }
+    else if (gi(e, "Status") == 2) { Obj* c = deepCopy(go(e, "Row")); rows.push_back(c); release(c); }
   }
   release(r);
   for (Val& e : editSet(layer)->items)
-    if (gi(e.o, "Status") == 1) { Obj* c = copy(go(e.o, "Row")); rows.push_back(c); release(c); }
+    if (gi(e.o, "Status") == 1) { Obj* c = deepCopy(go(e.o, "Row")); rows.push_back(c); release(c); }
   return true;
 }
 static Obj* featureReader(Obj* layer, const std::vector<Val>& rows) {
   Obj* r = mk("MgFeatureReader");
   set(r, "Position", (int64_t)-1);
-  own(r, "ClassDefinition", copy(classOf(layer, false)));
+  setOwned(r, "ClassDefinition", deepCopy(layerClass(layer, false)));
   for (const Val& row : rows) add(r, row);
   return r;
 }
@@ -132,8 +92,8 @@ Obj* layerFeatures(Obj* layer, const ustr& filter) {
 // Runs commands on the layer's feature source through the feature service; returns its result.
 static Obj* runCommands(Obj* layer, const std::vector<Obj*>& cmds) {
   Obj* coll = mk("MgFeatureCommandCollection");
-  for (Obj* c : cmds) addOwn(coll, c);
-  Obj* res = sourceId(layer);
+  for (Obj* c : cmds) addOwned(coll, c);
+  Obj* res = layerSourceId(layer);
   Obj* result = AcMapFeatureService_UpdateFeatures__SWIG_0(service(1), res, coll, 0);
   release(res);
   release(coll);
@@ -143,14 +103,14 @@ static Obj* command(const char* kind, Obj* layer, const ustr& filter, Obj* props
   Obj* c = mk(kind);
   set(c, "ClassName", gs(layer, "FeatureClassName"));
   set(c, "Filter", filter);
-  if (props) own(c, "Properties", copy(props));
+  if (props) setOwned(c, "Properties", deepCopy(props));
   return c;
 }
 static void lock(Obj* layer, const Val& id, bool on) {
-  release(runCommands(layer, {command(on ? "MgLockFeatures" : "MgUnlockFeatures", layer, idFilter(layer, id))}));
+  release(runCommands(layer, {command(on ? "MgLockFeatures" : "MgUnlockFeatures", layer, identityFilter(identityName(layer), id))}));
 }
 
-static bool writable(Obj* layer) {
+bool layerWritable(Obj* layer) {
   if (!gi(layer, "ReadOnly")) return true;
   fail(eInvalidOperation, "the layer is read-only");
   return false;
@@ -168,9 +128,9 @@ static bool commandOk(Obj* layer, Obj* cls, Obj* cmd) {
   Obj* props = go(cmd, "Properties");
   if (props)
     for (Val& p : props->items)
-      if (!named(cls, gs(p.o, "Name"))) { fail(eArgument, "unknown property: " + N(gs(p.o, "Name")), "commands"); return false; }
+      if (!byName(cls, gs(p.o, "Name"))) { fail(eArgument, "unknown property: " + N(gs(p.o, "Name")), "commands"); return false; }
   ustr idName = gs(cls, "IdentityProperty");
-  if (is(cmd, "MgInsertFeatures") && gi(named(cls, idName), "DataType") == 2001 && !named(props, idName)) {
+  if (is(cmd, "MgInsertFeatures") && gi(byName(cls, idName), "DataType") == 2001 && !byName(props, idName)) {
     fail(eArgument, "a new feature needs its " + N(idName), "commands");
     return false;
   }
@@ -182,21 +142,21 @@ static int keep(Obj* layer, Obj* cls, Obj* cmd, Obj* insertedRow) {
   view(layer, rows);
   if (is(cmd, "MgInsertFeatures")) {
     ustr idName = gs(cls, "IdentityProperty");
-    Obj* row = copy(go(cmd, "Properties"));
+    Obj* row = deepCopy(go(cmd, "Properties"));
     if (!row) row = mk("MgPropertyCollection");
-    if (!named(row, idName)) {
+    if (!byName(row, idName)) {
       int64_t next = 0;
       for (Val& r : rows) next = std::max(next, idOf(layer, r.o).integer());
-      Obj* p = mk(gi(named(cls, idName), "DataType") == 10260 ? 10260 : 10259);
+      Obj* p = mk(gi(byName(cls, idName), "DataType") == 10260 ? 10260 : 10259);
       set(p, "Name", idName);
       set(p, "Value", next + 1);
-      addOwn(row, p);
+      addOwned(row, p);
     }
-    Obj* e = addOwn(editSet(layer), mk(0));
+    Obj* e = addOwned(editSet(layer), mk(0));
     set(e, "Id", idOf(layer, row));
     set(e, "Status", 1);
-    own(e, "Row", row);
-    setProps(insertedRow, row);
+    setOwned(e, "Row", row);
+    setProperties(insertedRow, row);
     return 1;
   }
   int n = 0;
@@ -206,15 +166,15 @@ static int keep(Obj* layer, Obj* cls, Obj* cmd, Obj* insertedRow) {
     Obj* e = entryFor(layer, id);
     bool del = is(cmd, "MgDeleteFeatures");
     if (!e) {
-      e = addOwn(editSet(layer), mk(0));
+      e = addOwned(editSet(layer), mk(0));
       set(e, "Id", id);
-      own(e, "Row", copy(r.o));
+      setOwned(e, "Row", deepCopy(r.o));
       lock(layer, id, true);
     }
     if (del && gi(e, "Status") == 1) itemRemove(editSet(layer), e);
     else {
       set(e, "Status", del ? 4 : gi(e, "Status") ? gi(e, "Status") : 2);
-      if (!del) setProps(go(e, "Row"), go(cmd, "Properties"));
+      if (!del) setProperties(go(e, "Row"), go(cmd, "Properties"));
     }
     n++;
   }
@@ -223,9 +183,9 @@ static int keep(Obj* layer, Obj* cls, Obj* cmd, Obj* insertedRow) {
 
 // ---- AcMapLayer ----
 
-EXPORT Obj* AcMapLayer_Create(Obj* layerDefinition, Obj*) { return given(layerDefinition, "layerDefinition") ? newLayer(layerDefinition) : nullptr; }
+EXPORT Obj* AcMapLayer_Create(Obj* layerDefinition, Obj*) { return notNull(layerDefinition, "layerDefinition") ? newLayer(layerDefinition) : nullptr; }
 EXPORT void AcMapLayer_SetLayerDefinition(Obj* layer, Obj* layerDefinition, Obj*) {
-  if (!given(layerDefinition, "layerDefinition")) return;
+  if (!notNull(layerDefinition, "layerDefinition")) return;
   if (pending(layer)) { fail(eInvalidOperation, "the layer has unsaved feature changes"); return; }
   Obj* made = newLayer(layerDefinition);
   if (!made) return;
@@ -242,7 +202,7 @@ EXPORT void AcMapLayer_SetName(Obj* layer, const char16_t* name) {
   if (S(name).empty()) { fail(eArgument, "a layer needs a name", "layerName"); return; }
   if (gs(layer, "Name") == S(name)) return;
   if (Obj* map = mapOf(layer))
-    if (named(go(map, "Layers"), S(name))) { fail(eArgument, "the map already has a layer named " + N(S(name)), "layerName"); return; }
+    if (byName(go(map, "Layers"), S(name))) { fail(eArgument, "the map already has a layer named " + N(S(name)), "layerName"); return; }
   set(layer, "Name", S(name));
   mapObjectModified(layer, 1);
 }
@@ -268,11 +228,11 @@ static void refresh(Obj* layer) {
 EXPORT void AcMapLayer_ForceRefresh__SWIG_0(Obj* layer) { refresh(layer); }
 // Each item names a feature of the layer by its identity property.
 static bool featureIds(Obj* layer, Obj* ids, std::vector<Val>& out) {
-  if (!given(ids, "featureIds")) return false;
+  if (!notNull(ids, "featureIds")) return false;
   std::vector<Val> rows;
   if (!view(layer, rows)) return false;
   for (Val& item : ids->items) {
-    Val id = value(named(item.o, identityName(layer)));
+    Val id = valueOf(byName(item.o, identityName(layer)));
     if (id.k == Val::None) { fail(eArgument, "a feature id has no " + N(identityName(layer)), "featureIds"); return false; }
     out.push_back(id);
   }
@@ -323,7 +283,7 @@ EXPORT void AcMapLayer_ZoomToLayer(Obj* layer) {
 // ---- Reading ----
 
 EXPORT Obj* AcMapLayer_GetSpatialContext(Obj* layer) {
-  Obj* res = sourceId(layer);
+  Obj* res = layerSourceId(layer);
   Obj* r = AcMapFeatureService_GetSpatialContexts(service(1), res, 1);
   release(res);
   return r;
@@ -332,16 +292,16 @@ EXPORT Obj* AcMapLayer_GetSpatialContext(Obj* layer) {
 EXPORT char16_t* AcMapLayer_GetCoordinateSystemId(Obj* layer) {
   if (!resourceAt(gs(layer, "FeatureSourceId"))) return out(ustr());
   Obj* r = AcMapLayer_GetSpatialContext(layer);
-  ustr wkt = r && !r->items.empty() ? value(named(r->items[0].o, W("CoordinateSystemWkt"))).s : ustr();
+  ustr wkt = r && !r->items.empty() ? valueOf(byName(r->items[0].o, W("CoordinateSystemWkt"))).s : ustr();
   release(r);
   size_t a = wkt.find('"'), b = a == ustr::npos ? a : wkt.find('"', a + 1);
   return out(b == ustr::npos ? ustr() : wkt.substr(a + 1, b - a - 1));
 }
-EXPORT Obj* AcMapLayer_GetClassDefinition(Obj* layer) { return copy(classOf(layer)); }
+EXPORT Obj* AcMapLayer_GetClassDefinition(Obj* layer) { return deepCopy(layerClass(layer)); }
 EXPORT Obj* AcMapLayer_SelectFeatures(Obj* layer, Obj* options) { return layerFeatures(layer, gs(options, "Filter")); }
 EXPORT Obj* AcMapLayer_SelectAggregate(Obj* layer, Obj* options) {
-  if (!classOf(layer)) return nullptr;
-  Obj* res = sourceId(layer);
+  if (!layerClass(layer)) return nullptr;
+  Obj* res = layerSourceId(layer);
   Obj* r = AcMapFeatureService_SelectAggregate(service(1), res, gs(layer, "FeatureClassName").c_str(), options);
   release(res);
   return r;
@@ -364,11 +324,11 @@ EXPORT void AcMapLayer_SetFeatureClassName(Obj* layer, const char16_t* name) {
 }
 static Obj* selectedOf(Obj* selection, Obj* layer, bool make);
 EXPORT void AcMapLayer_SetFeatureVisibility(Obj* layer, Obj* selection, BOOL visible) {
-  if (!given(selection, "selection")) return;
+  if (!notNull(selection, "selection")) return;
   if (mapOf(layer) != go(selection, "Map")) { fail(eArgument, "the selection is not of the layer's map", "selection"); return; }
   Obj* ids = selectedOf(selection, layer, false);
   Obj* hide = go(layer, "HiddenFeatures");
-  if (!hide) hide = own(layer, "HiddenFeatures", mk(0));
+  if (!hide) hide = setOwned(layer, "HiddenFeatures", mk(0));
   for (Val& id : ids ? ids->items : std::vector<Val>()) {
     int i = indexOf(hide, id);
     if (visible && i >= 0) itemRemoveAt(hide, i);
@@ -386,11 +346,11 @@ EXPORT void AcMapLayer_SetEditMode(Obj* layer, int mode) {
 // The result holds one property per command, named by its index: an MgFeatureProperty with a reader of
 // the inserted feature, or an MgInt32Property with the number of features affected.
 EXPORT Obj* AcMapLayer_UpdateFeatures(Obj* layer, Obj* commands) {
-  Obj* cls = classOf(layer);
-  if (!cls || !given(commands, "commands") || !writable(layer)) return nullptr;
+  Obj* cls = layerClass(layer);
+  if (!cls || !notNull(commands, "commands") || !layerWritable(layer)) return nullptr;
   for (Val& c : commands->items) if (!commandOk(layer, cls, c.o)) return nullptr;
   if (gi(layer, "EditMode") == 1) {
-    Obj* res = sourceId(layer);
+    Obj* res = layerSourceId(layer);
     Obj* r = AcMapFeatureService_UpdateFeatures__SWIG_0(service(1), res, commands, 0);
     release(res);
     return r;
@@ -401,18 +361,18 @@ EXPORT Obj* AcMapLayer_UpdateFeatures(Obj* layer, Obj* commands) {
     Obj* p;
     if (is(cmd, "MgLockFeatures") || is(cmd, "MgUnlockFeatures")) {
       Obj* r = runCommands(layer, {command(is(cmd, "MgLockFeatures") ? "MgLockFeatures" : "MgUnlockFeatures", layer, gs(cmd, "Filter"))});
-      p = addOwn(result, mk("MgInt32Property"));
+      p = addOwned(result, mk("MgInt32Property"));
       set(p, "Value", r && !r->items.empty() ? gi(r->items[0].o, "Value") : 0);
       release(r);
     } else if (is(cmd, "MgInsertFeatures")) {
       Obj* row = mk("MgPropertyCollection");
       keep(layer, cls, cmd, row);
-      p = addOwn(result, mk("MgFeatureProperty"));
+      p = addOwned(result, mk("MgFeatureProperty"));
       std::vector<Val> one{Val(row)};
-      own(p, "Value", featureReader(layer, one));
+      setOwned(p, "Value", featureReader(layer, one));
       release(row);
     } else {
-      p = addOwn(result, mk("MgInt32Property"));
+      p = addOwned(result, mk("MgInt32Property"));
       set(p, "Value", keep(layer, cls, cmd, nullptr));
     }
     set(p, "Name", W(std::to_string(i)));
@@ -421,39 +381,39 @@ EXPORT Obj* AcMapLayer_UpdateFeatures(Obj* layer, Obj* commands) {
 }
 // The pending changes whose feature matches the filter are written, in the order they were made.
 EXPORT void AcMapLayer_SaveFeatureChanges(Obj* layer, Obj* options) {
-  if (!classOf(layer) || !writable(layer) || !filterOk(layer, gs(options, "Filter"))) return;
+  if (!layerClass(layer) || !layerWritable(layer) || !filterOk(layer, gs(options, "Filter"))) return;
   std::vector<Obj*> cmds;
   std::vector<Val>& items = editSet(layer)->items;
   std::vector<Val> saved, unlock;
   for (Val& e : items) {
     if (!matches(go(e.o, "Row"), gs(options, "Filter"))) continue;
     int status = (int)gi(e.o, "Status");
-    ustr f = idFilter(layer, val(e.o, "Id"));
+    ustr f = identityFilter(identityName(layer), valueOf(e.o, "Id"));
     cmds.push_back(status == 1 ? command("MgInsertFeatures", layer, ustr(), go(e.o, "Row"))
                    : status == 2 ? command("MgUpdateFeatures", layer, f, go(e.o, "Row")) : command("MgDeleteFeatures", layer, f));
-    if (status != 1) unlock.push_back(val(e.o, "Id"));
+    if (status != 1) unlock.push_back(valueOf(e.o, "Id"));
     saved.push_back(e);
   }
-  for (Val& id : unlock) cmds.push_back(command("MgUnlockFeatures", layer, idFilter(layer, id)));
+  for (Val& id : unlock) cmds.push_back(command("MgUnlockFeatures", layer, identityFilter(identityName(layer), id)));
   for (Val& s : saved) itemRemove(editSet(layer), s.o);
   if (!cmds.empty()) release(runCommands(layer, cmds));
 }
 EXPORT void AcMapLayer_DiscardFeatureChanges(Obj* layer) {
   std::vector<Val> items;
   items.swap(editSet(layer)->items);
-  for (Val& e : items) if (gi(e.o, "Status") != 1) lock(layer, val(e.o, "Id"), false);
+  for (Val& e : items) if (gi(e.o, "Status") != 1) lock(layer, valueOf(e.o, "Id"), false);
 }
 EXPORT Obj* AcMapLayer_GetIdsOfEditSetFeatures(Obj* layer) {
   Obj* ids = mk("MgBatchPropertyCollection");
   for (Val& e : editSet(layer)->items) {
-    Obj* one = addOwn(ids, mk("MgPropertyCollection"));
-    addOwn(one, copy(named(go(e.o, "Row"), identityName(layer))));
+    Obj* one = addOwned(ids, mk("MgPropertyCollection"));
+    addOwned(one, deepCopy(byName(go(e.o, "Row"), identityName(layer))));
   }
   return ids;
 }
 EXPORT Obj* AcMapLayer_GetLockedFeatures(Obj* layer) {
-  if (!classOf(layer)) return nullptr;
-  Obj* res = sourceId(layer);
+  if (!layerClass(layer)) return nullptr;
+  Obj* res = layerSourceId(layer);
   Obj* r = AcMapFeatureService_GetLockedFeatures(service(1), res, gs(layer, "FeatureClassName").c_str(), nullptr);
   release(res);
   return r;
@@ -470,7 +430,7 @@ GET_INT(AcMapLayer_IsLayerReadOnly, "ReadOnly", BOOL)
 
 GET_INT(AcMapLayer_IsCached, "IsCached", BOOL)
 EXPORT void AcMapLayer_CreateCache(Obj* layer) {
-  if (!classOf(layer)) return;
+  if (!layerClass(layer)) return;
   set(layer, "IsCached", 1);
   layerCacheLoading(layer);
 }
@@ -478,7 +438,7 @@ GET_INT(AcMapLayer_GetIsLoaded, "IsLoaded", BOOL)
 GET_INT(AcMapLayer_IsTextLayer, "TextLayer", BOOL)
 // A layer whose feature class has a geometric property.
 EXPORT BOOL AcMapLayer_IsVectorLayer(Obj* layer) {
-  Obj* c = classOf(layer, false);
+  Obj* c = layerClass(layer, false);
   return c && std::any_of(c->items.begin(), c->items.end(), [](const Val& p) { return is(p.o, "MgGeometricPropertyDefinition"); });
 }
 EXPORT char16_t* AcMapLayer_GetLayerDefinitionXMLInternal(Obj* layer) {
@@ -506,7 +466,7 @@ GET_INT(AcMapLayerOrientationProperties_GetOrientationDirection, "OrientationDir
 // The orientation is read from a numeric data property of the layer's class; null clears it.
 EXPORT void AcMapLayer_SetOrientationPropertiesInternal(Obj* layer, Obj* props) {
   if (props) {
-    Obj* def = named(classOf(layer, false), gs(props, "OrientationPropertyName"));
+    Obj* def = byName(layerClass(layer, false), gs(props, "OrientationPropertyName"));
     int64_t t = gi(def, "DataType");
     if (!is(def, "MgDataPropertyDefinition") || !(t == 10257 || t == 10258 || t == 10259 || t == 10260 || t == 10261)) {
       fail(eArgument, "no numeric property " + N(gs(props, "OrientationPropertyName")) + " in the layer's class", "orientationProps");
@@ -538,7 +498,7 @@ static bool labels(Obj* layer, bool withinView, std::vector<Label>& out) {
   double hw = gi(map, "DisplayWidth") * upp / 2, hh = gi(map, "DisplayHeight") * upp / 2;
   for (Val& r : rows) {
     Label l{idOf(layer, r.o), 0, 0, ustr()};
-    Val v = value(named(r.o, expr));
+    Val v = valueOf(byName(r.o, expr));
     l.text = v.k == Val::Str ? v.s : v.k == Val::Int ? W(std::to_string(v.i)) : v.k == Val::Num ? W(std::to_string(v.d)) : ustr();
     if (hidden(layer, l.id) || l.text.empty() || !at(r.o, l.x, l.y)) continue;
     if (withinView && (l.x < cx - hw || l.x > cx + hw || l.y < cy - hh || l.y > cy + hh)) continue;
@@ -562,13 +522,13 @@ EXPORT void AcMapLayer_CreateAnnotativeTextForLabels(Obj* layer, const char16_t*
   }
   for (Label& l : ls) {
     Obj* props = mk("MgPropertyCollection");
-    if (!text.empty()) { Obj* p = addOwn(props, mk("MgStringProperty")); set(p, "Name", text); set(p, "Value", l.text); }
+    if (!text.empty()) { Obj* p = addOwned(props, mk("MgStringProperty")); set(p, "Name", text); set(p, "Value", l.text); }
     if (!geom.empty()) {
       char b[96];
       snprintf(b, sizeof b, "POINT XYZ (%.15g %.15g 0)", l.x, l.y);
-      Obj* p = addOwn(props, mk("MgGeometryProperty"));
+      Obj* p = addOwned(props, mk("MgGeometryProperty"));
       set(p, "Name", geom);
-      own(p, "Value", reader(W(b), "text/plain"));
+      setOwned(p, "Value", reader(W(b), "text/plain"));
     }
     insertRow(S(source), target, props);
     release(props);
@@ -589,11 +549,11 @@ EXPORT void AcMapLayer_CreateMTextForLabelsInternal(Obj* layer, int64_t drawingL
   if (!labels(layer, withinView, ls)) return;
   double h = atof(N(xmlValue(labelBlock(layer), "Height")).c_str());
   Obj* made = go(layer, "MTextLabels");
-  if (!made) made = own(layer, "MTextLabels", mk(0));
+  if (!made) made = setOwned(layer, "MTextLabels", mk(0));
   for (Label& l : ls) {
     int64_t id = textWriter ? textWriter(drawingLayer, l.text.c_str(), l.x, l.y, h) : 0;
     if (!id) { fail(eArgument, "not a layer of a drawing", "acadLayerId"); return; }
-    Obj* m = addOwn(made, mk(0));
+    Obj* m = addOwned(made, mk(0));
     set(m, "Id", id);
     set(m, "FeatureId", l.id);
   }
@@ -608,10 +568,10 @@ EXPORT void AcMapLayer_SetMTextLabelInternal(Obj* layer, int64_t mtext, int feat
     return;
   }
   Obj* made = go(layer, "MTextLabels");
-  if (!made) made = own(layer, "MTextLabels", mk(0));
+  if (!made) made = setOwned(layer, "MTextLabels", mk(0));
   Obj* m = nullptr;
-  for (Val& v : made->items) if (gi(v.o, "Id") == mtext || (drawingOfId(gi(v.o, "Id")) == drawingOfId(mtext) && ((int64_t*)gi(v.o, "Id"))[1] == ((int64_t*)mtext)[1])) m = v.o;
-  if (!m) { m = addOwn(made, mk(0)); set(m, "Id", mtext); }
+  for (Val& v : made->items) if (sameObjectId(gi(v.o, "Id"), mtext)) m = v.o;
+  if (!m) { m = addOwned(made, mk(0)); set(m, "Id", mtext); }
   set(m, "FeatureId", featureId);
   set(m, "Edited", 1);
 }
@@ -634,7 +594,7 @@ EXPORT void AcMapLayerGroup_SetName(Obj* group, const char16_t* name) {
   if (S(name).empty()) { fail(eArgument, "a layer group needs a name", "groupName"); return; }
   if (gs(group, "Name") == S(name)) return;
   if (Obj* map = mapOf(group))
-    if (named(go(map, "LayerGroups"), S(name))) { fail(eArgument, "the map already has a group named " + N(S(name)), "groupName"); return; }
+    if (byName(go(map, "LayerGroups"), S(name))) { fail(eArgument, "the map already has a group named " + N(S(name)), "groupName"); return; }
   set(group, "Name", S(name));
   mapObjectModified(group, 1);
 }
@@ -652,29 +612,22 @@ SET_INT(AcMapLayerGroup_SetExpandInLegend, "ExpandInLegend", BOOL)
 static Obj* selectedOf(Obj* selection, Obj* layer, bool make) {
   for (Val& s : selection->items) if (go(s.o, "Layer") == layer) return s.o;
   if (!make) return nullptr;
-  Obj* s = addOwn(selection, mk(0));
+  Obj* s = addOwned(selection, mk(0));
   set(s, "Layer", layer);
   return s;
 }
 bool selectFeature(Obj* selection, Obj* layer, const Val& id) {
-  if (!given(layer, "layer")) return false;
+  if (!notNull(layer, "layer")) return false;
   if (!mapOf(layer) || mapOf(layer) != go(selection, "Map")) { fail(eArgument, "the layer is not in the selection's map", "layer"); return false; }
   Obj* s = selectedOf(selection, layer, true);
   if (indexOf(s, id) < 0) add(s, id);
   return true;
 }
 EXPORT Obj* new_AcMapSelection__SWIG_0(Obj* map) {
-  if (!given(map, "map")) return nullptr;
+  if (!notNull(map, "map")) return nullptr;
   Obj* s = mk("AcMapSelection");
   set(s, "Map", map);
   return s;
-}
-static std::vector<ustr> blocks(const ustr& xml, const char* tag) {
-  std::vector<ustr> found;
-  ustr open = W(std::string("<") + tag + ">"), close = W(std::string("</") + tag + ">");
-  for (size_t a = xml.find(open), b; a != ustr::npos && (b = xml.find(close, a)) != ustr::npos; a = xml.find(open, b))
-    found.push_back(xml.substr(a + open.size(), b - a - open.size()));
-  return found;
 }
 // <Selection><Layer><Name>layer name</Name><ID>identity value</ID>...</Layer>...</Selection>
 EXPORT Obj* new_AcMapSelection__SWIG_1(Obj* map, const char16_t* xml) {
@@ -682,10 +635,10 @@ EXPORT Obj* new_AcMapSelection__SWIG_1(Obj* map, const char16_t* xml) {
   if (!x.empty() && x.find(W("<Selection>")) == ustr::npos) { fail(eArgument, "not a selection: " + N(x), "xmlSelectionString"); return nullptr; }
   Obj* s = new_AcMapSelection__SWIG_0(map);
   if (!s) return nullptr;
-  for (const ustr& b : blocks(x, "Layer")) {
-    Obj* layer = named(go(map, "Layers"), xmlValue(b, "Name"));
+  for (const ustr& b : xmlBlocks(x, "Layer")) {
+    Obj* layer = byName(go(map, "Layers"), xmlValue(b, "Name"));
     if (!layer) { fail(eArgument, "the map has no layer " + N(xmlValue(b, "Name")), "xmlSelectionString"); release(s); return nullptr; }
-    for (const ustr& id : blocks(b, "ID")) selectFeature(s, layer, idValue(layer, id));
+    for (const ustr& id : xmlBlocks(b, "ID")) selectFeature(s, layer, idValue(layer, id));
   }
   return s;
 }
@@ -693,22 +646,22 @@ EXPORT Obj* new_AcMapSelection__SWIG_1(Obj* map, const char16_t* xml) {
 // all of them, or (mapped only) its identity and geometry and those its layer definition maps
 // (<PropertyMapping><Name>).
 static Obj* selectedFeatures(Obj* selection, Obj* layer, const char16_t* featureClass, Obj* names, bool mappedOnly) {
-  if (!given(layer, "layer")) return nullptr;
+  if (!notNull(layer, "layer")) return nullptr;
   if (mapOf(layer) != go(selection, "Map")) { fail(eArgument, "the layer is not in the selection's map", "layer"); return nullptr; }
   if (!S(featureClass).empty() && !sameClass(S(featureClass), gs(layer, "FeatureClassName"))) {
     fail(eArgument, "the layer's class is not " + N(S(featureClass)), "featureClass");
     return nullptr;
   }
-  Obj* cls = classOf(layer);
+  Obj* cls = layerClass(layer);
   std::vector<Val> rows, hit;
   if (!cls || !view(layer, rows)) return nullptr;
   std::vector<ustr> keep;
   if (names) for (Val& n : names->items) {
-    if (!named(cls, n.s)) { fail(eArgument, "unknown property: " + N(n.s), "propertyNames"); return nullptr; }
+    if (!byName(cls, n.s)) { fail(eArgument, "unknown property: " + N(n.s), "propertyNames"); return nullptr; }
     keep.push_back(n.s);
   }
   if (mappedOnly) {
-    keep = blocks(gs(resourceAt(gs(go(layer, "LayerDefinition"), "Id")), "Content"), "PropertyMapping");
+    keep = xmlBlocks(gs(resourceAt(gs(go(layer, "LayerDefinition"), "Id")), "Content"), "PropertyMapping");
     for (ustr& k : keep) k = xmlValue(k, "Name");
     keep.push_back(identityName(layer));
     for (Val& p : cls->items) if (is(p.o, "MgGeometricPropertyDefinition")) keep.push_back(gs(p.o, "Name"));

@@ -42,11 +42,6 @@ static ustr sessionId() {
 }
 
 static int findName(Obj* coll, const ustr& name) { return itemNamed(coll, "Name", name); }
-static bool given(Obj* o, const char* param) {
-  if (o) return true;
-  fail(eArgumentNull, std::string(param) + " is null", param);
-  return false;
-}
 
 // ---- Events ----
 static void mappingEvent(const char* event, Obj* source, const ustr& name, Obj* map) {
@@ -103,7 +98,7 @@ static void endBatch(Obj* map) {
 // Adds a layer to the map and loads it: LayerAdded, the cache loading events, LayerInitialized.
 static bool addLayer(Obj* map, Obj* layer, int index) {
   Obj* layers = go(map, "Layers");
-  if (!given(layer, "layer")) return false;
+  if (!notNull(layer, "layer")) return false;
   if (!is(layer, "AcMapLayer")) { fail(eInvalidCast, "not a layer of this host", "layer"); return false; }
   Obj* other = mapOf(layer);
   if (other && itemOf(go(other, "Layers"), layer) >= 0) { fail(eArgument, "the layer is already in a map", "layer"); return false; }
@@ -133,7 +128,7 @@ static void removeLayer(Obj* map, int index) {
 }
 static bool addGroup(Obj* map, Obj* group) {
   Obj* groups = go(map, "LayerGroups");
-  if (!given(group, "group")) return false;
+  if (!notNull(group, "group")) return false;
   if (!is(group, "AcMapLayerGroup")) { fail(eInvalidCast, "not a layer group of this host", "group"); return false; }
   if (itemOf(groups, group) >= 0 || findName(groups, gs(group, "Name")) >= 0) {
     fail(eArgument, "the map already has a group named " + N(gs(group, "Name")), "group");
@@ -174,17 +169,6 @@ Obj* newLayer(Obj* layerDefinitionId) {
 }
 
 // ---- Maps ----
-static std::vector<ustr> blocks(const ustr& xml, const char* tag) {
-  std::vector<ustr> out;
-  ustr open = W(std::string("<") + tag + ">"), close = W(std::string("</") + tag + ">");
-  for (size_t a = xml.find(open); a != ustr::npos; a = xml.find(open, a)) {
-    size_t b = xml.find(close, a);
-    if (b == ustr::npos) break;
-    out.push_back(xml.substr(a + open.size(), b - a - open.size()));
-    a = b;
-  }
-  return out;
-}
 static double number(const ustr& s) { return atof(N(s).c_str()); }
 static bool flag(const ustr& s) { return s != W("false") && s != W("0"); }
 static Obj* envelope(double x0, double y0, double x1, double y1) {
@@ -250,7 +234,7 @@ static void makeCurrent(Obj* service, Obj* map) {
 // Puts a map in the drawing's list; the drawing's first map is its default and current map.
 static bool addMap(Obj* service, Obj* map, int index) {
   Obj* maps = go(service, "Maps");
-  if (!given(map, "map")) return false;
+  if (!notNull(map, "map")) return false;
   if (!is(map, "AcMapMap")) { fail(eInvalidCast, "not a map of this host", "map"); return false; }
   if (itemOf(maps, map) >= 0 || findName(maps, gs(map, "Name")) >= 0) {
     fail(eArgument, "the drawing already has a map named " + N(gs(map, "Name")), "map");
@@ -292,7 +276,7 @@ static bool rename(Obj* map, const ustr& name) {
 // (<Name>, <Group>, <Visible>) and <MapLayer> items (<ResourceId> of the layer definition, <Name>, <Group>,
 // <Visible>); then keeps it in the session as "<name>.Map", from where Open reads it.
 static void build(Obj* map, const ustr& content, Obj* definition, const ustr& name) {
-  std::vector<ustr> layerBlocks = blocks(content, "MapLayer"), groupBlocks = blocks(content, "MapLayerGroup");
+  std::vector<ustr> layerBlocks = xmlBlocks(content, "MapLayer"), groupBlocks = xmlBlocks(content, "MapLayerGroup");
   std::vector<Obj*> made;
   for (const ustr& b : layerBlocks) {
     Obj* id = newRid(xmlValue(b, "ResourceId"));
@@ -318,7 +302,7 @@ static void build(Obj* map, const ustr& content, Obj* definition, const ustr& na
   release(env);
   set(map, "BackgroundColor", xmlValue(content, "BackgroundColor"));
   Obj* scales = mk("MgDoubleCollection");
-  for (const ustr& s : blocks(content, "FiniteDisplayScale")) add(scales, number(s));
+  for (const ustr& s : xmlBlocks(content, "FiniteDisplayScale")) add(scales, number(s));
   set(map, "FiniteDisplayScales", scales);
   release(scales);
   Obj* groups = go(map, "LayerGroups");
@@ -386,7 +370,7 @@ static Obj* clone(Obj* o) {
   return c;
 }
 EXPORT Obj* AcMapMapManagementService_DuplicateMap(Obj* service, Obj* source) {
-  if (!given(source, "map")) return nullptr;
+  if (!notNull(source, "map")) return nullptr;
   ustr name = gs(source, "Name");
   for (int n = 2; findName(go(service, "Maps"), name) >= 0; n++) name = gs(source, "Name") + W(" (" + std::to_string(n) + ")");
   Obj* map = newMap(service, name);
@@ -408,7 +392,7 @@ EXPORT Obj* AcMapMapManagementService_DuplicateMap(Obj* service, Obj* source) {
   return map;
 }
 EXPORT void AcMapMapManagementService_SetCurrentMap(Obj* service, Obj* map) {
-  if (!given(map, "map")) return;
+  if (!notNull(map, "map")) return;
   if (itemOf(go(service, "Maps"), map) < 0) { fail(eArgument, "the map is not a map of this drawing", "map"); return; }
   makeCurrent(service, map);
 }
@@ -416,7 +400,7 @@ EXPORT void AcMapMapManagementService_SetCurrentMap(Obj* service, Obj* map) {
 // ---- AcMapMapCollection (the drawing's list of maps) ----
 static Obj* serviceOfList(Obj* maps) { return drawing(gi(maps, "Drawing")); }
 EXPORT int AcMapMapCollection_GetCount(Obj* maps) { return itemCount(maps); }
-EXPORT Obj* AcMapMapCollection_GetItemInternal__SWIG_0(Obj* maps, int i) { return itemInRange(maps, i) ? ret(maps->items[i].o) : nullptr; }
+EXPORT Obj* AcMapMapCollection_GetItemInternal__SWIG_0(Obj* maps, int i) { return itemRecord(maps, i); }
 EXPORT Obj* AcMapMapCollection_GetItemInternal__SWIG_1(Obj* maps, const char16_t* name) {
   int i = findName(maps, S(name));
   return i < 0 ? nullptr : ret(maps->items[i].o);
@@ -424,7 +408,7 @@ EXPORT Obj* AcMapMapCollection_GetItemInternal__SWIG_1(Obj* maps, const char16_t
 EXPORT void AcMapMapCollection_Add(Obj* maps, Obj* map) { addMap(serviceOfList(maps), map, -1); }
 EXPORT void AcMapMapCollection_Insert(Obj* maps, int i, Obj* map) { if (itemInRange(maps, i, true)) addMap(serviceOfList(maps), map, i); }
 EXPORT void AcMapMapCollection_SetItem(Obj* maps, int i, Obj* map) {
-  if (!itemInRange(maps, i) || !given(map, "map") || maps->items[i].o == map) return;
+  if (!itemInRange(maps, i) || !notNull(map, "map") || maps->items[i].o == map) return;
   Val old = maps->items[i];
   removeMap(serviceOfList(maps), i);
   if (!addMap(serviceOfList(maps), map, i)) addMap(serviceOfList(maps), old.o, i);
@@ -442,7 +426,7 @@ EXPORT int AcMapMapCollection_IndexOf__SWIG_0(Obj* maps, const char16_t* name) {
 EXPORT int AcMapMapCollection_IndexOf__SWIG_1(Obj* maps, Obj* map) { return itemOf(maps, map); }
 
 // ---- AcMapMap ----
-EXPORT Obj* AcMapMap_GetCurrentMapInternal() { Obj* m = currentMap(); return m ? ret(m) : nullptr; }
+EXPORT Obj* AcMapMap_GetCurrentMapInternal() { return ret(currentMap()); }
 EXPORT void AcMapMap_ForceScreenRefresh() { Obj* m = currentMap(); if (m) set(m, "ScreenRefreshes", gi(m, "ScreenRefreshes") + 1); }
 GET_STR(AcMapMap_GetName, "Name")
 EXPORT void AcMapMap_SetName(Obj* map, const char16_t* name) { rename(map, S(name)); }
@@ -483,9 +467,9 @@ EXPORT void AcMapMap_SetBackgroundColorInternal(Obj* map, const char16_t* color)
   }
   set(map, "BackgroundColor", S(color));
 }
-EXPORT void AcMapMap_ZoomToExtent(Obj* map, Obj* env) { if (given(env, "envelope")) zoom(map, env); }
+EXPORT void AcMapMap_ZoomToExtent(Obj* map, Obj* env) { if (notNull(env, "envelope")) zoom(map, env); }
 EXPORT void AcMapMap_SetViewCenter(Obj* map, Obj* center) {
-  if (!given(center, "center")) return;
+  if (!notNull(center, "center")) return;
   Obj* c = point(gn(center, "X"), gn(center, "Y"));
   set(map, "ViewCenter", c);
   release(c);
@@ -511,11 +495,11 @@ EXPORT Obj* AcMapMap_GetDataExtent(Obj* map) {
     release(rows);
   }
   Obj* ext = go(map, "MapExtent");
-  return any ? envelope(x0, y0, x1, y1) : ext ? ret(ext) : nullptr;
+  return any ? envelope(x0, y0, x1, y1) : ret(ext);
 }
 
 EXPORT void AcMapMap_Create__SWIG_0(Obj* map, Obj* resourceService, Obj* mapDefinition, const char16_t* name) {
-  if (!given(mapDefinition, "mapDefinition")) return;
+  if (!notNull(mapDefinition, "mapDefinition")) return;
   Obj* def = resourceAt(rid(mapDefinition));
   if (!def) { fail(eArgument, "resource not found: " + N(rid(mapDefinition)), "mapDefinition"); return; }
   Obj* id = newRid(rid(mapDefinition));
@@ -523,7 +507,7 @@ EXPORT void AcMapMap_Create__SWIG_0(Obj* map, Obj* resourceService, Obj* mapDefi
   release(id);
 }
 EXPORT void AcMapMap_Create__SWIG_1(Obj* map, const char16_t* srs, Obj* extent, const char16_t* name) {
-  if (!given(extent, "mapExtent")) return;
+  if (!notNull(extent, "mapExtent")) return;
   std::ostringstream c;
   c.precision(17);
   c << "<Extents><MinX>" << gn(extent, "MinX") << "</MinX><MinY>" << gn(extent, "MinY") << "</MinY><MaxX>"
@@ -551,7 +535,7 @@ EXPORT Obj* AcMapMap_GetLayersForFeatureClass(Obj* map, Obj* featureSource, cons
 // Layer files: one <Layer> element naming the layer's values.
 static const char* fileValues[] = {"Name", "FeatureSourceId", "FeatureClassName", "Visible", "TextLayer"};
 EXPORT void AcMapMap_SaveLayer(Obj* map, Obj* layer, const char16_t* file) {
-  if (!given(layer, "layer")) return;
+  if (!notNull(layer, "layer")) return;
   std::ofstream f(N(S(file)), std::ios::binary);
   ustr text = W("<Layer><LayerDefinition>") + rid(go(layer, "LayerDefinition")) + W("</LayerDefinition>");
   for (const char* v : fileValues) {
@@ -629,7 +613,7 @@ static bool loadNext(Obj* task) {
 EXPORT Obj* AcMapMap_AddLayersAsyncInternal(Obj* map, int64_t layers, int length) {
   Obj** p = (Obj**)layers;
   for (int i = 0; i < length; i++) {
-    if (!given(p[i], "layers")) return nullptr;
+    if (!notNull(p[i], "layers")) return nullptr;
     if (!is(p[i], "AcMapLayer")) { fail(eInvalidCast, "not a layer of this host", "layers"); return nullptr; }
   }
   Obj* task = mk("AcMapAsyncLayerLoadingTask");
@@ -779,7 +763,7 @@ EXPORT int64_t AcMapDisplayManagementService_GetDMMapFromMapInternal(Obj* map) {
 EXPORT Obj* AcMapDisplayManagementService_GetMapFromDMMapInternal(int64_t id) {
   for (Val& m : allMaps()) {
     int64_t own = gi(m.o, "DMMapId");
-    if (id && (own == id || (drawingOfId(own) == drawingOfId(id) && ((int64_t*)own)[1] == ((int64_t*)id)[1]))) return ret(m.o);
+    if (id && sameObjectId(own, id)) return ret(m.o);
   }
   return nullptr;
 }
@@ -788,7 +772,7 @@ EXPORT Obj* AcMapDisplayManagementService_GetMapFromDMMapInternal(int64_t id) {
 EXPORT void MgLayerCollection_Add(Obj* layers, Obj* layer) {
   Obj* map = mapOf(layers);
   if (map) addLayer(map, layer, -1);
-  else if (given(layer, "layer")) add(layers, layer);
+  else if (notNull(layer, "layer")) add(layers, layer);
 }
 EXPORT void MgLayerCollection_RemoveAt(Obj* layers, int i) {
   if (!itemInRange(layers, i)) return;
@@ -802,7 +786,7 @@ EXPORT BOOL MgLayerCollection_Remove(Obj* layers, Obj* layer) {
 EXPORT void MgLayerGroupCollection_Add(Obj* groups, Obj* group) {
   Obj* map = mapOf(groups);
   if (map) addGroup(map, group);
-  else if (given(group, "group")) add(groups, group);
+  else if (notNull(group, "group")) add(groups, group);
 }
 EXPORT void MgLayerGroupCollection_RemoveAt(Obj* groups, int i) {
   if (!itemInRange(groups, i)) return;
@@ -817,11 +801,11 @@ EXPORT BOOL MgLayerGroupCollection_Remove(Obj* groups, Obj* group) {
 // ---- Labels as a list ----
 EXPORT Obj* new_AcMapLabelInfoCollection() { return mk("AcMapLabelInfoCollection"); }
 EXPORT int AcMapLabelInfoCollection_GetCount(Obj* c) { return itemCount(c); }
-EXPORT Obj* AcMapLabelInfoCollection_GetItem(Obj* c, int i) { return itemInRange(c, i) ? ret(c->items[i].o) : nullptr; }
-EXPORT void AcMapLabelInfoCollection_SetItem(Obj* c, int i, Obj* v) { if (itemInRange(c, i) && given(v, "value")) c->items[i] = Val(v); }
-EXPORT void AcMapLabelInfoCollection_Add(Obj* c, Obj* v) { if (given(v, "value")) add(c, v); }
+EXPORT Obj* AcMapLabelInfoCollection_GetItem(Obj* c, int i) { return itemRecord(c, i); }
+EXPORT void AcMapLabelInfoCollection_SetItem(Obj* c, int i, Obj* v) { if (itemInRange(c, i) && notNull(v, "value")) c->items[i] = Val(v); }
+EXPORT void AcMapLabelInfoCollection_Add(Obj* c, Obj* v) { if (notNull(v, "value")) add(c, v); }
 EXPORT void AcMapLabelInfoCollection_Insert(Obj* c, int i, Obj* v) {
-  if (itemInRange(c, i, true) && given(v, "value")) c->items.insert(c->items.begin() + i, Val(v));
+  if (itemInRange(c, i, true) && notNull(v, "value")) c->items.insert(c->items.begin() + i, Val(v));
 }
 EXPORT void AcMapLabelInfoCollection_Clear(Obj* c) { if (c) c->items.clear(); }
 EXPORT void AcMapLabelInfoCollection_RemoveAt(Obj* c, int i) { itemRemoveAt(c, i); }

@@ -18,8 +18,7 @@
 #include <cstring>
 
 typedef std::pair<int64_t, int64_t> Key;
-static Key key(int64_t id) { return id ? Key(((int64_t*)id)[0], ((int64_t*)id)[1]) : Key(0, 0); }
-static bool same(int64_t a, int64_t b) { return key(a) == key(b); }
+static Key key(int64_t id) { return Key(drawingOfId(id), serialOfId(id)); }
 
 // What the drawing holds: kind ("Layout", "Viewport", "BlockReference", ...), owner id and name.
 struct Placed { std::string kind; int64_t owner = 0; ustr name; };
@@ -34,7 +33,7 @@ static Obj* service(int64_t drawing) {
 }
 static Obj* layoutFor(int64_t layoutId) {
   if (!layoutId) return nullptr;
-  for (Val& l : service(drawingOfId(layoutId))->items) if (same(gi(l.o, "LayoutId"), layoutId)) return l.o;
+  for (Val& l : service(drawingOfId(layoutId))->items) if (sameObjectId(gi(l.o, "LayoutId"), layoutId)) return l.o;
   return nullptr;
 }
 // The print layout on which an entity lies, null if none.
@@ -44,11 +43,10 @@ static bool isOnLayout(int64_t id, const char* kind) { Placed* p = placedAt(id);
 // The element tied to an entity, null if none.
 static Obj* elementOf(int64_t entity) {
   Obj* l = layoutOf(entity);
-  if (l) for (Val& e : l->items) if (same(gi(e.o, "Entity"), entity)) return e.o;
+  if (l) for (Val& e : l->items) if (sameObjectId(gi(e.o, "Entity"), entity)) return e.o;
   return nullptr;
 }
 static Obj* mapViewportOf(int64_t viewport) { Obj* e = elementOf(viewport); return is(e, "AcMapMapViewport") ? e : nullptr; }
-static Obj* found(Obj* o) { return o ? ret(o) : nullptr; }
 
 static void raise(const char* event, Obj* layout, Obj* element, int modification = -1) {
   Obj* args = mk(modification < 0 ? "AcMapPrintLayoutElementEventArgs" : "AcMapPrintLayoutElementModifiedEventArgs");
@@ -91,7 +89,7 @@ static void link(Obj* e, int64_t viewport) {
   set(e, "LinkedViewport", viewport);
 }
 static BOOL linked(Obj* e) { return gi(e, "LinkedViewport") != 0; }
-static Obj* layoutRef(Obj* e) { return found(layoutOfElement(e)); }
+static Obj* layoutRef(Obj* e) { return ret(layoutOfElement(e)); }
 
 // The drawing's report of an object it holds: a layout, or an entity drawn on one (owner).
 EXPORT void Host_DrawingObject(int64_t id, int64_t owner, const char* kind, const char16_t* name) {
@@ -111,7 +109,7 @@ PERSON_ACTION(EraseEntity) {
   int64_t entity = gi(args, "Entity");
   Obj* l = layoutOf(entity);
   Obj* e = elementOf(entity);
-  if (l) for (Val& other : l->items) if (same(gi(other.o, "LinkedViewport"), entity)) set(other.o, "LinkedViewport", (int64_t)0);
+  if (l) for (Val& other : l->items) if (sameObjectId(gi(other.o, "LinkedViewport"), entity)) set(other.o, "LinkedViewport", (int64_t)0);
   placed().erase(key(entity));
   if (!e) return 0;
   Val keep(e);
@@ -129,8 +127,8 @@ EXPORT BOOL AcMapPrintLayoutService_GetEnableVisualCueForViewports() { return vi
 EXPORT void AcMapPrintLayoutService_SetEnableVisualCueForViewports(BOOL enable) { visualCue = enable; }
 static Obj* copyOf(const char* cls, Obj* from) { Obj* c = mk(cls); if (from) c->items = from->items; return c; }
 EXPORT Obj* AcMapPrintLayoutService_GetLayouts(Obj* o) { return copyOf("MgPrintLayoutCollection", o); }
-EXPORT Obj* AcMapPrintLayoutService_GetPrintLayoutForLayoutInternal(int64_t layoutId) { return found(layoutFor(layoutId)); }
-EXPORT Obj* AcMapPrintLayoutService_GetPrintLayoutForEntityInternal(int64_t entity) { return found(layoutOf(entity)); }
+EXPORT Obj* AcMapPrintLayoutService_GetPrintLayoutForLayoutInternal(int64_t layoutId) { return ret(layoutFor(layoutId)); }
+EXPORT Obj* AcMapPrintLayoutService_GetPrintLayoutForEntityInternal(int64_t entity) { return ret(layoutOf(entity)); }
 
 // Print layout
 EXPORT Obj* AcMapPrintLayout_GetElements(Obj* o) { return copyOf("MgPrintLayoutElementCollection", o); }
@@ -142,7 +140,7 @@ EXPORT BOOL AcMapPrintLayout_MapViewportExistsInternal(Obj* o, int64_t viewport)
 static std::vector<Obj*> linkedWith(int64_t viewport) {
   std::vector<Obj*> r;
   Obj* l = layoutOf(viewport);
-  if (viewport && l) for (Val& e : l->items) if (same(gi(e.o, "LinkedViewport"), viewport)) r.push_back(e.o);
+  if (viewport && l) for (Val& e : l->items) if (sameObjectId(gi(e.o, "LinkedViewport"), viewport)) r.push_back(e.o);
   return r;
 }
 EXPORT Obj* AcMapPrintLayout_GetLinkedPrintLayoutElementsInternal(Obj* o, int64_t viewport) {
@@ -162,7 +160,7 @@ EXPORT void AcMapPrintLayout_UnhighlightLinkedViewportInternal(int64_t block) { 
 EXPORT Obj* AcMapPrintLayout_GetLinkedMapViewportInternal(Obj* o, int64_t block) {
   Obj* e = elementOf(block);
   Obj* v = e && layoutOfElement(e) == o ? mapViewportOf(gi(e, "LinkedViewport")) : nullptr;
-  return found(v);
+  return ret(v);
 }
 static void associate(Obj* v, Obj* map) {
   set(v, "Map", map);
@@ -338,7 +336,6 @@ GET_INT(AcMapPrintLayoutElementModifiedEventArgs_GetModification, "Modification"
 
 // Collections: object items; the name of a print layout or element is its "Name", of a legend item
 // its "DisplayName".
-static Obj* item(Obj* c, int i) { return itemInRange(c, i) ? ret(c->items[i].o) : nullptr; }
 static Obj* named(Obj* c, const char* nameKey, const char16_t* name) { int i = itemNamed(c, nameKey, S(name)); return i < 0 ? nullptr : ret(c->items[i].o); }
 #define COLLECTION(C, nameKey) \
   EXPORT int C##_GetCount(Obj* o) { return itemCount(o); } \
@@ -354,16 +351,16 @@ static Obj* named(Obj* c, const char* nameKey, const char16_t* name) { int i = i
   EXPORT BOOL C##_Remove(Obj* o, Obj* v) { return itemRemove(o, v); } \
   EXPORT void C##_RemoveAt(Obj* o, int i) { itemRemoveAt(o, i); }
 COLLECTION(MgPrintLayoutCollection, "Name")
-EXPORT Obj* MgPrintLayoutCollection_GetItem__SWIG_0(Obj* o, int i) { return item(o, i); }
+EXPORT Obj* MgPrintLayoutCollection_GetItem__SWIG_0(Obj* o, int i) { return itemRecord(o, i); }
 EXPORT Obj* MgPrintLayoutCollection_GetItem__SWIG_1(Obj* o, const char16_t* n) { return named(o, "Name", n); }
-EXPORT Obj* MgPrintLayoutCollection_GetItemInternal__SWIG_0(Obj* o, int i) { return item(o, i); }
+EXPORT Obj* MgPrintLayoutCollection_GetItemInternal__SWIG_0(Obj* o, int i) { return itemRecord(o, i); }
 EXPORT Obj* MgPrintLayoutCollection_GetItemInternal__SWIG_1(Obj* o, const char16_t* n) { return named(o, "Name", n); }
 COLLECTION(MgPrintLayoutElementCollection, "Name")
 EDITABLE(MgPrintLayoutElementCollection)
-EXPORT Obj* MgPrintLayoutElementCollection_GetItem__SWIG_0(Obj* o, int i) { return item(o, i); }
+EXPORT Obj* MgPrintLayoutElementCollection_GetItem__SWIG_0(Obj* o, int i) { return itemRecord(o, i); }
 EXPORT Obj* MgPrintLayoutElementCollection_GetItem__SWIG_1(Obj* o, const char16_t* n) { return named(o, "Name", n); }
 COLLECTION(MgLegendItemCollection, "DisplayName")
 EDITABLE(MgLegendItemCollection)
-EXPORT Obj* MgLegendItemCollection_GetItem(Obj* o, int i) { return item(o, i); }
-EXPORT Obj* MgLegendItemCollection_GetItemInternal__SWIG_0(Obj* o, int i) { return item(o, i); }
+EXPORT Obj* MgLegendItemCollection_GetItem(Obj* o, int i) { return itemRecord(o, i); }
+EXPORT Obj* MgLegendItemCollection_GetItemInternal__SWIG_0(Obj* o, int i) { return itemRecord(o, i); }
 EXPORT Obj* MgLegendItemCollection_GetItemInternal__SWIG_1(Obj* o, const char16_t* n) { return named(o, "DisplayName", n); }

@@ -308,7 +308,7 @@ EXPORT void AcMapResourceService_SetResourceData(Obj* svc, Obj* resource, const 
   if (!arg(resource, id)) return;
   if (name.empty()) { fail(eArgument, "data name is empty", "dataName"); return; }
   if (type != u"File" && type != u"Stream" && type != u"String") { fail(eArgument, "data type must be File, Stream or String", "dataType"); return; }
-  if (!data) { fail(eArgumentNull, "data is null", "data"); return; }
+  if (!notNull(data, "data")) return;
   change(svc, {{Modify, id}}, [&] {
     Obj* r = resourceAt(id);
     Obj* d = reader(contentOf(data), N(gs(data, "MimeType")).c_str());

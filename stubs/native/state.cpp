@@ -28,3 +28,5 @@ int64_t newObjectId(int64_t drawingHandle) {
   return (int64_t)block;
 }
 int64_t drawingOfId(int64_t id) { return id ? ((int64_t*)id)[0] : 0; }
+int64_t serialOfId(int64_t id) { return id ? ((int64_t*)id)[1] : 0; }
+bool sameObjectId(int64_t a, int64_t b) { return drawingOfId(a) == drawingOfId(b) && serialOfId(a) == serialOfId(b); }
