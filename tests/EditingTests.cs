@@ -1,12 +1,10 @@
 using System.Runtime.InteropServices;
-using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.ApplicationServices.Core;
-using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
 using OSGeo.MapGuide;
 using Xunit;
 using Codes = Autodesk.Gis.Map.Platform.Internal.AcMapEditingService.DigitizeReturnCodes;
+using static MapApi.Tests.Make;
 
 namespace MapApi.Tests;
 
@@ -48,38 +46,19 @@ public class EditingTests
         return r;
     }
 
-    static MgDataPropertyDefinition Data(string name, int type)
-    {
-        var d = new MgDataPropertyDefinition(name);
-        d.SetDataType(type);
-        return d;
-    }
     // A layer (in edit-set mode) over Land:Trees (Id, Name, Shape) of a new file-based feature source.
     static AcMapLayer NewLayer(out MgResourceIdentifier source)
     {
         int n = Interlocked.Increment(ref serial);
-        var trees = new MgClassDefinition();
-        trees.SetName("Trees");
-        trees.SetIdentityProperty("Id");
-        trees.GetProperties().Add(Data("Id", 10259));
-        trees.GetProperties().Add(Data("Name", 2001));
-        trees.GetProperties().Add(new MgGeometricPropertyDefinition("Shape"));
-        var schema = new MgFeatureSchema("Land", "");
-        schema.GetClasses().Add(trees);
+        var schema = Schema("Land", "", Class("Trees", Data("Name", 2001), new MgGeometricPropertyDefinition("Shape")));
         source = new MgResourceIdentifier("Library://EditingTests/Source" + n + ".FeatureSource");
-        Features.CreateDataStoreAndApplySchema(Path.Combine(Path.GetTempPath(), "editingtests-" + Guid.NewGuid().ToString("N") + ".sdf"), source, "LOCAL_CS[\"Plane\"]", schema);
-        var def = new MgResourceIdentifier("Library://EditingTests/Trees" + n + ".LayerDefinition");
-        Resources.SetResource(def, new MgByteReader("<LayerDefinition><ResourceId>" + source + "</ResourceId><FeatureName>Land:Trees</FeatureName></LayerDefinition>", "text/xml"), null);
+        Features.CreateDataStoreAndApplySchema(TempFile("editingtests-", ".sdf"), source, "LOCAL_CS[\"Plane\"]", schema);
+        var def = LayerDefinition("Library://EditingTests/Trees" + n + ".LayerDefinition", source.ToString(), "Land:Trees");
         return AcMapLayer.Create(def, Resources);
     }
     static AcMapLayer NewLayer() => NewLayer(out _);
 
-    static MgPropertyCollection Named(string name)
-    {
-        var p = new MgPropertyCollection();
-        p.Add(new MgStringProperty("Name", name));
-        return p;
-    }
+    static MgPropertyCollection Named(string name) => Props(new MgStringProperty("Name", name));
     // Features as a reader shows them: "Id Name geometry".
     static List<string> Shown(MgFeatureReader r)
     {
@@ -369,9 +348,7 @@ public class EditingTests
     {
         AcMapLayer layer = NewLayer(out MgResourceIdentifier source);
         foreach (string name in new[] { "A", "B", "C" }) Features.InsertFeatures(source, "Land:Trees", Named(name));
-        var db = new Database();
-        Application.DocumentManager.MdiActiveDocument = new Document(db);
-        AcMapMap map = AcMapMapManagementService.GetInstance(db).CreateNewMap("EditingTests map");
+        AcMapMap map = Drawing(out _).CreateNewMap("EditingTests map");
         map.GetLayers().Add(layer);
         var selection = new AcMapSelection(map, "<Selection><Layer><Name>" + layer.GetName() + "</Name><ID>1</ID><ID>3</ID></Layer></Selection>");
         bool dialog = true;

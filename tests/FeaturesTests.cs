@@ -3,6 +3,7 @@ using Autodesk.Gis.Map.Platform.Internal;
 using OSGeo.FDO.Connections;
 using OSGeo.MapGuide;
 using Xunit;
+using static MapApi.Tests.Make;
 
 namespace MapApi.Tests;
 
@@ -14,52 +15,16 @@ public class FeaturesTests
     // A new feature source backed by a new file: schema "Land" with Parcels(Id identity, Owner, Area, Geom).
     static MgResourceIdentifier NewSource(out string file, string ext = ".sdf")
     {
-        file = Path.Combine(Path.GetTempPath(), "featurestests-" + Guid.NewGuid().ToString("N") + ext);
+        file = TempFile("featurestests-", ext);
         var id = new MgResourceIdentifier("Library://FeaturesTests/Source" + Interlocked.Increment(ref serial) + ".FeatureSource");
         Svc.CreateDataStoreAndApplySchema(file, id, "LOCAL_CS[\"Plane\"]", Schema("Land", "Parcels", "Owner"));
         return id;
     }
     static MgResourceIdentifier NewSource() => NewSource(out _);
 
-    static MgFeatureSchema Schema(string schema, string cls, string text)
-    {
-        var s = new MgFeatureSchema(schema, "made by a test");
-        var c = new MgClassDefinition();
-        c.SetName(cls);
-        c.SetIdentityProperty("Id");
-        var props = c.GetProperties();
-        props.Add(Data("Id", 10259));
-        props.Add(Data(text, 2001));
-        props.Add(Data("Area", 10257));
-        props.Add(new MgGeometricPropertyDefinition("Geom"));
-        s.GetClasses().Add(c);
-        return s;
-    }
-    static MgDataPropertyDefinition Data(string name, int type)
-    {
-        var d = new MgDataPropertyDefinition(name);
-        d.SetDataType(type);
-        return d;
-    }
-    static MgPropertyCollection Parcel(string owner, double area)
-    {
-        var p = new MgPropertyCollection();
-        p.Add(new MgStringProperty("Owner", owner));
-        p.Add(new MgDoubleProperty("Area", area));
-        return p;
-    }
-    static MgBatchPropertyCollection Batch(params MgPropertyCollection[] rows)
-    {
-        var b = new MgBatchPropertyCollection();
-        foreach (var r in rows) b.Add(r);
-        return b;
-    }
-    static MgFeatureQueryOptions Where(string filter)
-    {
-        var o = new MgFeatureQueryOptions();
-        o.SetFilter(filter);
-        return o;
-    }
+    static MgFeatureSchema Schema(string schema, string cls, string text) =>
+        Make.Schema(schema, "made by a test", Class(cls, Data(text, 2001), Data("Area", 10257), new MgGeometricPropertyDefinition("Geom")));
+    static MgPropertyCollection Parcel(string owner, double area) => Props(new MgStringProperty("Owner", owner), new MgDoubleProperty("Area", area));
     static MgStringCollection Names(params string[] names)
     {
         var c = new MgStringCollection();
@@ -74,13 +39,7 @@ public class FeaturesTests
         return l;
     }
     static List<string> Owners(MgResourceIdentifier id, string filter = "") => Read(Svc.SelectFeatures(id, "Parcels", Where(filter)), "Owner");
-    static MgFeatureCommandCollection Commands(params MgFeatureCommand[] cmds)
-    {
-        var c = new MgFeatureCommandCollection();
-        foreach (var x in cmds) c.Add(x);
-        return c;
-    }
-    static MgPropertyCollection Set(string owner) { var p = new MgPropertyCollection(); p.Add(new MgStringProperty("Owner", owner)); return p; }
+    static MgPropertyCollection Set(string owner) => Props(new MgStringProperty("Owner", owner));
     static int Count(MgPropertyCollection results, int i) => ((MgInt32Property)results.GetItem(i)).GetValue();
     static MgParameterCollection Params(params MgProperty[] values)
     {
@@ -248,14 +207,14 @@ public class FeaturesTests
     [Fact]
     public void J15_CreateFeatureSources()
     {
-        string file = Path.Combine(Path.GetTempPath(), "featurestests-" + Guid.NewGuid().ToString("N") + ".SHP");
+        string file = TempFile("featurestests-", ".SHP");
         var shp = new MgResourceIdentifier("Library://FeaturesTests/Shapes.FeatureSource");
         Svc.CreateDataStoreAndApplySchema(file, shp, "LOCAL_CS[\"Plane\"]", Schema("Shapes", "Wells", "Label"));
         Assert.True(File.Exists(file));
         Assert.Contains("<Name>" + file + "</Name>", Svc.EnumerateDataStores("OSGeo.SHP", file).ToString());
         Assert.Equal(new[] { "Shapes:Wells" }, Strings(Svc.GetClasses(shp, "")));
 
-        string db = Path.Combine(Path.GetTempPath(), "featurestests-" + Guid.NewGuid().ToString("N") + ".sqlite");
+        string db = TempFile("featurestests-", ".sqlite");
         var lite = new MgResourceIdentifier("Library://FeaturesTests/Lite.FeatureSource");
         var p = new MgFileFeatureSourceParams("OSGeo.SQLite", "Here", "LOCAL_CS[\"Here\"]", Schema("Lite", "Trees", "Kind")) { FileName = db };
         Svc.CreateFeatureSource(lite, p);

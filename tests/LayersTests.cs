@@ -1,10 +1,9 @@
-using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
 using OSGeo.MapGuide;
 using Xunit;
+using static MapApi.Tests.Make;
 
 namespace MapApi.Tests;
 
@@ -15,49 +14,26 @@ public class LayersTests
     const string Wkt = "GEOGCS[\"LL84\",DATUM[\"WGS84\"],UNIT[\"Degree\",0.0174532925199433]]";
     static int serial;
 
-    static MgDataPropertyDefinition Data(string name, int type)
-    {
-        var d = new MgDataPropertyDefinition(name);
-        d.SetDataType(type);
-        return d;
-    }
-    static MgClassDefinition Class(string name, params MgPropertyDefinition[] props)
-    {
-        var c = new MgClassDefinition();
-        c.SetName(name);
-        c.SetIdentityProperty("Id");
-        c.GetProperties().Add(Data("Id", 10259));
-        foreach (var p in props) c.GetProperties().Add(p);
-        return c;
-    }
     // A new file-based feature source: Land:Parcels (Id, Owner, Area, Angle, Geom) and Land:Roads (Id, Road).
     static MgResourceIdentifier NewSource()
     {
         int n = Interlocked.Increment(ref serial);
-        var schema = new MgFeatureSchema("Land", "");
-        schema.GetClasses().Add(Class("Parcels", Data("Owner", 2001), Data("Area", 10257), Data("Angle", 10257), new MgGeometricPropertyDefinition("Geom")));
-        schema.GetClasses().Add(Class("Roads", Data("Road", 2001)));
+        var schema = Schema("Land", "", Class("Parcels", Data("Owner", 2001), Data("Area", 10257), Data("Angle", 10257), new MgGeometricPropertyDefinition("Geom")),
+                            Class("Roads", Data("Road", 2001)));
         var id = new MgResourceIdentifier("Library://LayersTests/Source" + n + ".FeatureSource");
-        Features.CreateDataStoreAndApplySchema(Path.Combine(Path.GetTempPath(), "layerstests-" + Guid.NewGuid().ToString("N") + ".sdf"), id, Wkt, schema);
+        Features.CreateDataStoreAndApplySchema(TempFile("layerstests-", ".sdf"), id, Wkt, schema);
         return id;
     }
-    static MgPropertyCollection Parcel(string owner, double x, double y)
-    {
-        var p = new MgPropertyCollection();
-        p.Add(new MgStringProperty("Owner", owner));
-        p.Add(new MgDoubleProperty("Area", 100));
-        p.Add(new MgGeometryProperty("Geom", new MgByteReader(FormattableString.Invariant($"POINT XYZ ({x} {y} 0)"), "text/plain")));
-        return p;
-    }
+    static MgPropertyCollection Parcel(string owner, double x, double y) =>
+        Props(new MgStringProperty("Owner", owner), new MgDoubleProperty("Area", 100),
+              new MgGeometryProperty("Geom", new MgByteReader(FormattableString.Invariant($"POINT XYZ ({x} {y} 0)"), "text/plain")));
     // A layer over Land:Parcels of a new source whose parcels (ids 1, 2, ...) have these owners and lie at
     // (10 i, 5 i); extra goes inside its layer definition.
     static AcMapLayer NewLayer(out MgResourceIdentifier source, string extra, params string[] owners)
     {
         source = NewSource();
         for (int i = 0; i < owners.Length; i++) Features.InsertFeatures(source, "Land:Parcels", Parcel(owners[i], 10 * i, 5 * i));
-        var def = new MgResourceIdentifier("Library://LayersTests/Parcels" + serial + ".LayerDefinition");
-        Resources.SetResource(def, new MgByteReader("<LayerDefinition><ResourceId>" + source + "</ResourceId><FeatureName>Land:Parcels</FeatureName>" +
-                                                    extra + "</LayerDefinition>", "text/xml"), null);
+        var def = LayerDefinition("Library://LayersTests/Parcels" + serial + ".LayerDefinition", source.ToString(), "Land:Parcels", extra);
         return AcMapLayer.Create(def, Resources);
     }
     static AcMapLayer NewLayer(params string[] owners) => NewLayer(out _, "", owners);
@@ -65,20 +41,12 @@ public class LayersTests
     // A new drawing the person works in, with a map holding the layer.
     static AcMapMap MapWith(AcMapLayer layer, out Database db)
     {
-        db = new Database();
-        Application.DocumentManager.MdiActiveDocument = new Document(db);
-        AcMapMap map = AcMapMapManagementService.GetInstance(db).CreateNewMap("LayersTests map");
+        AcMapMap map = Drawing(out db).CreateNewMap("LayersTests map");
         if (layer != null) map.GetLayers().Add(layer);
         return map;
     }
     static AcMapMap MapWith(AcMapLayer layer) => MapWith(layer, out _);
 
-    static MgFeatureQueryOptions Where(string filter)
-    {
-        var o = new MgFeatureQueryOptions();
-        o.SetFilter(filter);
-        return o;
-    }
     static List<string> Owners(MgFeatureReader r)
     {
         var l = new List<string>();
@@ -86,29 +54,8 @@ public class LayersTests
         return l;
     }
     static List<string> Saved(MgResourceIdentifier source) => Owners(Features.SelectFeatures(source, "Land:Parcels", Where("")));
-    static MgBatchPropertyCollection Ids(params int[] ids)
-    {
-        var b = new MgBatchPropertyCollection();
-        foreach (int id in ids)
-        {
-            var p = new MgPropertyCollection();
-            p.Add(new MgInt32Property("Id", id));
-            b.Add(p);
-        }
-        return b;
-    }
-    static MgFeatureCommandCollection Commands(params MgFeatureCommand[] cmds)
-    {
-        var c = new MgFeatureCommandCollection();
-        foreach (var x in cmds) c.Add(x);
-        return c;
-    }
-    static MgPropertyCollection Owner(string owner)
-    {
-        var p = new MgPropertyCollection();
-        p.Add(new MgStringProperty("Owner", owner));
-        return p;
-    }
+    static MgBatchPropertyCollection Ids(params int[] ids) => Batch(ids.Select(id => Props(new MgInt32Property("Id", id))).ToArray());
+    static MgPropertyCollection Owner(string owner) => Props(new MgStringProperty("Owner", owner));
     static T Fails<T>() where T : Exception => Assert.IsType<T>(Host.Pending());
 
     [Fact]
@@ -425,7 +372,7 @@ public class LayersTests
         var schema = new MgFeatureSchema("Notes", "");
         schema.GetClasses().Add(Class("Note", Data("Text", 2001)));
 
-        layer.CreateDataStoreAndApplySchema(Path.Combine(Path.GetTempPath(), "layerstests-j39-" + Guid.NewGuid().ToString("N") + ".sqlite"), target, schema);
+        layer.CreateDataStoreAndApplySchema(TempFile("layerstests-j39-", ".sqlite"), target, schema);
 
         MgSpatialContextReader contexts = Features.GetSpatialContexts(target, false);
         Assert.True(contexts.ReadNext());

@@ -1,24 +1,15 @@
-using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
 using OSGeo.MapGuide;
 using Xunit;
+using static MapApi.Tests.Make;
 
 namespace MapApi.Tests;
 
 public class MapsTests
 {
     const string Utm = "PROJCS[\"UTM84-33N\",GEOGCS[\"LL84\",DATUM[\"WGS84\"],UNIT[\"Degree\",0.0174532925199433]],UNIT[\"Meter\",1]]";
-
-    // A new drawing that the person works in, and its map management service.
-    static AcMapMapManagementService Drawing(out Database db)
-    {
-        db = new Database();
-        Application.DocumentManager.MdiActiveDocument = new Document(db);
-        return AcMapMapManagementService.GetInstance(db);
-    }
 
     static string[] Names(MgLayerCollection layers) =>
         Enumerable.Range(0, layers.GetCount()).Select(i => layers.GetItem(i).GetName()).ToArray();
@@ -40,7 +31,7 @@ public class MapsTests
     {
         string lib = "Library://" + folder + "/";
         foreach (string name in new[] { "Roads", "Rivers" })
-            Store(lib + name + ".LayerDefinition", "<LayerDefinition><ResourceId>" + lib + "Data.FeatureSource</ResourceId><FeatureName>Data:" + name + "</FeatureName></LayerDefinition>");
+            LayerDefinition(lib + name + ".LayerDefinition", lib + "Data.FeatureSource", "Data:" + name);
         return Store(lib + "Base.MapDefinition", "<MapDefinition><CoordinateSystem>" + Utm + "</CoordinateSystem>" +
             "<Extents><MinX>0</MinX><MinY>0</MinY><MaxX>1000</MaxX><MaxY>500</MaxY></Extents><BackgroundColor>FFFFFFFF</BackgroundColor>" +
             "<MapLayerGroup><Name>Transport</Name></MapLayerGroup><MapLayerGroup><Name>Streets</Name><Group>Transport</Group></MapLayerGroup>" +
@@ -448,25 +439,14 @@ public class MapsTests
     static MgResourceIdentifier Wells(string folder, params (string name, double x, double y)[] wells)
     {
         var features = (AcMapFeatureService)AcMapServiceFactory.GetService(MgServiceType.FeatureService);
-        var schema = new MgFeatureSchema("Data", "wells");
-        var wellClass = new MgClassDefinition();
-        wellClass.SetName("Wells");
-        wellClass.SetIdentityProperty("Id");
-        var id = new MgDataPropertyDefinition("Id");
-        id.SetDataType(10259);
-        wellClass.GetProperties().Add(id);
-        wellClass.GetProperties().Add(new MgDataPropertyDefinition("Name"));
-        wellClass.GetProperties().Add(new MgGeometricPropertyDefinition("Geom"));
-        schema.GetClasses().Add(wellClass);
+        var schema = Schema("Data", "wells", Class("Wells", new MgDataPropertyDefinition("Name"), new MgGeometricPropertyDefinition("Geom")));
         var source = new MgResourceIdentifier("Library://" + folder + "/Wells.FeatureSource");
         features.CreateDataStoreAndApplySchema(Path.Combine(Path.GetTempPath(), folder + "-" + Guid.NewGuid() + ".sdf"), source, Utm, schema);
         var geometry = new MgGeometryFactory();
         foreach (var (name, x, y) in wells)
         {
-            var row = new MgPropertyCollection();
-            row.Add(new MgStringProperty("Name", name));
-            row.Add(new MgGeometryProperty("Geom", new MgAgfReaderWriter().Write(geometry.CreatePoint(geometry.CreateCoordinateXYZ(x, y, 0)))));
-            features.InsertFeatures(source, "Data:Wells", row);
+            features.InsertFeatures(source, "Data:Wells", Props(new MgStringProperty("Name", name),
+                new MgGeometryProperty("Geom", new MgAgfReaderWriter().Write(geometry.CreatePoint(geometry.CreateCoordinateXYZ(x, y, 0))))));
         }
         return source;
     }
@@ -475,8 +455,7 @@ public class MapsTests
     public void J32_TextLayersLabelsAndUnits()
     {
         MgResourceIdentifier source = Wells("J32", ("Well A", 100, 100), ("Well B", 300, 300));
-        Store("Library://J32/Wells.LayerDefinition", "<LayerDefinition><ResourceId>" + source + "</ResourceId><FeatureName>Data:Wells</FeatureName>" +
-            "<Label><Text>Name</Text><Height>10</Height></Label></LayerDefinition>");
+        LayerDefinition("Library://J32/Wells.LayerDefinition", source.ToString(), "Data:Wells", "<Label><Text>Name</Text><Height>10</Height></Label>");
         MgResourceIdentifier definition = Store("Library://J32/Wells.MapDefinition", "<MapDefinition><CoordinateSystem>" + Utm + "</CoordinateSystem>" +
             "<MapLayer><ResourceId>Library://J32/Wells.LayerDefinition</ResourceId></MapLayer></MapDefinition>");
         AcMapMap map = Drawing(out Database db).CreateNewMap("J32 map");
@@ -504,8 +483,7 @@ public class MapsTests
         MgResourceIdentifier source = Wells("Labels", ("Well C", 0, 0), ("Well D", 3, 0));
         AcMapLabelInfoCollection labels = new AcMapLabelInfoCollection();
         var found = new List<AcMapLabelInfo>();
-        Store("Library://Labels/Wells.LayerDefinition", "<LayerDefinition><ResourceId>" + source + "</ResourceId><FeatureName>Data:Wells</FeatureName>" +
-            "<Label><Text>Id</Text><Height>1</Height></Label></LayerDefinition>");
+        LayerDefinition("Library://Labels/Wells.LayerDefinition", source.ToString(), "Data:Wells", "<Label><Text>Id</Text><Height>1</Height></Label>");
         AcMapMap map = Drawing(out _).CreateNewMap("Labels map");
         map.Create(null, Store("Library://Labels/Wells.MapDefinition", "<MapDefinition><MapLayer><ResourceId>Library://Labels/Wells.LayerDefinition</ResourceId></MapLayer></MapDefinition>"), "Labels map");
         map.ZoomToExtent(new MgEnvelope(-512, -384, 512, 384));

@@ -4,6 +4,7 @@ using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
 using OSGeo.MapGuide;
 using Xunit;
+using static MapApi.Tests.Make;
 
 namespace MapApi.Tests;
 
@@ -44,8 +45,7 @@ public class PrintLayoutsTests
         string lib = "Library://" + folder + "/", layers = "";
         foreach (string name in new[] { "Roads", "Rivers" })
         {
-            var layer = new MgResourceIdentifier(lib + name + ".LayerDefinition");
-            resources.SetResource(layer, new MgByteReader("<LayerDefinition><ResourceId>" + lib + "Data.FeatureSource</ResourceId><FeatureName>Data:" + name + "</FeatureName></LayerDefinition>", "text/xml"), null);
+            var layer = LayerDefinition(lib + name + ".LayerDefinition", lib + "Data.FeatureSource", "Data:" + name);
             layers += "<MapLayer><Name>" + name + "</Name><ResourceId>" + layer + "</ResourceId><Visible>" + (name == "Roads" ? "true" : "false") + "</Visible></MapLayer>";
         }
         var definition = new MgResourceIdentifier(lib + "Base.MapDefinition");
