@@ -15,7 +15,7 @@
 #include <cstring>
 
 typedef std::pair<int64_t, int64_t> Key;
-static Key key(int64_t id) { return id ? Key(((int64_t*)id)[0], ((int64_t*)id)[1]) : Key(0, 0); }
+static Key key(int64_t id) { return Key(drawingOfId(id), serialOfId(id)); }
 
 // What an id stands for: a display-manager layer or group, a bulk entity (a layer's features drawn as
 // one entity) or a feature entity (one feature of a layer, "fid" its identity value).
@@ -34,11 +34,6 @@ static int64_t made(int kind, Obj* rec, const Val& fid = Val()) {
   return e.id;
 }
 
-static bool given(Obj* o, const char* param) {
-  if (o) return true;
-  fail(eArgumentNull, std::string(param) + " is null", param);
-  return false;
-}
 // The id kept under `name` on a layer or group of a map, made on first use (and again when the record
 // moved to another drawing or holds an id copied from another record). 0 when it is in no map.
 static int64_t idOf(Obj* rec, const char* name, int kind) {
@@ -54,11 +49,7 @@ static Obj* recOf(int64_t id, int kind) {
   Ent* e = entAt(id);
   return e && e->kind == kind && mapOf(e->rec.o) ? e->rec.o : nullptr;
 }
-static Obj* named(Obj* map, const char* collection, const char16_t* name) {
-  for (Val& v : go(map, collection) ? go(map, collection)->items : std::vector<Val>())
-    if (gs(v.o, "Name") == S(name)) return v.o;
-  return nullptr;
-}
+static Obj* named(Obj* map, const char* collection, const char16_t* name) { return byName(go(map, collection), S(name)); }
 static Obj* current() {
   Obj* map = currentMap();
   if (!map) fail(eInvalidOperation, "no current map");
@@ -67,20 +58,20 @@ static Obj* current() {
 
 // ---- AcMapDisplayManagementService ----
 EXPORT int64_t AcMapDisplayManagementService_GetDMElementFromLayerInternal__SWIG_0(Obj* layer) {
-  return given(layer, "pPlatformLayer") ? idOf(layer, "DMElementId", DMLayer) : 0;
+  return notNull(layer, "pPlatformLayer") ? idOf(layer, "DMElementId", DMLayer) : 0;
 }
 EXPORT int64_t AcMapDisplayManagementService_GetDMElementFromLayerInternal__SWIG_2(Obj* map, const char16_t* name) {
-  return given(map, "pPlatformMap") ? idOf(named(map, "Layers", name), "DMElementId", DMLayer) : 0;
+  return notNull(map, "pPlatformMap") ? idOf(named(map, "Layers", name), "DMElementId", DMLayer) : 0;
 }
 EXPORT int64_t AcMapDisplayManagementService_GetDMElementFromLayerInternal__SWIG_1(const char16_t* name) {
   Obj* map = current();
   return map ? AcMapDisplayManagementService_GetDMElementFromLayerInternal__SWIG_2(map, name) : 0;
 }
 EXPORT int64_t AcMapDisplayManagementService_GetDMGroupFromGroupInternal__SWIG_0(Obj* group) {
-  return given(group, "pPlatformGroup") ? idOf(group, "DMGroupId", DMGroup) : 0;
+  return notNull(group, "pPlatformGroup") ? idOf(group, "DMGroupId", DMGroup) : 0;
 }
 EXPORT int64_t AcMapDisplayManagementService_GetDMGroupFromGroupInternal__SWIG_2(Obj* map, const char16_t* name) {
-  return given(map, "pPlatformMap") ? idOf(named(map, "LayerGroups", name), "DMGroupId", DMGroup) : 0;
+  return notNull(map, "pPlatformMap") ? idOf(named(map, "LayerGroups", name), "DMGroupId", DMGroup) : 0;
 }
 EXPORT int64_t AcMapDisplayManagementService_GetDMGroupFromGroupInternal__SWIG_1(const char16_t* name) {
   Obj* map = current();
@@ -161,7 +152,7 @@ static int64_t* block(int64_t ss) { return ss ? ((int64_t**)ss)[0] : nullptr; }
 // a feature entity its feature, a bulk entity all its layer's features. Entities of layers of other maps
 // and other drawing objects are left out.
 static void fromSelectionSet(Obj* sel, int64_t ss, const ustr& filter) {
-  if (!given(sel, "pSelection")) return;
+  if (!notNull(sel, "pSelection")) return;
   int64_t* b = block(ss);
   for (int64_t i = 0; b && i < b[0]; i++) {
     Ent* e = entity(b[i + 1]);
@@ -180,7 +171,7 @@ EXPORT void AcMapFeatureEntityService_GetFilteredSelectionInternal(Obj* sel, int
 }
 // The selection set gets the feature entities of the selected features it doesn't hold yet.
 EXPORT void AcMapFeatureEntityService_AddFeaturesToSelectionSetInternal(int64_t ss, Obj* sel) {
-  if (!given(sel, "pSelection")) return;
+  if (!notNull(sel, "pSelection")) return;
   std::vector<int64_t> ids;
   int64_t* old = block(ss);
   for (int64_t i = 0; old && i < old[0]; i++) ids.push_back(old[i + 1]);
@@ -193,7 +184,7 @@ EXPORT void AcMapFeatureEntityService_AddFeaturesToSelectionSetInternal(int64_t 
       for (Val& f : all) shown = shown || same(f, fid);
       int64_t id = shown ? featureEntity(layer, fid) : 0;
       bool held = !id;
-      for (int64_t h : ids) held = held || key(h) == key(id);
+      for (int64_t h : ids) held = held || sameObjectId(h, id);
       if (!held) ids.push_back(id);
     }
   }
@@ -218,11 +209,11 @@ EXPORT Obj* AcMapFeatureEntityService_GetLayerInternal(int64_t id) {
   return e ? ret(e->rec.o) : nullptr;
 }
 EXPORT int64_t AcMapFeatureEntityService_GetBulkEntityIdInternal(Obj* layer) {
-  return given(layer, "pLayer") ? idOf(layer, "BulkEntityId", BulkEntity) : 0;
+  return notNull(layer, "pLayer") ? idOf(layer, "BulkEntityId", BulkEntity) : 0;
 }
 // Feature entities of one map (that of the first); other ids are left out.
 EXPORT Obj* AcMapFeatureEntityService_GetFeaturesForFeatureEntitiesInternal(Obj* entityIds) {
-  if (!given(entityIds, "pEntityIds")) return nullptr;
+  if (!notNull(entityIds, "pEntityIds")) return nullptr;
   std::vector<Ent*> found;
   for (Val& p : entityIds->items) {
     Ent* e = entity(gi(p.o, "Value"));
@@ -244,7 +235,7 @@ EXPORT Obj* AcMapFeatureEntityService_GetFeaturesForSubObjectsInternal(int64_t b
   return sel;
 }
 EXPORT Obj* AcMapFeatureEntityService_GetFeaturesForFullSubEntityPathsInternal(Obj* bulkIds, Obj* markers, Obj* isCacheMarker) {
-  if (!given(bulkIds, "bulkEntityIds") || !given(markers, "gsMarkers") || !given(isCacheMarker, "isCacheMarkerColl")) return nullptr;
+  if (!notNull(bulkIds, "bulkEntityIds") || !notNull(markers, "gsMarkers") || !notNull(isCacheMarker, "isCacheMarkerColl")) return nullptr;
   size_t n = bulkIds->items.size();
   if (markers->items.size() != n || isCacheMarker->items.size() != n) {
     fail(eArgument, "the collections differ in length", "gsMarkers");
@@ -270,7 +261,7 @@ EXPORT int64_t AcMapFeatureEntityService_GetFIDFromFullSubEntityPathInternal(int
 }
 // Highlighting marks the selected features on their layers.
 static void highlight(Obj* sel, bool on) {
-  if (!given(sel, "pSelection")) return;
+  if (!notNull(sel, "pSelection")) return;
   for (Val& s : sel->items) {
     Obj* layer = go(s.o, "Layer");
     Obj* lit = go(layer, "Highlighted");
