@@ -162,7 +162,8 @@ public class FeaturesTests
         t.Rollback();
         Assert.Equal(new[] { "Ann" }, Owners(id));
 
-        Assert.Equal(1, Svc.ExecuteSqlNonQuery(id, "INSERT INTO Parcels (Owner, Area) VALUES ('Bob', 20)"));
+        Assert.Equal(1, Svc.ExecuteSqlNonQuery(id, "INSERT INTO Parcels (Owner, Area) VALUES (:o, :a)",
+            Params(new MgStringProperty("o", "Bob"), new MgDoubleProperty("a", 20)), null));
         t = (AcMapFeatureTransaction)Svc.BeginTransaction(id);
         Assert.Equal(1, Svc.ExecuteSqlNonQuery(id, "UPDATE Parcels SET Area = :a WHERE Owner = :o",
             Params(new MgDoubleProperty("a", 25), new MgStringProperty("o", "Bob")), t));
@@ -185,6 +186,7 @@ public class FeaturesTests
         Assert.Equal(25.0, r.GetDouble("Area"));
         Assert.False(r.ReadNext());
         r.Close();
+        Assert.Equal(2, Svc.ExecuteSqlNonQuery(id, "DELETE FROM Parcels"));
     }
 
     [Fact]
@@ -544,7 +546,7 @@ public class FeaturesTests
         Assert.Null(Svc.ExecuteSqlQuery(id, "SELECT Colour FROM Parcels"));
         Assert.IsType<ArgumentException>(Host.Pending());
         Svc.ExecuteSqlNonQuery(id, "INSERT INTO Parcels (Owner) VALUES (:o)", Params(new MgStringProperty("o", "Ann")), null);
-        var r = (AcMapSqlDataReader)Svc.ExecuteSqlQuery(id, "SELECT Owner, Area FROM Parcels WHERE Owner = 'Ann'");
+        var r = (AcMapSqlDataReader)Svc.ExecuteSqlQuery(id, "SELECT Owner, Area FROM Parcels WHERE Owner = :o", Params(new MgStringProperty("o", "Ann")), null);
         Assert.True(r.ReadNext());
         Assert.True(r.IsNull("Area"));
         Assert.Equal(10257, r.GetPropertyType(1));
@@ -555,7 +557,8 @@ public class FeaturesTests
         r.Close();
         Assert.False(r.ReadNext());
         Assert.IsType<InvalidOperationException>(Host.Pending());
-        Assert.Equal(2, Svc.ExecuteSqlNonQuery(id, "UPDATE Parcels SET Area = 5") + Svc.ExecuteSqlNonQuery(id, "DELETE FROM Parcels WHERE Area = 5"));
+        Assert.Equal(1, Svc.ExecuteSqlNonQuery(id, "UPDATE Parcels SET Area = :a", Params(new MgDoubleProperty("a", 5)), null));
+        Assert.Equal(1, Svc.ExecuteSqlNonQuery(id, "DELETE FROM Parcels WHERE Area = :a", Params(new MgDoubleProperty("a", 5)), null));
         Assert.Empty(Owners(id));
     }
 }
