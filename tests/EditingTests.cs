@@ -197,7 +197,8 @@ public class EditingTests
         var seen = new List<string>();
         FeatureDigitizedHandler done = (o, e) => seen.Add("Digitized " + e.GetResourceIdentifier());
         FeatureDigitizeCanceledHandler cancelled = (o, e) => seen.Add("Canceled " + e.GetResourceIdentifier());
-        BulkFeaturesToBeErasedHandler prevent = (o, e) => e.PreventEraseOfFeatures = true;
+        bool preventing = true;
+        BulkFeaturesToBeErasedHandler prevent = (o, e) => e.PreventEraseOfFeatures = preventing;
         Svc.FeatureDigitized += done;
         Svc.FeatureDigitizeCanceled += cancelled;
         Svc.BulkFeaturesToBeErased += prevent;
@@ -207,7 +208,18 @@ public class EditingTests
             Svc.FireDigitizeNotification(source, null, new MgPropertyCollection(), null, (int)Codes.eOk);
             Svc.FireDigitizeNotification(source, null, new MgPropertyCollection(), null, (int)Codes.eCancel);
             Assert.Equal(new[] { "Digitized Library://J47/Parcels.FeatureSource", "Canceled Library://J47/Parcels.FeatureSource" }, seen);
-            Assert.Equal(0, Act("EraseFeatures", IntPtr.Zero));
+
+            // Erasing a selection of stored features: a handler that prevents it keeps them.
+            AcMapLayer layer = NewLayer(out MgResourceIdentifier stored);
+            foreach (string name in new[] { "A", "B" }) Features.InsertFeatures(stored, "Land:Trees", Named(name));
+            AcMapMap map = Drawing(out _).CreateNewMap("J47 map");
+            map.GetLayers().Add(layer);
+            var selection = new AcMapSelection(map, "<Selection><Layer><Name>" + layer.GetName() + "</Name><ID>1</ID></Layer></Selection>");
+            Assert.Equal(0, Act("EraseFeatures", AcMapSelection.getCPtr(selection)));
+            Assert.Equal(2, Shown(layer).Count);
+            preventing = false;
+            Assert.Equal(1, Act("EraseFeatures", AcMapSelection.getCPtr(selection)));
+            Assert.Equal(new[] { "2 B " }, Shown(layer));
         }
         finally
         {

@@ -290,11 +290,11 @@ public class FeaturesTests
         File.SetAttributes(file, FileAttributes.ReadOnly);
         Assert.True(Svc.IsFileBasedConnectionReadOnly(resources, id.ToString()));
         File.SetAttributes(file, FileAttributes.Normal);
-        Assert.Equal(resources.GetName(id), Svc.GetConnectionName(resources, id));
 
         var db = new MgResourceIdentifier("Library://FeaturesTests/Server.FeatureSource");
         resources.SetResource(db, new MgByteReader("<FeatureSource><Provider>PostgreSQL</Provider><Parameter><Name>Service</Name>" +
             "<Value>db:5432</Value></Parameter></FeatureSource>", "text/xml"), null);
+        Assert.Equal("Server", Svc.GetConnectionName(resources, db));
         Assert.Equal("", Svc.GetFileName(resources, db.ToString()));
         Assert.False(Svc.IsFileBasedConnectionReadOnly(resources, db.ToString()));
     }
