@@ -174,13 +174,15 @@ public class FeaturesTests
         t.Commit();
         var r = (AcMapSqlDataReader)Svc.ExecuteSqlQuery(id, "SELECT * FROM Parcels");
         Assert.True(r.ReadNext());
-        Assert.Equal(new[] { "Owner", "Area", "Id" }, Enumerable.Range(0, r.GetPropertyCount()).Select(r.GetPropertyName));
-        Assert.Equal(1, r.GetPropertyIndex("Area"));
+        // Every property of the class, null where the row stored none.
+        Assert.Equal(new[] { "Id", "Owner", "Area", "Geom" }, Enumerable.Range(0, r.GetPropertyCount()).Select(r.GetPropertyName));
+        Assert.Equal(2, r.GetPropertyIndex("Area"));
         Assert.Equal(10259, r.GetPropertyType("Id"));
         Assert.Equal("Ann", r.GetString("Owner"));
-        Assert.Equal(10.0, r.GetDouble(1));
+        Assert.Equal(10.0, r.GetDouble(2));
         Assert.Equal(1, r.GetInt32("Id"));
         Assert.False(r.IsNull("Owner"));
+        Assert.True(r.IsNull("Geom"));
         Assert.Contains("<Name>Owner</Name><Value>Bob</Value>", r.ToXml().ToString());
         Assert.True(r.ReadNext());
         Assert.Equal(25.0, r.GetDouble("Area"));

@@ -764,12 +764,13 @@ static Obj* sqlQuery(Obj* res, const char16_t* sql, Obj* params, Obj* trans) {
   Obj* def = s ? needClass(*s, cls, &qn) : nullptr;
   if (!def || !txOk(*s, trans, res)) return nullptr;
   for (ustr& c : cols) if (!byName(def, c)) { fail(eArgument, "unknown property: " + N(c), "sqlStatement"); return nullptr; }
+  if (cols.empty()) for (Val& p : def->items) cols.push_back(gs(p.o, "Name"));
   auto v = trans ? view(*s, trans) : std::map<ustr, std::vector<Val>>();
   Conds cs;
   parseFilter(f, nullptr, cs);
   Obj* r = rowsReader("AcMapSqlDataReader", nullptr);
   for (Obj* row : pick(trans ? v[qn] : s->rows[qn], cs)) {
-    Obj* out = addOwned(r, cols.empty() ? deepCopy(row) : mk("MgPropertyCollection"));
+    Obj* out = addOwned(r, mk("MgPropertyCollection"));
     for (ustr& c : cols) {
       Obj* p = byName(row, c);
       addOwned(out, p ? deepCopy(p) : property(c, Val(), (int)gi(byName(def, c), "DataType")));
