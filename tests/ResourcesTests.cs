@@ -3,6 +3,7 @@ using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
 using OSGeo.MapGuide;
 using Xunit;
+using static MapApi.Tests.Make;
 
 namespace MapApi.Tests;
 
@@ -65,6 +66,33 @@ public class ResourcesTests
         svc.DeleteResource(Id("Library://J4/Moved/Streets.FeatureSource"));
         Assert.False(svc.ResourceExists(Id("Library://J4/Moved/Streets.FeatureSource")));
 
+        // A feature source's schemas and features go with it as for a delete and a create; a freed id starts empty.
+        var features = (AcMapFeatureService)AcMapServiceFactory.GetService(MgServiceType.FeatureService);
+        var parcels = Id("Library://J4/Parcels.FeatureSource");
+        features.CreateDataStoreAndApplySchema(TempFile("j4-", ".sdf"), parcels, "LOCAL_CS[\"Plane\"]", Schema("Land", "", Class("Parcels", Data("Owner", 2001))));
+        features.InsertFeatures(parcels, "Parcels", Props(new MgStringProperty("Owner", "Ann")));
+        var events = new List<string>();
+        FeatureSourceAddedHandler added = (s, e) => events.Add("added " + e.ResourceIdentifier);
+        FeatureSourceRemovedHandler removed = (s, e) => events.Add("removed " + e.ResourceIdentifier);
+        features.FeatureSourceAdded += added;
+        features.FeatureSourceRemoved += removed;
+        try
+        {
+            svc.CopyResource(parcels, Id("Library://J4/Lots.FeatureSource"), false);
+            svc.MoveResource(parcels, Id("Library://J4/Moved/Parcels.FeatureSource"), false);
+            svc.SetResource(parcels, svc.GetResourceContent(Id("Library://J4/Moved/Parcels.FeatureSource")), null);
+        }
+        finally { features.FeatureSourceAdded -= added; features.FeatureSourceRemoved -= removed; }
+        string Owner(string id)
+        {
+            MgFeatureReader r = features.SelectFeatures(Id(id), "Parcels", new MgFeatureQueryOptions());
+            return r.ReadNext() ? r.GetString("Owner") : null;
+        }
+        Assert.Equal(("Ann", "Ann"), (Owner("Library://J4/Lots.FeatureSource"), Owner("Library://J4/Moved/Parcels.FeatureSource")));
+        Assert.Equal(0, features.GetSchemas(parcels).GetCount());
+        Assert.Equal(new[] { "added Library://J4/Lots.FeatureSource", "added Library://J4/Moved/Parcels.FeatureSource",
+            "removed Library://J4/Parcels.FeatureSource", "added Library://J4/Parcels.FeatureSource" }, events);
+
         svc.ChangeResourceOwner(Id("Library://J4/"), "Ann", true);
         svc.InheritPermissionsFrom(Id("Library://J4/Roads.LayerDefinition"));
         var list = XDocument.Parse(svc.EnumerateResources(Id("Library://J4/"), 1, "LayerDefinition").ToString());
@@ -107,13 +135,13 @@ public class ResourcesTests
         var svc = Svc;
         var seen = new List<string>();
         ResourceToBeAddedHandler a1 = (s, e) => seen.Add("ToBeAdded " + e.ResourceIdentifier + " " + Exists(e));
-        ResourceAdditionCancelledHandler a2 = (s, e) => seen.Add("AdditionCancelled");
+        ResourceAdditionCancelledHandler a2 = (s, e) => seen.Add("AdditionCancelled " + e.ResourceIdentifier);
         ResourceAddedHandler a3 = (s, e) => seen.Add("Added " + e.ResourceIdentifier + " " + Exists(e));
         ResourceToBeModifiedHandler m1 = (s, e) => seen.Add("ToBeModified " + e.ResourceIdentifier);
-        ResourceModificationCancelledHandler m2 = (s, e) => seen.Add("ModificationCancelled");
+        ResourceModificationCancelledHandler m2 = (s, e) => seen.Add("ModificationCancelled " + e.ResourceIdentifier);
         ResourceModifiedHandler m3 = (s, e) => seen.Add("Modified " + e.ResourceIdentifier);
         ResourceToBeRemovedHandler r1 = (s, e) => seen.Add("ToBeRemoved " + e.ResourceIdentifier + " " + Exists(e));
-        ResourceRemovalCancelledHandler r2 = (s, e) => seen.Add("RemovalCancelled");
+        ResourceRemovalCancelledHandler r2 = (s, e) => seen.Add("RemovalCancelled " + e.ResourceIdentifier);
         ResourceRemovedHandler r3 = (s, e) => seen.Add("Removed " + e.ResourceIdentifier + " " + Exists(e));
         svc.ResourceToBeAdded += a1; svc.ResourceAdditionCancelled += a2; svc.ResourceAdded += a3;
         svc.ResourceToBeModified += m1; svc.ResourceModificationCancelled += m2; svc.ResourceModified += m3;
@@ -133,19 +161,29 @@ public class ResourcesTests
     public void J7_ResourceEvents()
     {
         var svc = Svc;
-        const string id = "Library://J7/Roads.FeatureSource";
+        const string id = "Library://J7/Roads.FeatureSource", other = "Library://J7/Other.FeatureSource", empty = "Library://J7/Empty.LayerDefinition";
+        Store(other, "<FeatureSource>o</FeatureSource>");
         var seen = Record(() =>
         {
             Store(id, "<FeatureSource>1</FeatureSource>");
             Store(id, "<FeatureSource>2</FeatureSource>");
             svc.SetResourceMetadata(Id(id), Xml("<Metadata/>"));
+            // Refused for what the repository holds: announced, then cancelled.
+            svc.CopyResource(Id(other), Id(id), false);
+            svc.MoveResource(Id(other), Id(id), false);
+            svc.ApplyResourcePackage(Xml("<ResourcePackage><Resource><ResourceId>" + empty + "</ResourceId></Resource></ResourcePackage>"));
             svc.DeleteResource(Id(id));
         });
         Assert.Equal(new[] {
             "ToBeAdded " + id + " gone", "Added " + id + " there",
             "ToBeModified " + id, "Modified " + id,
             "ToBeModified " + id, "Modified " + id,
+            "ToBeModified " + id, "ModificationCancelled " + id,
+            "ToBeRemoved " + other + " there", "ToBeModified " + id, "RemovalCancelled " + other, "ModificationCancelled " + id,
+            "ToBeAdded " + empty + " gone", "AdditionCancelled " + empty,
             "ToBeRemoved " + id + " there", "Removed " + id + " gone" }, seen);
+        Assert.IsType<ArgumentNullException>(Host.Pending());
+        Assert.Equal(("<FeatureSource>o</FeatureSource>", false), (Content(other), svc.ResourceExists(Id(empty))));
     }
 
     [Fact]

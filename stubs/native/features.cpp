@@ -1085,7 +1085,20 @@ static void raiseSource(const char* event, Obj* svc, const ustr& id) {
   release(a);
 }
 static bool isSource(const ustr& id) { ustr t = W(".FeatureSource"); return id.size() > t.size() && id.compare(id.size() - t.size(), t.size(), t) == 0; }
-void featureSourceAdded(const ustr& id) { if (isSource(id)) raiseSource("FeatureSourceAdded", service(1), id); }
+void featureSourceAdded(const ustr& id, const ustr& from) {
+  if (!isSource(id)) return;
+  auto it = sources().find(from);
+  if (it != sources().end()) {
+    Source& s = sources()[id] = Source();
+    auto copy = [](Val& to, Obj* o) { to = Val(deepCopy(o)); release(to.o); };
+    copy(s.schemas, it->second.schemas.o);
+    copy(s.contexts, it->second.contexts.o);
+    copy(s.lts, it->second.lts.o);
+    for (auto& kv : it->second.rows) for (Val& r : kv.second) copy(s.rows[kv.first].emplace_back(), r.o);
+    s.lastId = it->second.lastId;
+  }
+  raiseSource("FeatureSourceAdded", service(1), id);
+}
 void featureSourceRemoved(const ustr& id) {
   if (!isSource(id)) return;
   sources().erase(id);

@@ -173,8 +173,9 @@ void layerCacheLoading(Obj* layer);                 // LayerCacheLoadingStarted 
 // Features (features.cpp). The store functions above raise no feature events and report refusals through
 // fail(). The resource service tells the store of each resource it adds or removes; for a feature source
 // ("....FeatureSource") the feature service then raises FeatureSourceAdded / FeatureSourceRemoved, and a
-// removed source's schemas and rows are dropped.
-void featureSourceAdded(const ustr& id);
+// removed source's schemas and rows are dropped. A source added as a move or copy of the one at `from`
+// serves a copy of its schemas, rows, spatial contexts and long transactions.
+void featureSourceAdded(const ustr& id, const ustr& from = ustr());
 void featureSourceRemoved(const ustr& id);
 
 // ---- Layers, layer groups and selections (layers.cpp) ----

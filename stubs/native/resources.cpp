@@ -6,7 +6,8 @@
 // the folders above it as plain records. The repository roots always exist; UpdateRepository keeps
 // their content and header under the root id. Resource events name the resource changed and have
 // the service record as their source; their args carry no cancel flag, so a "ToBe" event announces
-// and never vetoes, and the "Cancelled" events are never raised here.
+// and never vetoes. A change refused for what the repository already holds (a new resource with no
+// content, an existing destination without overwrite) is announced, then raises its "Cancelled" event.
 #include "host.h"
 #include <charconv>
 #include <vector>
@@ -81,6 +82,7 @@ static ustr contentOf(Obj* byteReader) { return gs(byteReader, "Content"); }
 enum Kind { Add, Modify, Remove };
 static const char* toBe[] = {"ResourceToBeAdded", "ResourceToBeModified", "ResourceToBeRemoved"};
 static const char* done[] = {"ResourceAdded", "ResourceModified", "ResourceRemoved"};
+static const char* cancelled[] = {"ResourceAdditionCancelled", "ResourceModificationCancelled", "ResourceRemovalCancelled"};
 struct Change { Kind kind; ustr id; };
 
 static void raise(Obj* svc, const char* event, const ustr& id) {
@@ -91,32 +93,34 @@ static void raise(Obj* svc, const char* event, const ustr& id) {
   fire((std::string("AcMapResourceService_") + event).c_str(), svc, args);
   release(args);
 }
-// The "ToBe" events of the changes, the work, then their done events.
-template <class F> static void change(Obj* svc, const std::vector<Change>& cs, F work) {
+// The "ToBe" events of the changes, then the work and their done events, or, when refused, their
+// "Cancelled" events. Returns whether the work was done.
+template <class F> static bool change(Obj* svc, const std::vector<Change>& cs, F work, bool refused = false) {
   for (const Change& c : cs) raise(svc, toBe[c.kind], c.id);
-  work();
-  for (const Change& c : cs) raise(svc, done[c.kind], c.id);
+  if (!refused) work();
+  for (const Change& c : cs) raise(svc, (refused ? cancelled : done)[c.kind], c.id);
+  return !refused;
 }
 
 // ---- storing and reading ----
 
-static void setResource(Obj* svc, const ustr& id, Obj* content, Obj* header) {
+// False (and an error) when refused: a new resource, apart from a folder, needs content.
+static bool setResource(Obj* svc, const ustr& id, Obj* content, Obj* header) {
   Obj* old = resourceAt(id);
-  change(svc, {{old ? Modify : Add, id}}, [&] {
+  if (!change(svc, {{old ? Modify : Add, id}}, [&] {
     Obj* r = old ? ret(old) : mk("MgResource");
     if (content) set(r, "Content", contentOf(content));
     if (header) set(r, "Header", contentOf(header));
     store(id, r);
     release(r);
-  });
+  }, !content && !isFolder(id) && !old)) { fail(eArgumentNull, "a new resource needs content", "content"); return false; }
   if (!old) featureSourceAdded(id);
+  return true;
 }
 
 EXPORT void AcMapResourceService_SetResource(Obj* svc, Obj* resource, Obj* content, Obj* header) {
   ustr id;
-  if (!arg(resource, id, false)) return;
-  if (!content && !isFolder(id) && !resourceAt(id)) { fail(eArgumentNull, "a new resource needs content", "content"); return; }
-  setResource(svc, id, content, header);
+  if (arg(resource, id, false)) setResource(svc, id, content, header);
 }
 
 EXPORT BOOL AcMapResourceService_ResourceExists(Obj*, Obj* resource) {
@@ -165,7 +169,8 @@ EXPORT void AcMapResourceService_UpdateRepository(Obj*, Obj* resource, Obj* cont
 }
 
 // A package: <ResourcePackage> holding <Resource> entries, each a <ResourceId>, then its <Content> and
-// optionally its <Header>. Every entry is stored as SetResource would; a bad id stores none.
+// optionally its <Header>. Every entry is stored as SetResource would; a bad id stores none, and an
+// entry SetResource refuses ends the package there.
 EXPORT void AcMapResourceService_ApplyResourcePackage(Obj* svc, Obj* package) {
   if (!package) { fail(eArgumentNull, "resource package is null", "resourcePackage"); return; }
   ustr text = contentOf(package), open = u"<Resource>", close = u"</Resource>";
@@ -180,11 +185,12 @@ EXPORT void AcMapResourceService_ApplyResourcePackage(Obj* svc, Obj* package) {
   for (const ustr& e : entries)
     if (!validId(xmlValue(e, "ResourceId"))) { fail(eArgument, "invalid resource identifier in the package: " + N(xmlValue(e, "ResourceId")), "resourcePackage"); return; }
   for (const ustr& e : entries) {
-    Obj* content = reader(xmlValue(e, "Content"));
+    Obj* content = e.find(u"<Content") != ustr::npos ? reader(xmlValue(e, "Content")) : nullptr;
     Obj* header = e.find(u"<Header>") != ustr::npos ? reader(xmlValue(e, "Header")) : nullptr;
-    setResource(svc, xmlValue(e, "ResourceId"), content, header);
+    bool stored = setResource(svc, xmlValue(e, "ResourceId"), content, header);
     release(content);
     release(header);
+    if (!stored) return;
   }
 }
 
@@ -207,21 +213,25 @@ static void relocate(Obj* svc, Obj* source, Obj* dest, bool overwrite, bool move
     return;
   }
   bool existed = resourceAt(to) != nullptr;
-  if (existed && !overwrite) { fail(eInvalidOperation, "resource already exists: " + N(to), "destResource"); return; }
   std::vector<Change> cs;
   if (move) cs.push_back({Remove, from});
   cs.push_back({existed ? Modify : Add, to});
-  change(svc, cs, [&] {
+  std::vector<ustr> froms = subtree(from), replaced = subtree(to);
+  if (!change(svc, cs, [&] {
     std::vector<std::pair<ustr, Val>> moved;
-    for (const ustr& k : subtree(from)) {
+    for (const ustr& k : froms) {
       Obj* r = move ? ret(resourceAt(k)) : copyRecord(resourceAt(k));
       moved.push_back({to + k.substr(from.size()), r});
       release(r);
       if (move) repository().erase(k);
     }
-    for (const ustr& k : subtree(to)) repository().erase(k);
+    for (const ustr& k : replaced) repository().erase(k);
     for (auto& m : moved) store(m.first, m.second.o);
-  });
+  }, existed && !overwrite)) { fail(eInvalidOperation, "resource already exists: " + N(to), "destResource"); return; }
+  // The feature store follows as for a delete of what was replaced and moved and a create of the new ids.
+  for (const ustr& k : replaced) featureSourceRemoved(k);
+  for (const ustr& k : froms) featureSourceAdded(to + k.substr(from.size()), k);
+  if (move) for (const ustr& k : froms) featureSourceRemoved(k);
 }
 EXPORT void AcMapResourceService_MoveResource(Obj* svc, Obj* source, Obj* dest, BOOL overwrite) { relocate(svc, source, dest, overwrite, true); }
 EXPORT void AcMapResourceService_CopyResource(Obj* svc, Obj* source, Obj* dest, BOOL overwrite) { relocate(svc, source, dest, overwrite, false); }
