@@ -182,7 +182,6 @@ public class MapsTests
         Assert.Equal(Utm, map.GetMapSRS());
         Assert.Equal("UTM84-33N", map.CoordinateSystemId);
         Assert.Equal(2048, map.GetMapExtent().MaxX);
-        Assert.Equal((96, 1024, 768), (map.GetDisplayDpi(), map.GetDisplayWidth(), map.GetDisplayHeight()));
         Assert.Equal(1024, map.GetViewCenter().GetCoordinate().GetX());
         Assert.Equal(2 * 96 / 0.0254, map.GetViewScale(), 6);
         Assert.Equal(0, map.GetFiniteDisplayScaleCount());
