@@ -1,6 +1,7 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
+using Autodesk.Gis.Map.Platform.Interop;
 using OSGeo.MapGuide;
 using Xunit;
 using static MapApi.Tests.Make;
@@ -469,6 +470,7 @@ public class MapsTests
         Assert.Same(db, textLayer.Database);
         Assert.Equal(new[] { "Wells Text", "Wells" }, Names(map.GetLayers()));
         AcMapLabelInfo label = Assert.Single(labels);
+        Assert.Equal(label.ElementId, AcMapDisplayManagementService.GetDMElementFromLayer(map, "Wells").OldIdPtr.ToInt64());
         Assert.Equal(("Well A", "Name", 100.0, 100.0, 10.0), (label.Text, label.Expr, label.X, label.Y, label.TextHeight));
         Assert.Equal((AcMapLabelHorizontal.kLeft, AcMapLabelVertical.kBase, AcMapLabelType.kLabel), (label.HAlign, label.VAlign, label.TextType));
         Assert.Equal(1.0, db.GetMetersPerWorldUnit());

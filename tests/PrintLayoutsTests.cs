@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
+using Autodesk.Gis.Map.Platform.Interop;
 using OSGeo.MapGuide;
 using Xunit;
 using static MapApi.Tests.Make;
@@ -150,7 +151,8 @@ public class PrintLayoutsTests
     {
         var s = new Sheet();
         ObjectId style = s.Db.Add(new DBObject());
-        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, MapWithLayers(s, "PrintJ50"));
+        AcMapMap map = MapWithLayers(s, "PrintJ50");
+        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, map);
         ObjectId id = AcMapLegend.CreateEntity(s.Vp, style);
         Assert.True(AcMapLegend.IsLegend(id));
         Assert.False(AcMapLegend.IsLegend(s.Block1));
@@ -167,6 +169,7 @@ public class PrintLayoutsTests
         // Made from the viewport's map: one row per layer, visible as the layer is.
         MgLegendItemCollection items = legend.LegendItems;
         Assert.Equal(new[] { "Roads True 0", "Rivers False 1" }, items.Select(i => Row((AcMapLegendItem)i)));
+        Assert.Equal(new[] { "Roads", "Rivers" }.Select(n => AcMapDisplayManagementService.GetDMElementFromLayer(map, n)), items.Select(i => ((AcMapLegendItem)i).ElementId));
         ObjectId lakesLayer = s.Db.Add(new LayerTableRecord { Name = "Lakes" });
         AcMapLegendItem lakes = legend.CreateLegendItem(lakesLayer, "Lakes", true, 2);
         Assert.Equal(2, legend.LegendItems.Count);

@@ -198,3 +198,7 @@ EXPORT Obj* AcMapFeatureService_GetSpatialContexts(Obj* svc, Obj* res, BOOL acti
 EXPORT Obj* AcMapFeatureService_SelectAggregate(Obj* svc, Obj* res, const char16_t* cls, Obj* options);
 EXPORT void AcMapMap_ZoomToExtent(Obj* map, Obj* env);
 Obj* service(int type);                             // core.cpp: the service records the factory hands out
+
+// ---- Display-manager ids (interop.cpp) ----
+// A layer's display-manager element id ("DMElementId"), made on first use; 0 when the layer is in no map.
+EXPORT int64_t AcMapDisplayManagementService_GetDMElementFromLayerInternal__SWIG_0(Obj* layer);

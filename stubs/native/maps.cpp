@@ -736,7 +736,7 @@ EXPORT Obj* AcMapMap_GetFeatureLabelFromPointInternal(int sx, int sy) {
       set(info, "X", x); set(info, "Y", y); set(info, "Rotation", 0.0); set(info, "TextHeight", h);
       set(info, "Text", text);
       set(info, "Expr", expr);
-      set(info, "ElementId", gi(l.o, "DMElementId"));
+      set(info, "ElementId", AcMapDisplayManagementService_GetDMElementFromLayerInternal__SWIG_0(l.o));
       set(info, "HAlign", 0); set(info, "VAlign", 1); set(info, "Justify", 0); set(info, "TextType", 0);
       add(labels, info);
       release(info);

@@ -241,8 +241,8 @@ EXPORT Obj* AcMapLegend_CreateLegendItemInternal(Obj*, int64_t element, const ch
   return legendItem(element, S(name), visible, row);
 }
 // Rebuilds the items from the layers of the map associated with the linked viewport: one row per
-// layer, visible unless the layer is off or hidden in the viewport. Without keepTableStyle the
-// legend takes the drawing's default table style again (a null id).
+// layer, with its display-manager id, visible unless the layer is off or hidden in the viewport.
+// Without keepTableStyle the legend takes the drawing's default table style again (a null id).
 EXPORT void AcMapLegend_UpdateTableContents(Obj* o, BOOL keepTableStyle) {
   if (!keepTableStyle) set(o, "TableStyle", (int64_t)0);
   Obj* v = mapViewportOf(gi(o, "LinkedViewport"));
@@ -254,7 +254,8 @@ EXPORT void AcMapLegend_UpdateTableContents(Obj* o, BOOL keepTableStyle) {
     ustr name = gs(layer.o, "Name");
     bool hidden = false;
     if (Obj* h = go(v, "HiddenLayers")) for (Val& s : h->items) hidden |= s.s == name;
-    Obj* i = legendItem(0, name, gi(layer.o, "Visible") && !hidden, (int)items->items.size());
+    Obj* i = legendItem(AcMapDisplayManagementService_GetDMElementFromLayerInternal__SWIG_0(layer.o), name, gi(layer.o, "Visible") && !hidden,
+                        (int)items->items.size());
     add(items, i);
     release(i);
   }
