@@ -339,6 +339,12 @@ public class PrintLayoutsTests
         Assert.False(vp.IsAssociated);
         Assert.Null(vp.AssociatedMap);
         Assert.True(AcMapMapViewport.InstanceExists(s.Vp));
+
+        // Removing the map from the drawing takes it from the viewports that show it.
+        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, map);
+        AcMapMapManagementService.GetInstance(s.Db).Maps.Remove(map);
+        Assert.False(s.Vp.IsAssociatedWithAMap());
+        Assert.Null(vp.AssociatedMap);
     }
 
     [Fact]
@@ -357,6 +363,7 @@ public class PrintLayoutsTests
         AcMapMapViewport vp = AcMapMapViewport.GetInstance(s.Vp);
         vp.Scale = 2000;
         vp.HiddenLayers = new List<string> { "Roads" };
+        AcMapMapManagementService.GetInstance(s.Db).Maps.Remove(vp.AssociatedMap);
         vp.AssociatedMap = null;
         bar.LinkedViewport = s.Vp;
         Erase(s.Block1);
@@ -367,6 +374,7 @@ public class PrintLayoutsTests
             "modified AcMapMapViewport " + AcMapPrintLayoutElementModifiedEventInfo.MapViewport_MapAssociationChanged,
             "modified AcMapMapViewport " + AcMapPrintLayoutElementModifiedEventInfo.MapViewport_ViewportScaleModified,
             "modified AcMapMapViewport " + AcMapPrintLayoutElementModifiedEventInfo.MapViewport_HiddenLayersChanged,
+            "modified AcMapMapViewport " + AcMapPrintLayoutElementModifiedEventInfo.MapViewport_AssociatedMapErased,
             "modified AcMapMapViewport " + AcMapPrintLayoutElementModifiedEventInfo.MapViewport_MapAssociationChanged,
             "removed AcMapScaleBar True" }, seen);
         Assert.False(AcMapScaleBar.IsScaleBar(s.Block1));

@@ -202,3 +202,8 @@ Obj* service(int type);                             // core.cpp: the service rec
 // ---- Display-manager ids (interop.cpp) ----
 // A layer's display-manager element id ("DMElementId"), made on first use; 0 when the layer is in no map.
 EXPORT int64_t AcMapDisplayManagementService_GetDMElementFromLayerInternal__SWIG_0(Obj* layer);
+
+// ---- Print layouts (printlayouts.cpp) ----
+// The map management service tells the print layouts of each map it takes out of a drawing: the map
+// viewports that show it lose it, each raising PrintLayoutElementModified (MapViewport_AssociatedMapErased).
+void mapRemoved(Obj* map);

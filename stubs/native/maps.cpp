@@ -256,6 +256,7 @@ static void removeMap(Obj* service, int index) {
   Val map = maps->items[index];
   maps->items.erase(maps->items.begin() + index);
   if (go(service, "CurrentMap") == map.o) set(service, "CurrentMap", Val());
+  mapRemoved(map.o);
   mappingEvent("AcMapMapManagementService_MapRemoved", service, gs(map.o, "Name"), map.o);
 }
 static bool rename(Obj* map, const ustr& name) {

@@ -10,7 +10,8 @@
 // Legends: "Title", "TableStyle", "LegendItems" (MgLegendItemCollection of AcMapLegendItem:
 // "ElementId", "DisplayName", "IsVisible", "RowIndex"). Scale bars: "Scale", "Precision",
 // "DisplayUnits", "DisplayUnitsLabel", "DivisionValue", "InteractiveMode". North arrows: "Angle".
-// Map viewports: "Map" (the associated map record), "Scale", "HiddenLayers" (string items).
+// Map viewports: "Map" (the associated map record, dropped when the map leaves its drawing), "Scale",
+// "HiddenLayers" (string items).
 // Elements come to exist through CreateInstance (a block reference of a layout), a legend's
 // CreateEntity (a new block reference beside a viewport) and AssociateViewportWithMap (a viewport of
 // a layout); they go when a person erases their entity. Ids are compared by {drawing, serial}.
@@ -166,6 +167,12 @@ static void associate(Obj* v, Obj* map) {
   set(v, "Map", map);
   if (map && !has(v, "Scale")) set(v, "Scale", gn(map, "ViewScale"));
   modified(v, 1);  // MapViewport_MapAssociationChanged
+}
+// A map left its drawing: the map viewports of the drawing's layouts that show it lose it.
+void mapRemoved(Obj* map) {
+  for (Val& l : service(gi(map, "Drawing"))->items)
+    for (Val e : std::vector<Val>(l.o->items))
+      if (go(e.o, "Map") == map) { set(e.o, "Map", Val()); modified(e.o, 2); }  // MapViewport_AssociatedMapErased
 }
 // Makes the viewport a map viewport of its layout on its first association with a map.
 EXPORT void AcMapPrintLayout_AssociateViewportWithMapInternal(int64_t viewport, Obj* map) {
