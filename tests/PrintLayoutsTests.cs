@@ -157,6 +157,8 @@ public class PrintLayoutsTests
         Assert.True(AcMapLegend.IsLegend(id));
         Assert.False(AcMapLegend.IsLegend(s.Block1));
         Assert.Same(s.Db, id.Database);
+        using (Transaction tr = s.Db.TransactionManager.StartTransaction())
+            Assert.True(Same(s.Layout, Assert.IsType<BlockReference>(tr.GetObject(id, OpenMode.ForRead)).OwnerId));
 
         AcMapLegend legend = AcMapLegend.GetInstance(id);
         Assert.True(legend.IsLinkedWithViewport);

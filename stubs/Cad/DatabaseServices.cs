@@ -58,8 +58,9 @@ public class Database : RXObject, IDisposable {
     }
   }
 
-  // The map library draws text on a layer of a drawing through this door: it gets the new MText's id,
-  // or 0 if the id names no layer of a known drawing.
+  // The map library draws text on a layer of a drawing through this door, or a block reference named by
+  // the text on a layout: it gets the new object's id, or 0 if the id names no layer or layout of a
+  // known drawing.
   delegate long TextWriter(long layerId, [MarshalAs(UnmanagedType.LPWStr)] string text, double x, double y, double height);
   [DllImport("MapApi")] static extern void Host_SetTextWriter(TextWriter writer);
   static readonly TextWriter textWriter = WriteText;
@@ -68,6 +69,7 @@ public class Database : RXObject, IDisposable {
   static long WriteText(long layerId, string text, double x, double y, double height) {
     try {
       ObjectId layer = new ObjectId(new IntPtr(layerId));
+      if (layer.GetStored() is Layout) return layer.Database.Add(new BlockReference { Name = text }, layer).OldIdPtr.ToInt64();
       if (layerId == 0 || !(layer.GetStored() is LayerTableRecord)) return 0;
       var mtext = new MText { Contents = text, Location = new Point3d(x, y, 0), TextHeight = height, LayerId = layer };
       return layer.Database.Add(mtext).OldIdPtr.ToInt64();

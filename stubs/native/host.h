@@ -138,6 +138,11 @@ int64_t newObjectId(int64_t drawingHandle);         // serials from 2^32 up, apa
 int64_t drawingOfId(int64_t id);                    // 0 for a null id
 int64_t serialOfId(int64_t id);                     // 0 for a null id
 bool sameObjectId(int64_t a, int64_t b);            // the same {drawing, serial}
+// The drawing stand-in draws text on a drawing layer through this door (Host_SetTextWriter, layers.cpp), or
+// a block reference named by the text on a layout; it returns the new MText's or block reference's id, or 0
+// if the id names no layer or layout of a drawing. Null until the drawing stand-in registers it.
+typedef int64_t (*TextWriter)(int64_t ownerId, const char16_t* text, double x, double y, double height);
+extern TextWriter textWriter;
 
 // Feature store (features.cpp): per feature source id, its schemas and the rows of each class.
 // Rows are MgPropertyCollection records; class names are "Schema:Class" or "Class".

@@ -535,10 +535,8 @@ EXPORT void AcMapLayer_CreateAnnotativeTextForLabels(Obj* layer, const char16_t*
   }
 }
 
-// The drawing stand-in draws text on a drawing layer through this door; it returns the new MText's id,
-// or 0 if the id names no layer of a drawing.
-typedef int64_t (*TextWriter)(int64_t layerId, const char16_t* text, double x, double y, double height);
-static TextWriter textWriter;
+// The door the drawing stand-in registers (host.h).
+TextWriter textWriter;
 EXPORT void Host_SetTextWriter(TextWriter w) { textWriter = w; }
 
 EXPORT void AcMapLayer_CreateMTextForLabelsInternal(Obj* layer, int64_t drawingLayer, BOOL withinView) {

@@ -13,8 +13,9 @@
 // Map viewports: "Map" (the associated map record, dropped when the map leaves its drawing), "Scale",
 // "HiddenLayers" (string items).
 // Elements come to exist through CreateInstance (a block reference of a layout), a legend's
-// CreateEntity (a new block reference beside a viewport) and AssociateViewportWithMap (a viewport of
-// a layout); they go when a person erases their entity. Ids are compared by {drawing, serial}.
+// CreateEntity (a new block reference the drawing adds on a viewport's layout when asked through its
+// door, textWriter) and AssociateViewportWithMap (a viewport of a layout); they go when a person erases
+// their entity. Ids are compared by {drawing, serial}.
 #include "host.h"
 #include <cstring>
 
@@ -267,11 +268,11 @@ EXPORT void AcMapLegend_UpdateTableContents(Obj* o, BOOL keepTableStyle) {
     release(i);
   }
 }
-// A new legend block reference beside a viewport of a layout, linked with it and filled from its map.
+// A new legend block reference, which the drawing adds on the layout of a viewport, linked with the
+// viewport and filled from its map.
 EXPORT int64_t AcMapLegend_CreateEntityInternal(int64_t viewport, int64_t tableStyle) {
-  if (!isOnLayout(viewport, "Viewport")) { fail(eArgument, "not a viewport of a layout", "viewportId"); return 0; }
-  int64_t block = newObjectId(drawingOfId(viewport));
-  placed()[key(block)] = Placed{"BlockReference", gi(layoutOf(viewport), "LayoutId"), ustr()};
+  int64_t block = isOnLayout(viewport, "Viewport") && textWriter ? textWriter(gi(layoutOf(viewport), "LayoutId"), u"", 0, 0, 0) : 0;
+  if (!block) { fail(eArgument, "not a viewport of a layout", "viewportId"); return 0; }
   Obj* e = newElement("AcMapLegend", block);
   set(e, "LinkedViewport", viewport);
   set(e, "TableStyle", tableStyle);
