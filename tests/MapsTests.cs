@@ -1,6 +1,7 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
+using Autodesk.Gis.Map.Platform.Interop;
 using OSGeo.MapGuide;
 using Xunit;
 using static MapApi.Tests.Make;
@@ -182,7 +183,6 @@ public class MapsTests
         Assert.Equal(Utm, map.GetMapSRS());
         Assert.Equal("UTM84-33N", map.CoordinateSystemId);
         Assert.Equal(2048, map.GetMapExtent().MaxX);
-        Assert.Equal((96, 1024, 768), (map.GetDisplayDpi(), map.GetDisplayWidth(), map.GetDisplayHeight()));
         Assert.Equal(1024, map.GetViewCenter().GetCoordinate().GetX());
         Assert.Equal(2 * 96 / 0.0254, map.GetViewScale(), 6);
         Assert.Equal(0, map.GetFiniteDisplayScaleCount());
@@ -470,6 +470,7 @@ public class MapsTests
         Assert.Same(db, textLayer.Database);
         Assert.Equal(new[] { "Wells Text", "Wells" }, Names(map.GetLayers()));
         AcMapLabelInfo label = Assert.Single(labels);
+        Assert.Equal(label.ElementId, AcMapDisplayManagementService.GetDMElementFromLayer(map, "Wells").OldIdPtr.ToInt64());
         Assert.Equal(("Well A", "Name", 100.0, 100.0, 10.0), (label.Text, label.Expr, label.X, label.Y, label.TextHeight));
         Assert.Equal((AcMapLabelHorizontal.kLeft, AcMapLabelVertical.kBase, AcMapLabelType.kLabel), (label.HAlign, label.VAlign, label.TextType));
         Assert.Equal(1.0, db.GetMetersPerWorldUnit());

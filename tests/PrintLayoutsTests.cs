@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.Gis.Map.Platform;
 using Autodesk.Gis.Map.Platform.Internal;
+using Autodesk.Gis.Map.Platform.Interop;
 using OSGeo.MapGuide;
 using Xunit;
 using static MapApi.Tests.Make;
@@ -150,11 +151,14 @@ public class PrintLayoutsTests
     {
         var s = new Sheet();
         ObjectId style = s.Db.Add(new DBObject());
-        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, MapWithLayers(s, "PrintJ50"));
+        AcMapMap map = MapWithLayers(s, "PrintJ50");
+        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, map);
         ObjectId id = AcMapLegend.CreateEntity(s.Vp, style);
         Assert.True(AcMapLegend.IsLegend(id));
         Assert.False(AcMapLegend.IsLegend(s.Block1));
         Assert.Same(s.Db, id.Database);
+        using (Transaction tr = s.Db.TransactionManager.StartTransaction())
+            Assert.True(Same(s.Layout, Assert.IsType<BlockReference>(tr.GetObject(id, OpenMode.ForRead)).OwnerId));
 
         AcMapLegend legend = AcMapLegend.GetInstance(id);
         Assert.True(legend.IsLinkedWithViewport);
@@ -167,6 +171,7 @@ public class PrintLayoutsTests
         // Made from the viewport's map: one row per layer, visible as the layer is.
         MgLegendItemCollection items = legend.LegendItems;
         Assert.Equal(new[] { "Roads True 0", "Rivers False 1" }, items.Select(i => Row((AcMapLegendItem)i)));
+        Assert.Equal(new[] { "Roads", "Rivers" }.Select(n => AcMapDisplayManagementService.GetDMElementFromLayer(map, n)), items.Select(i => ((AcMapLegendItem)i).ElementId));
         ObjectId lakesLayer = s.Db.Add(new LayerTableRecord { Name = "Lakes" });
         AcMapLegendItem lakes = legend.CreateLegendItem(lakesLayer, "Lakes", true, 2);
         Assert.Equal(2, legend.LegendItems.Count);
@@ -336,6 +341,12 @@ public class PrintLayoutsTests
         Assert.False(vp.IsAssociated);
         Assert.Null(vp.AssociatedMap);
         Assert.True(AcMapMapViewport.InstanceExists(s.Vp));
+
+        // Removing the map from the drawing takes it from the viewports that show it.
+        AcMapPrintLayout.AssociateViewportWithMap(s.Vp, map);
+        AcMapMapManagementService.GetInstance(s.Db).Maps.Remove(map);
+        Assert.False(s.Vp.IsAssociatedWithAMap());
+        Assert.Null(vp.AssociatedMap);
     }
 
     [Fact]
@@ -354,6 +365,7 @@ public class PrintLayoutsTests
         AcMapMapViewport vp = AcMapMapViewport.GetInstance(s.Vp);
         vp.Scale = 2000;
         vp.HiddenLayers = new List<string> { "Roads" };
+        AcMapMapManagementService.GetInstance(s.Db).Maps.Remove(vp.AssociatedMap);
         vp.AssociatedMap = null;
         bar.LinkedViewport = s.Vp;
         Erase(s.Block1);
@@ -364,6 +376,7 @@ public class PrintLayoutsTests
             "modified AcMapMapViewport " + AcMapPrintLayoutElementModifiedEventInfo.MapViewport_MapAssociationChanged,
             "modified AcMapMapViewport " + AcMapPrintLayoutElementModifiedEventInfo.MapViewport_ViewportScaleModified,
             "modified AcMapMapViewport " + AcMapPrintLayoutElementModifiedEventInfo.MapViewport_HiddenLayersChanged,
+            "modified AcMapMapViewport " + AcMapPrintLayoutElementModifiedEventInfo.MapViewport_AssociatedMapErased,
             "modified AcMapMapViewport " + AcMapPrintLayoutElementModifiedEventInfo.MapViewport_MapAssociationChanged,
             "removed AcMapScaleBar True" }, seen);
         Assert.False(AcMapScaleBar.IsScaleBar(s.Block1));

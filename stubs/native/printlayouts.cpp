@@ -10,10 +10,12 @@
 // Legends: "Title", "TableStyle", "LegendItems" (MgLegendItemCollection of AcMapLegendItem:
 // "ElementId", "DisplayName", "IsVisible", "RowIndex"). Scale bars: "Scale", "Precision",
 // "DisplayUnits", "DisplayUnitsLabel", "DivisionValue", "InteractiveMode". North arrows: "Angle".
-// Map viewports: "Map" (the associated map record), "Scale", "HiddenLayers" (string items).
+// Map viewports: "Map" (the associated map record, dropped when the map leaves its drawing), "Scale",
+// "HiddenLayers" (string items).
 // Elements come to exist through CreateInstance (a block reference of a layout), a legend's
-// CreateEntity (a new block reference beside a viewport) and AssociateViewportWithMap (a viewport of
-// a layout); they go when a person erases their entity. Ids are compared by {drawing, serial}.
+// CreateEntity (a new block reference the drawing adds on a viewport's layout when asked through its
+// door, textWriter) and AssociateViewportWithMap (a viewport of a layout); they go when a person erases
+// their entity. Ids are compared by {drawing, serial}.
 #include "host.h"
 #include <cstring>
 
@@ -167,6 +169,12 @@ static void associate(Obj* v, Obj* map) {
   if (map && !has(v, "Scale")) set(v, "Scale", gn(map, "ViewScale"));
   modified(v, 1);  // MapViewport_MapAssociationChanged
 }
+// A map left its drawing: the map viewports of the drawing's layouts that show it lose it.
+void mapRemoved(Obj* map) {
+  for (Val& l : service(gi(map, "Drawing"))->items)
+    for (Val e : std::vector<Val>(l.o->items))
+      if (go(e.o, "Map") == map) { set(e.o, "Map", Val()); modified(e.o, 2); }  // MapViewport_AssociatedMapErased
+}
 // Makes the viewport a map viewport of its layout on its first association with a map.
 EXPORT void AcMapPrintLayout_AssociateViewportWithMapInternal(int64_t viewport, Obj* map) {
   if (!isOnLayout(viewport, "Viewport")) { fail(eArgument, "not a viewport of a layout", "viewportEntityId"); return; }
@@ -241,8 +249,8 @@ EXPORT Obj* AcMapLegend_CreateLegendItemInternal(Obj*, int64_t element, const ch
   return legendItem(element, S(name), visible, row);
 }
 // Rebuilds the items from the layers of the map associated with the linked viewport: one row per
-// layer, visible unless the layer is off or hidden in the viewport. Without keepTableStyle the
-// legend takes the drawing's default table style again (a null id).
+// layer, with its display-manager id, visible unless the layer is off or hidden in the viewport.
+// Without keepTableStyle the legend takes the drawing's default table style again (a null id).
 EXPORT void AcMapLegend_UpdateTableContents(Obj* o, BOOL keepTableStyle) {
   if (!keepTableStyle) set(o, "TableStyle", (int64_t)0);
   Obj* v = mapViewportOf(gi(o, "LinkedViewport"));
@@ -254,16 +262,17 @@ EXPORT void AcMapLegend_UpdateTableContents(Obj* o, BOOL keepTableStyle) {
     ustr name = gs(layer.o, "Name");
     bool hidden = false;
     if (Obj* h = go(v, "HiddenLayers")) for (Val& s : h->items) hidden |= s.s == name;
-    Obj* i = legendItem(0, name, gi(layer.o, "Visible") && !hidden, (int)items->items.size());
+    Obj* i = legendItem(AcMapDisplayManagementService_GetDMElementFromLayerInternal__SWIG_0(layer.o), name, gi(layer.o, "Visible") && !hidden,
+                        (int)items->items.size());
     add(items, i);
     release(i);
   }
 }
-// A new legend block reference beside a viewport of a layout, linked with it and filled from its map.
+// A new legend block reference, which the drawing adds on the layout of a viewport, linked with the
+// viewport and filled from its map.
 EXPORT int64_t AcMapLegend_CreateEntityInternal(int64_t viewport, int64_t tableStyle) {
-  if (!isOnLayout(viewport, "Viewport")) { fail(eArgument, "not a viewport of a layout", "viewportId"); return 0; }
-  int64_t block = newObjectId(drawingOfId(viewport));
-  placed()[key(block)] = Placed{"BlockReference", gi(layoutOf(viewport), "LayoutId"), ustr()};
+  int64_t block = isOnLayout(viewport, "Viewport") && textWriter ? textWriter(gi(layoutOf(viewport), "LayoutId"), u"", 0, 0, 0) : 0;
+  if (!block) { fail(eArgument, "not a viewport of a layout", "viewportId"); return 0; }
   Obj* e = newElement("AcMapLegend", block);
   set(e, "LinkedViewport", viewport);
   set(e, "TableStyle", tableStyle);
