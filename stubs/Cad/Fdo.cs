@@ -7,7 +7,7 @@ public interface IConnection {
 }
 
 public class IConnectionImp : IConnection {
-  public IConnectionImp(IntPtr cPtr, bool autoDelete) {
+  internal IConnectionImp(IntPtr cPtr, bool autoDelete) {
     UnmanagedObject = cPtr;
   }
 

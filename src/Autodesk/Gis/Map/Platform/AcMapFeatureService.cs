@@ -582,11 +582,11 @@ namespace Autodesk.Gis.Map.Platform
 		public virtual IConnection GetFdoConnection(MgResourceIdentifier resource) {
 			long p = GetFdoConnectionInternal(resource);
 			Type t = typeof(IConnectionImp);
-			// Only public instance constructors are considered. The code relies on the first one
-			// accepting an IntPtr followed by a bool, because the argument array is built in that
-			// shape.
-			ConstructorInfo[] ct = t.GetConstructors(BindingFlags.Public | BindingFlags.Instance);
-			// If the type exposes no public constructor, null is returned instead of throwing.
+			// The wrapper's constructors are not public, so non-public instance constructors are
+			// considered too. The code relies on the first one accepting an IntPtr followed by a
+			// bool, because the argument array is built in that shape.
+			ConstructorInfo[] ct = t.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+			// If the type exposes no instance constructor, null is returned instead of throwing.
 			// Callers of GetFdoConnection must handle null.
 			if (ct.Length == 0)
 			{
