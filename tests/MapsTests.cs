@@ -59,6 +59,15 @@ public class MapsTests
         Assert.Equal(IntPtr.Zero, AcMapMapManagementService.getCPtr(svc));
         Assert.Equal("J22 other map", otherMap.GetName());
         Assert.NotEqual(IntPtr.Zero, AcMapMapManagementService.getCPtr(other));
+
+        Assert.Null(AcMapMapManagementService.GetInstance(new NoDrawing()));
+        Assert.IsType<ArgumentNullException>(Host.Pending());
+    }
+
+    // A drawing that has no native drawing behind it.
+    class NoDrawing : Database
+    {
+        public NoDrawing() { UnmanagedObject = IntPtr.Zero; }
     }
 
     [Fact]

@@ -178,7 +178,7 @@ public class AcMapMapManagementService : MgService {
 			 MapApiPINVOKE.delete_AcMapMapManagementService(w_mmsPtr);
 			 w_mms = (AcMapMapManagementService) g_htService[w_mmsPtr];
 		}
-		else
+		else if (w_mmsPtr != IntPtr.Zero)
 		{
 			w_mms = (w_mmsPtr == IntPtr.Zero) ? null : (AcMapMapManagementService)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(w_mmsPtr), 
 				MapApiPINVOKE.getNameSpace(w_mmsPtr), MapApiPINVOKE.getClassName(w_mmsPtr), w_mmsPtr, true);
