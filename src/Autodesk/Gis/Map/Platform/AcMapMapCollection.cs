@@ -160,12 +160,12 @@ public class AcMapMapCollection : MgGuardDisposable
 
 		     w_mapbase = (MgMapBase)map[clPtr];
 			//  Clean memory here coz we are not using Cptr, it was used to find the values at key
-			 MapApiPINVOKE.delete_AcMapMapCollection(clPtr);
+			 MapApiPINVOKE.delete_AcMapMap(clPtr);
 			return w_mapbase;
 		}
 		 // On a miss the probe pointer is released too, and GetItemInternal then fetches a new
 		 // pointer that the new wrapper owns.
-		 MapApiPINVOKE.delete_AcMapMapCollection(clPtr);
+		 MapApiPINVOKE.delete_AcMapMap(clPtr);
 	}
 	
     w_mapbase = GetItemInternal(index);
@@ -191,10 +191,10 @@ public class AcMapMapCollection : MgGuardDisposable
 		{
 		   w_mapbase = (MgMapBase)map[clPtr];
 		   //  Clean memory here coz we are not using Cptr, it was used to find the values at key
-			   MapApiPINVOKE.delete_AcMapMapCollection(clPtr);
+			   MapApiPINVOKE.delete_AcMapMap(clPtr);
 			 return w_mapbase;
 		}
-		 MapApiPINVOKE.delete_AcMapMapCollection(clPtr);
+		 MapApiPINVOKE.delete_AcMapMap(clPtr);
 	}
 	 
 	w_mapbase = GetItemInternal(name);

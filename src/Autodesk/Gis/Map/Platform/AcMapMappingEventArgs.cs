@@ -73,7 +73,7 @@ public class AcMapMappingEventArgs : AcMapEventArgs {
        w_map = (AcMapMap)map[clPtr];
 
       //  Clean memory here coz we are not  using Cptr, it was used to find the values at key
-	   MapApiPINVOKE.delete_AcMapMappingEventArgs(clPtr);
+	   MapApiPINVOKE.delete_AcMapMap(clPtr);
 	   return w_map;
 	}
 	
