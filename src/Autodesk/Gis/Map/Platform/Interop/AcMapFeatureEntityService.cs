@@ -129,10 +129,16 @@ namespace Autodesk.Gis.Map.Platform.Interop
             // Converts the managed selection set into the two-pointer ads name that the native
             // layer reads.
             AutoCAD.ApplicationServices.Marshaler.SelectionSetToAdsName(acadSel, ptr);
-            GetSelectionInternal(selectionBase, ptr.ToInt64());
-            // The ads name is released only after native code has finished reading it; if the
-            // native call throws, this release is skipped.
-            FreeAdsNameInternal(ptr.ToInt64());
+            try
+            {
+                GetSelectionInternal(selectionBase, ptr.ToInt64());
+            }
+            finally
+            {
+                // The ads name is released only after native code has finished reading it, and
+                // also when the native call throws.
+                FreeAdsNameInternal(ptr.ToInt64());
+            }
             return selectionBase;
         }
 
@@ -142,8 +148,14 @@ namespace Autodesk.Gis.Map.Platform.Interop
             MapGuide.MgSelectionBase selectionBase = new AcMapSelection(AcMapMap.GetCurrentMap());
             IntPtr ptr = new IntPtr((void*)&adsSel);
             AutoCAD.ApplicationServices.Marshaler.SelectionSetToAdsName(acadSel, ptr);
-            GetFilteredSelectionInternal(selectionBase, ptr.ToInt64(), options);
-            FreeAdsNameInternal(ptr.ToInt64());
+            try
+            {
+                GetFilteredSelectionInternal(selectionBase, ptr.ToInt64(), options);
+            }
+            finally
+            {
+                FreeAdsNameInternal(ptr.ToInt64());
+            }
             return selectionBase;
         }
 
@@ -159,12 +171,17 @@ namespace Autodesk.Gis.Map.Platform.Interop
             {
                 AutoCAD.ApplicationServices.Marshaler.SelectionSetToAdsName(acadSel, ptr);
             }
-            AddFeaturesToSelectionSetInternal(ptr.ToInt64(), selectionBase);
-            // The managed selection set is built before the ads name is freed, because freeing it
-            // first would leave nothing to read.
-            AutoCAD.EditorInput.SelectionSet set = AutoCAD.ApplicationServices.Marshaler.AdsNameToSelectionSet(ptr);
-            FreeAdsNameInternal(ptr.ToInt64());
-            return set;
+            try
+            {
+                AddFeaturesToSelectionSetInternal(ptr.ToInt64(), selectionBase);
+                // The managed selection set is built before the ads name is freed, because freeing it
+                // first would leave nothing to read.
+                return AutoCAD.ApplicationServices.Marshaler.AdsNameToSelectionSet(ptr);
+            }
+            finally
+            {
+                FreeAdsNameInternal(ptr.ToInt64());
+            }
         }
 
         public static int GetEntityType(AutoCAD.DatabaseServices.ObjectId entityId)
