@@ -180,7 +180,7 @@ public class AcMapMapManagementService : MgService {
 		}
 		else if (w_mmsPtr != IntPtr.Zero)
 		{
-			w_mms = (w_mmsPtr == IntPtr.Zero) ? null : (AcMapMapManagementService)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(w_mmsPtr), 
+			w_mms = (AcMapMapManagementService)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(w_mmsPtr), 
 				MapApiPINVOKE.getNameSpace(w_mmsPtr), MapApiPINVOKE.getClassName(w_mmsPtr), w_mmsPtr, true);
 			g_htService[w_mmsPtr] = w_mms;
 
