@@ -20,7 +20,7 @@ internal partial class MapApiPINVOKE {
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
     public delegate void SWIGExceptionDelegate(String message);
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-    public delegate void SWIGExceptionArgumentDelegate(String paramName, String message);
+    public delegate void SWIGExceptionArgumentDelegate(String message, String paramName);
 
     /// <summary>
     /// Native code keeps only a raw function pointer to each delegate, and that pointer does not
@@ -564,7 +564,7 @@ internal partial class MapApiPINVOKE {
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
     public delegate void SWIGExceptionDelegate(String message);
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-    public delegate void SWIGExceptionArgumentDelegate(String paramName, String message);
+    public delegate void SWIGExceptionArgumentDelegate(String message, String paramName);
 
     /// <summary>
     /// As in SWIGExceptionHelper, these static fields keep the delegates reachable for as long as
