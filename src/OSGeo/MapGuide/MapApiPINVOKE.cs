@@ -177,7 +177,7 @@ internal partial class MapApiPINVOKE {
   class SWIGStringHelper {
 
     [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-    public delegate string SWIGStringDelegate(string message);
+    public delegate string SWIGStringDelegate(string cString);
     /// <summary>
     /// Stored in a static field so the delegate stays reachable while native code holds its
     /// pointer; a temporary passed straight to the registration call could be collected.
