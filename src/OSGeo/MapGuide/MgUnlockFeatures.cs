@@ -63,9 +63,9 @@ namespace OSGeo.MapGuide
         {
             // The native string is copied into a managed string and then freed with the COM task
             // allocator; the copy must happen before the free.
-            IntPtr intPtr = MapApiPINVOKE.MgUnlockFeatures_GetFeatureClassName(swigCPtr);
-            string result = Marshal.PtrToStringUni(intPtr);
-            Marshal.FreeCoTaskMem(intPtr);
+            IntPtr nativeClassName = MapApiPINVOKE.MgUnlockFeatures_GetFeatureClassName(swigCPtr);
+            string result = Marshal.PtrToStringUni(nativeClassName);
+            Marshal.FreeCoTaskMem(nativeClassName);
             return result;
         }
 
@@ -73,9 +73,9 @@ namespace OSGeo.MapGuide
         {
             // Same copy-then-free order as the class name: reading after FreeCoTaskMem would use
             // freed memory.
-            IntPtr intPtr = MapApiPINVOKE.MgUnlockFeatures_GetFilterText(swigCPtr);
-            string result = Marshal.PtrToStringUni(intPtr);
-            Marshal.FreeCoTaskMem(intPtr);
+            IntPtr nativeFilterText = MapApiPINVOKE.MgUnlockFeatures_GetFilterText(swigCPtr);
+            string result = Marshal.PtrToStringUni(nativeFilterText);
+            Marshal.FreeCoTaskMem(nativeFilterText);
             return result;
         }
 
