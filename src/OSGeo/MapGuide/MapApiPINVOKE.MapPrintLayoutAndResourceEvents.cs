@@ -18,7 +18,7 @@ partial class MapApiPINVOKE
 		// stubs report for the pointer. If the resulting object is not a
 		// LayerCacheLoadingStartedEventArgs, the cast throws before any listener runs. The wrapper
 		// is built even when no managed wrapper is registered for the source.
-		Autodesk.Gis.Map.Platform.LayerCacheLoadingStartedEventArgs register=((Autodesk.Gis.Map.Platform.LayerCacheLoadingStartedEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.LayerCacheLoadingStartedEventArgs e=((Autodesk.Gis.Map.Platform.LayerCacheLoadingStartedEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -49,7 +49,7 @@ partial class MapApiPINVOKE
 					// Null entries are skipped. Every listener of every wrapper receives the same
 					// args object, so a change one listener makes to it is seen by the listeners
 					// after it. The sender is the raw native pointer, not the wrapper.
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						// Only an AcMapEventAttribute placed directly on the handler's own method
 						// counts. Inherit is false, so one on an overridden base method is not
@@ -80,7 +80,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMap_LayerCacheLoadingEnded(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.LayerCacheLoadingEndedEventArgs register=((Autodesk.Gis.Map.Platform.LayerCacheLoadingEndedEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.LayerCacheLoadingEndedEventArgs e=((Autodesk.Gis.Map.Platform.LayerCacheLoadingEndedEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -96,7 +96,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.LayerCacheLoadingEndedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -119,7 +119,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMap_AllLayerLoadingFinished(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AllLayerLoadingFinishedEventArgs register=((Autodesk.Gis.Map.Platform.AllLayerLoadingFinishedEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AllLayerLoadingFinishedEventArgs e=((Autodesk.Gis.Map.Platform.AllLayerLoadingFinishedEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -135,7 +135,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.AllLayerLoadingFinishedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -158,7 +158,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMap_FeatureInstanceToBeAdded(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.FeatureInstanceToBeAddedEventArgs register=((Autodesk.Gis.Map.Platform.FeatureInstanceToBeAddedEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.FeatureInstanceToBeAddedEventArgs e=((Autodesk.Gis.Map.Platform.FeatureInstanceToBeAddedEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -174,7 +174,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.FeatureInstanceToBeAddedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -197,7 +197,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMap_FeatureInstanceAdded(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.FeatureInstanceAddedEventArgs register=((Autodesk.Gis.Map.Platform.FeatureInstanceAddedEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.FeatureInstanceAddedEventArgs e=((Autodesk.Gis.Map.Platform.FeatureInstanceAddedEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -213,7 +213,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.FeatureInstanceAddedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -236,7 +236,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMap_FeatureInstanceToBeModified(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.FeatureInstanceToBeModifiedEventArgs register=((Autodesk.Gis.Map.Platform.FeatureInstanceToBeModifiedEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.FeatureInstanceToBeModifiedEventArgs e=((Autodesk.Gis.Map.Platform.FeatureInstanceToBeModifiedEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -252,7 +252,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.FeatureInstanceToBeModifiedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -275,7 +275,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMap_FeatureInstanceModified(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.FeatureInstanceModifiedEventArgs register=((Autodesk.Gis.Map.Platform.FeatureInstanceModifiedEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.FeatureInstanceModifiedEventArgs e=((Autodesk.Gis.Map.Platform.FeatureInstanceModifiedEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -291,7 +291,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.FeatureInstanceModifiedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -314,7 +314,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMap_FeatureInstanceToBeRemoved(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.FeatureInstanceToBeRemovedEventArgs register=((Autodesk.Gis.Map.Platform.FeatureInstanceToBeRemovedEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.FeatureInstanceToBeRemovedEventArgs e=((Autodesk.Gis.Map.Platform.FeatureInstanceToBeRemovedEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -330,7 +330,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.FeatureInstanceToBeRemovedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -353,7 +353,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMap_FeatureInstanceRemoved(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.FeatureInstanceRemovedEventArgs register=((Autodesk.Gis.Map.Platform.FeatureInstanceRemovedEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.FeatureInstanceRemovedEventArgs e=((Autodesk.Gis.Map.Platform.FeatureInstanceRemovedEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -369,7 +369,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.FeatureInstanceRemovedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -392,7 +392,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMap_SchemaEditorOpening(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.Internal.SchemaEditorOpeningEventArgs register=((Autodesk.Gis.Map.Platform.Internal.SchemaEditorOpeningEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.Internal.SchemaEditorOpeningEventArgs e=((Autodesk.Gis.Map.Platform.Internal.SchemaEditorOpeningEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -408,7 +408,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.SchemaEditorOpeningHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -431,7 +431,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMapManagementService_MapAdded(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapMappingEventArgs register=((Autodesk.Gis.Map.Platform.AcMapMappingEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapMappingEventArgs e=((Autodesk.Gis.Map.Platform.AcMapMappingEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -449,7 +449,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.MapAddedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -471,7 +471,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMapManagementService_MapRemoved(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapMappingEventArgs register=((Autodesk.Gis.Map.Platform.AcMapMappingEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapMappingEventArgs e=((Autodesk.Gis.Map.Platform.AcMapMappingEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -487,7 +487,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.MapRemovedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -510,7 +510,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMapManagementService_MapToBecomeCurrent(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs register=((Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs e=((Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -526,7 +526,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.MapToBecomeCurrentHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -549,7 +549,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMapManagementService_MapBecameCurrent(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs register=((Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs e=((Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -565,7 +565,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.MapBecameCurrentHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -588,7 +588,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapMapManagementService_MapRenamed(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs register=((Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs e=((Autodesk.Gis.Map.Platform.AcMapMapChangeEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -604,7 +604,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.MapRenamedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -627,7 +627,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapPrintLayoutService_PrintLayoutElementAdded(IntPtr __evtSrc, IntPtr pArgs)
   {
-		Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementEventArgs register=((Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementEventArgs)createObject(getClassId(pArgs),
+		Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementEventArgs e=((Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementEventArgs)createObject(getClassId(pArgs),
                                  getNameSpace(pArgs),
                                  getClassName(pArgs),
                                  pArgs, true));
@@ -643,7 +643,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.PrintLayoutElementAddedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -666,7 +666,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapPrintLayoutService_PrintLayoutElementRemoved(IntPtr __evtSrc, IntPtr pArgs)
   {
-		Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementEventArgs register=((Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementEventArgs)createObject(getClassId(pArgs),
+		Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementEventArgs e=((Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementEventArgs)createObject(getClassId(pArgs),
                                  getNameSpace(pArgs),
                                  getClassName(pArgs),
                                  pArgs, true));
@@ -682,7 +682,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.PrintLayoutElementRemovedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -705,7 +705,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapPrintLayoutService_PrintLayoutElementModified(IntPtr __evtSrc, IntPtr pArgs)
   {
-		Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementModifiedEventArgs register=((Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementModifiedEventArgs)createObject(getClassId(pArgs),
+		Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementModifiedEventArgs e=((Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutElementModifiedEventArgs)createObject(getClassId(pArgs),
                                  getNameSpace(pArgs),
                                  getClassName(pArgs),
                                  pArgs, true));
@@ -721,7 +721,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.PrintLayoutElementModifiedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -744,7 +744,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapResourceService_ResourceToBeAdded(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs e=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -760,7 +760,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.ResourceToBeAddedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -783,7 +783,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapResourceService_ResourceAdditionCancelled(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs e=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -799,7 +799,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.ResourceAdditionCancelledHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -822,7 +822,7 @@ partial class MapApiPINVOKE
   /// </summary>
   public static void OnAcMapResourceService_ResourceAdded(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs e=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -838,7 +838,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.ResourceAddedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -855,7 +855,7 @@ partial class MapApiPINVOKE
 
   public static void OnAcMapResourceService_ResourceToBeModified(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs e=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -871,7 +871,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.ResourceToBeModifiedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -888,7 +888,7 @@ partial class MapApiPINVOKE
 
   public static void OnAcMapResourceService_ResourceModificationCancelled(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs e=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -904,7 +904,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.ResourceModificationCancelledHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -921,7 +921,7 @@ partial class MapApiPINVOKE
 
   public static void OnAcMapResourceService_ResourceModified(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs e=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -937,7 +937,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.ResourceModifiedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -954,7 +954,7 @@ partial class MapApiPINVOKE
 
   public static void OnAcMapResourceService_ResourceToBeRemoved(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs e=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -970,7 +970,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.ResourceToBeRemovedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -987,7 +987,7 @@ partial class MapApiPINVOKE
 
   public static void OnAcMapResourceService_ResourceRemovalCancelled(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs e=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -1003,7 +1003,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.ResourceRemovalCancelledHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
@@ -1020,7 +1020,7 @@ partial class MapApiPINVOKE
 
   public static void OnAcMapResourceService_ResourceRemoved(IntPtr __evtSrc, IntPtr args)
   {
-		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs register=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
+		Autodesk.Gis.Map.Platform.AcMapResourceEventArgs e=((Autodesk.Gis.Map.Platform.AcMapResourceEventArgs)createObject(getClassId(args),
                                  getNameSpace(args),
                                  getClassName(args),
                                  args, true));
@@ -1036,7 +1036,7 @@ partial class MapApiPINVOKE
 		if (handleList!= null) {
 				foreach (Autodesk.Gis.Map.Platform.ResourceRemovedHandler item in handleList) {
 					try {
-					if (item!=null) item(__evtSrc, register);
+					if (item!=null) item(__evtSrc, e);
 					} catch(System.Exception) {
 						object[] attributes=item.Method.GetCustomAttributes(typeof(Autodesk.Gis.Map.Platform.AcMapEventAttribute),false);
 					if (attributes!=null) {
