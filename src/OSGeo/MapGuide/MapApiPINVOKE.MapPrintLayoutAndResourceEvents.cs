@@ -31,11 +31,11 @@ partial class MapApiPINVOKE
 		// Enumerating a Hashtable while it changes throws InvalidOperationException. The shallow
 		// copy lets a listener add or remove wrappers for this native object during dispatch, and
 		// such changes take effect from the next event.
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
 		// Every key must be an AcMapMap, or this cast throws InvalidCastException. Hashtable key
 		// order is undefined, so the order in which wrappers are notified is undefined too. A
 		// handler registered on two wrappers of the same native object runs once per wrapper.
-		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  tmp.Keys)
+		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  wrappersCopy.Keys)
 		{
 		// Null means this wrapper has no listeners for the event, and it is skipped.
 		Delegate[] handleList = wrapper.GetListenersOfLayerCacheLoadingStartedEvent();
@@ -88,8 +88,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfLayerCacheLoadingEndedEvent();
 
@@ -127,8 +127,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfAllLayerLoadingFinishedEvent();
 
@@ -166,8 +166,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfFeatureInstanceToBeAddedEvent();
 
@@ -205,8 +205,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfFeatureInstanceAddedEvent();
 
@@ -244,8 +244,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfFeatureInstanceToBeModifiedEvent();
 
@@ -283,8 +283,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfFeatureInstanceModifiedEvent();
 
@@ -322,8 +322,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfFeatureInstanceToBeRemovedEvent();
 
@@ -361,8 +361,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfFeatureInstanceRemovedEvent();
 
@@ -400,8 +400,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMap  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfSchemaEditorOpeningEvent();
 
@@ -439,10 +439,10 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
 		// For service events every key must be an AcMapMapManagementService, or the cast throws
 		// InvalidCastException.
-		foreach (Autodesk.Gis.Map.Platform.AcMapMapManagementService  wrapper in  tmp.Keys)
+		foreach (Autodesk.Gis.Map.Platform.AcMapMapManagementService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfMapAddedEvent();
 
@@ -479,8 +479,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMapManagementService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMapManagementService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfMapRemovedEvent();
 
@@ -518,8 +518,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMapManagementService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMapManagementService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfMapToBecomeCurrentEvent();
 
@@ -557,8 +557,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMapManagementService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMapManagementService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfMapBecameCurrentEvent();
 
@@ -596,8 +596,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapMapManagementService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapMapManagementService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfMapRenamedEvent();
 
@@ -635,8 +635,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfPrintLayoutElementAddedEvent();
 
@@ -674,8 +674,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfPrintLayoutElementRemovedEvent();
 
@@ -713,8 +713,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.Internal.AcMapPrintLayoutService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfPrintLayoutElementModifiedEvent();
 
@@ -752,8 +752,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfResourceToBeAddedEvent();
 
@@ -791,8 +791,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfResourceAdditionCancelledEvent();
 
@@ -830,8 +830,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfResourceAddedEvent();
 
@@ -863,8 +863,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfResourceToBeModifiedEvent();
 
@@ -896,8 +896,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfResourceModificationCancelledEvent();
 
@@ -929,8 +929,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfResourceModifiedEvent();
 
@@ -962,8 +962,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfResourceToBeRemovedEvent();
 
@@ -995,8 +995,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfResourceRemovalCancelledEvent();
 
@@ -1028,8 +1028,8 @@ partial class MapApiPINVOKE
 
 		if (wrappers==null) return;
 	else {
-		Hashtable tmp = wrappers.Clone() as Hashtable ;
-		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  tmp.Keys)
+		Hashtable wrappersCopy = wrappers.Clone() as Hashtable ;
+		foreach (Autodesk.Gis.Map.Platform.AcMapResourceService  wrapper in  wrappersCopy.Keys)
 		{
 		Delegate[] handleList = wrapper.GetListenersOfResourceRemovedEvent();
 
