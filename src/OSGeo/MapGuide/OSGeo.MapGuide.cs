@@ -508,21 +508,21 @@ public class MgLockFeatures : global::OSGeo.MapGuide.MgFeatureCommand
 
   public string GetFeatureClassName() {
     System.IntPtr intPtr = MapApiPINVOKE.MgLockFeatures_GetFeatureClassName(swigCPtr);
-        string str1 = Marshal.PtrToStringUni(intPtr);
+        string featureClassName = Marshal.PtrToStringUni(intPtr);
         // PtrToStringUni copies the native buffer into a managed string, so the buffer must be
         // freed right after and never read again; moving the free before the copy would read
         // released memory.
         Marshal.FreeCoTaskMem(intPtr);
-        return str1;
+        return featureClassName;
   }
 
   public string GetFilterText() {
     System.IntPtr intPtr = MapApiPINVOKE.MgLockFeatures_GetFilterText(swigCPtr);
-        string str1 = Marshal.PtrToStringUni(intPtr);
+        string filterText = Marshal.PtrToStringUni(intPtr);
         // The returned buffer belongs to the caller and is released with FreeCoTaskMem once
         // copied; dropping this call leaks one native string per read of FilterText.
         Marshal.FreeCoTaskMem(intPtr);
-        return str1;
+        return filterText;
   }
   /// <summary>
   /// These properties call the native getters on every read; FeatureClassName and FilterText
