@@ -148,32 +148,32 @@ public class AcMapMapCollection : MgGuardDisposable
   /// </summary>
   public MgMapBase GetItem(int index) {
     MgMapBase  w_mapbase =null;
-	System.IntPtr clPtr = MapApiPINVOKE.AcMapMapCollection_GetItemInternal__SWIG_0(swigCPtr,  index);
-	Hashtable map =AcMapMap.WrappedMaps;
+	System.IntPtr mapPtr = MapApiPINVOKE.AcMapMapCollection_GetItemInternal__SWIG_0(swigCPtr,  index);
+	Hashtable wrappedMaps =AcMapMap.WrappedMaps;
 
 
 
-	if ( clPtr != System.IntPtr.Zero)
+	if ( mapPtr != System.IntPtr.Zero)
 	{
-		if ( map.Contains(clPtr))
+		if ( wrappedMaps.Contains(mapPtr))
 		{
 
-		     w_mapbase = (MgMapBase)map[clPtr];
+		     w_mapbase = (MgMapBase)wrappedMaps[mapPtr];
 			//  Clean memory here coz we are not using Cptr, it was used to find the values at key
-			 MapApiPINVOKE.delete_AcMapMap(clPtr);
+			 MapApiPINVOKE.delete_AcMapMap(mapPtr);
 			return w_mapbase;
 		}
 		 // On a miss the probe pointer is released too, and GetItemInternal then fetches a new
 		 // pointer that the new wrapper owns.
-		 MapApiPINVOKE.delete_AcMapMap(clPtr);
+		 MapApiPINVOKE.delete_AcMapMap(mapPtr);
 	}
 	
     w_mapbase = GetItemInternal(index);
 
 	// The cache key is the pointer held by the new wrapper, not the released probe pointer, so
 	// later lookups have to produce the same address.
-	clPtr = AcMapMap.getCPtr((AcMapMap)w_mapbase);
-	map[clPtr]=w_mapbase;
+	mapPtr = AcMapMap.getCPtr((AcMapMap)w_mapbase);
+	wrappedMaps[mapPtr]=w_mapbase;
 
      return w_mapbase;
   }
@@ -183,23 +183,23 @@ public class AcMapMapCollection : MgGuardDisposable
   /// </summary>
   public MgMapBase GetItem(string name) {
     MgMapBase  w_mapbase =null;
-	System.IntPtr clPtr = MapApiPINVOKE.AcMapMapCollection_GetItemInternal__SWIG_1(swigCPtr,  name);
-	Hashtable map =AcMapMap.WrappedMaps;
-	if ( clPtr != System.IntPtr.Zero)
+	System.IntPtr mapPtr = MapApiPINVOKE.AcMapMapCollection_GetItemInternal__SWIG_1(swigCPtr,  name);
+	Hashtable wrappedMaps =AcMapMap.WrappedMaps;
+	if ( mapPtr != System.IntPtr.Zero)
 	{
-		if ( map.Contains(clPtr)) 
+		if ( wrappedMaps.Contains(mapPtr)) 
 		{
-		   w_mapbase = (MgMapBase)map[clPtr];
+		   w_mapbase = (MgMapBase)wrappedMaps[mapPtr];
 		   //  Clean memory here coz we are not using Cptr, it was used to find the values at key
-			   MapApiPINVOKE.delete_AcMapMap(clPtr);
+			   MapApiPINVOKE.delete_AcMapMap(mapPtr);
 			 return w_mapbase;
 		}
-		 MapApiPINVOKE.delete_AcMapMap(clPtr);
+		 MapApiPINVOKE.delete_AcMapMap(mapPtr);
 	}
 	 
 	w_mapbase = GetItemInternal(name);
-	clPtr = AcMapMap.getCPtr((AcMapMap)w_mapbase);
-	map[clPtr]=w_mapbase;
+	mapPtr = AcMapMap.getCPtr((AcMapMap)w_mapbase);
+	wrappedMaps[mapPtr]=w_mapbase;
 
      return w_mapbase;
   }
