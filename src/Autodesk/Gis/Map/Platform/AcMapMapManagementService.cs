@@ -242,26 +242,26 @@ public class AcMapMapManagementService : MgService {
 			// Keys are gathered first and removed in a second loop, because removing from a
 			// Hashtable while enumerating its keys throws.
 			List<IntPtr> mapKeyToRemove = new List<IntPtr>();
-			foreach (IntPtr map in mapHash.Keys)
+			foreach (IntPtr mapPtr in mapHash.Keys)
 			{
 				// Now get into Map pointer
                
-				AcMapMap amap = mapHash[map] as AcMapMap;
+				AcMapMap amap = mapHash[mapPtr] as AcMapMap;
 				// A map's drawing is found through its display-management map.
-				Database w_dm = Autodesk.Gis.Map.Platform.Interop.AcMapDisplayManagementService.GetDMMapFromMap(amap).Database;
+				Database mapDb = Autodesk.Gis.Map.Platform.Interop.AcMapDisplayManagementService.GetDMMapFromMap(amap).Database;
 
 				//  Clean the map from mappingservice list and dispose the map
-				if ( db== w_dm)
+				if ( db== mapDb)
 				{
-					mapKeyToRemove.Add(map);
+					mapKeyToRemove.Add(mapPtr);
 				}
 			}
 
-			foreach ( IntPtr map in mapKeyToRemove)
+			foreach ( IntPtr mapPtr in mapKeyToRemove)
             {
-                AcMapMap amap = mapHash[map] as AcMapMap;
+                AcMapMap amap = mapHash[mapPtr] as AcMapMap;
                 amap.Dispose(); 
-                mapHash.Remove(map);
+                mapHash.Remove(mapPtr);
             }
 
 		
