@@ -580,21 +580,21 @@ namespace Autodesk.Gis.Map.Platform
 		/// handle arrives as a long and is converted to IntPtr.
 		/// </summary>
 		public virtual IConnection GetFdoConnection(MgResourceIdentifier resource) {
-			long p = GetFdoConnectionInternal(resource);
-			Type t = typeof(IConnectionImp);
+			long connectionHandle = GetFdoConnectionInternal(resource);
+			Type connectionType = typeof(IConnectionImp);
 			// The wrapper's constructors are not public, so non-public instance constructors are
 			// considered too. The code relies on the first one accepting an IntPtr followed by a
 			// bool, because the argument array is built in that shape.
-			ConstructorInfo[] ct = t.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+			ConstructorInfo[] constructors = connectionType.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 			// If the type exposes no instance constructor, null is returned instead of throwing.
 			// Callers of GetFdoConnection must handle null.
-			if (ct.Length == 0)
+			if (constructors.Length == 0)
 			{
 				return null;
 			}
 			// Passing true makes the IConnectionImp wrapper responsible for the native connection
 			// handle that GetFdoConnectionInternal returned.
-			IConnectionImp conn = (IConnectionImp)ct[0].Invoke(new object[] { new IntPtr(p), true });
+			IConnectionImp conn = (IConnectionImp)constructors[0].Invoke(new object[] { new IntPtr(connectionHandle), true });
 			return conn;
 		}
 	}
