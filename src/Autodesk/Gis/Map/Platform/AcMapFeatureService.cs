@@ -594,8 +594,7 @@ namespace Autodesk.Gis.Map.Platform
 			}
 			// Passing true makes the IConnectionImp wrapper responsible for the native connection
 			// handle that GetFdoConnectionInternal returned.
-			IConnectionImp conn = (IConnectionImp)constructors[0].Invoke(new object[] { new IntPtr(connectionHandle), true });
-			return conn;
+			return (IConnectionImp)constructors[0].Invoke(new object[] { new IntPtr(connectionHandle), true });
 		}
 	}
 }
