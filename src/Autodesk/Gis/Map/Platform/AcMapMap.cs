@@ -328,19 +328,19 @@ public class AcMapMap : OSGeo.MapGuide.MgMapBase {
 //// * Use this method to access the session ID associated with this map.
 //// */
   public string GetSessionId() {
-    IntPtr ret = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetSessionId(swigCPtr);
+    IntPtr ptr = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetSessionId(swigCPtr);
     // The native side returns a Unicode buffer that the wrapper owns; it is copied into a managed
     // string and then freed with FreeCoTaskMem. The other string getters do the same.
-    string str = Marshal.PtrToStringUni(ret);
-    Marshal.FreeCoTaskMem(ret);
-    return str;
+    string ret = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
+    return ret;
   }
 
   public override string GetObjectId() {
-    IntPtr ret = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetObjectId(swigCPtr);
-    string str = Marshal.PtrToStringUni(ret);
-    Marshal.FreeCoTaskMem(ret);
-    return str;
+    IntPtr ptr = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetObjectId(swigCPtr);
+    string ret = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
+    return ret;
   }
 
 /////***<summary>
@@ -360,17 +360,17 @@ public class AcMapMap : OSGeo.MapGuide.MgMapBase {
 //// * the map is in
 //// */
   public override string GetMapSRS() {
-    IntPtr ret = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetMapSRS(swigCPtr);
-    string str = Marshal.PtrToStringUni(ret);
-    Marshal.FreeCoTaskMem(ret);
-    return str;
+    IntPtr ptr = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetMapSRS(swigCPtr);
+    string ret = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
+    return ret;
   }
 
   public virtual string GetCoordinateSystemId() {
-    IntPtr ret = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetCoordinateSystemId(swigCPtr);
-    string str = Marshal.PtrToStringUni(ret);
-    Marshal.FreeCoTaskMem(ret);
-    return str;
+    IntPtr ptr = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetCoordinateSystemId(swigCPtr);
+    string ret = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
+    return ret;
   }
 
 /////***<summary>
@@ -503,10 +503,10 @@ public class AcMapMap : OSGeo.MapGuide.MgMapBase {
 //// * Returns the RGBA map background color
 //// */
   public override string GetBackgroundColor() {
-    IntPtr ret = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetBackgroundColor(swigCPtr);
-    string str = Marshal.PtrToStringUni(ret);
-    Marshal.FreeCoTaskMem(ret);
-    return str;
+    IntPtr ptr = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetBackgroundColor(swigCPtr);
+    string ret = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
+    return ret;
   }
 
   public virtual void LoadLayer(string layerFile) {
@@ -525,10 +525,10 @@ public class AcMapMap : OSGeo.MapGuide.MgMapBase {
   }
 
   public override string GetName() {
-    IntPtr ret = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetName(swigCPtr);
-    string str = Marshal.PtrToStringUni(ret);
-    Marshal.FreeCoTaskMem(ret);
-    return str;
+    IntPtr ptr = OSGeo.MapGuide.MapApiPINVOKE.AcMapMap_GetName(swigCPtr);
+    string ret = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
+    return ret;
   }
 
   public void SetSynchronousLoading(bool bSync) {
