@@ -239,9 +239,9 @@ public class AcMapLayer : MgLayerBase {
   public virtual string GetCoordinateSystemId() {
     // The native string buffer is copied and then freed here, so each call allocates and releases
     // once.
-    IntPtr intPtr = MapApiPINVOKE.AcMapLayer_GetCoordinateSystemId(swigCPtr);
-    string ret = Marshal.PtrToStringUni(intPtr);
-    Marshal.FreeCoTaskMem(intPtr);
+    IntPtr ptr = MapApiPINVOKE.AcMapLayer_GetCoordinateSystemId(swigCPtr);
+    string ret = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
     return ret;
   }
 
@@ -296,9 +296,9 @@ public class AcMapLayer : MgLayerBase {
 
   internal virtual string GetLayerDefinitionXMLInternal() {
     // The XML is copied to managed memory before the native buffer is freed.
-    IntPtr intPtr = MapApiPINVOKE.AcMapLayer_GetLayerDefinitionXMLInternal(swigCPtr);
-    string ret = Marshal.PtrToStringUni(intPtr);
-    Marshal.FreeCoTaskMem(intPtr);
+    IntPtr ptr = MapApiPINVOKE.AcMapLayer_GetLayerDefinitionXMLInternal(swigCPtr);
+    string ret = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
     return ret;
   }
 
