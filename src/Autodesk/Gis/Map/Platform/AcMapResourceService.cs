@@ -18,7 +18,7 @@ public class AcMapResourceService : OSGeo.MapGuide.MgResourceService {
     swigCPtr = cPtr;
     // Registration happens only when this wrapper owns a non-null native object; Dispose
     // unregisters under the same ownership test, so the two stay paired.
-    if (!(cPtr == System.IntPtr.Zero) & cMemoryOwn) OSGeo.MapGuide.MapApiPINVOKE.RegisterWrapper(cPtr, this);
+    if ((cPtr != System.IntPtr.Zero) && cMemoryOwn) OSGeo.MapGuide.MapApiPINVOKE.RegisterWrapper(cPtr, this);
   }
 
   /// <summary>
