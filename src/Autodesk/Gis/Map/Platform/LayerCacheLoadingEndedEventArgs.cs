@@ -57,9 +57,9 @@ namespace Autodesk.Gis.Map.Platform
             IntPtr ptr = OSGeo.MapGuide.MapApiPINVOKE.LayerCacheLoadingEndedEventArgs_GetLayerName(this.swigCPtr);
             // The native side hands back a UTF-16 buffer that this wrapper must free with the COM
             // task allocator after copying it into a managed string.
-            string str = Marshal.PtrToStringUni(ptr);
+            string layerName = Marshal.PtrToStringUni(ptr);
             Marshal.FreeCoTaskMem(ptr);
-            return str;
+            return layerName;
         }
 
         public override int GetClassId()

@@ -55,9 +55,9 @@ namespace Autodesk.Gis.Map.Platform
             IntPtr ptr = OSGeo.MapGuide.MapApiPINVOKE.LayerCacheLoadingStartedEventArgs_GetLayerName(this.swigCPtr);
             // The returned UTF-16 buffer is copied and then freed here, so the caller gets a
             // managed string and nothing to release.
-            string str = Marshal.PtrToStringUni(ptr);
+            string layerName = Marshal.PtrToStringUni(ptr);
             Marshal.FreeCoTaskMem(ptr);
-            return str;
+            return layerName;
         }
 
         public override int GetClassId()
