@@ -51,9 +51,9 @@ public class AcMapMapChangeEventArgs : AcMapMappingEventArgs {
   /// </summary>
   public string GetNewName() {
     IntPtr intPtr = MapApiPINVOKE.AcMapMapChangeEventArgs_GetNewName(swigCPtr);
-    string stringUni = Marshal.PtrToStringUni(intPtr);
+    string newName = Marshal.PtrToStringUni(intPtr);
     Marshal.FreeCoTaskMem(intPtr);
-    return stringUni;
+    return newName;
   }
 
   public override int GetClassId() {

@@ -43,9 +43,9 @@ public class AcMapMappingEventArgs : AcMapEventArgs {
     IntPtr intPtr = MapApiPINVOKE.AcMapMappingEventArgs_GetName(swigCPtr);
     // The native name buffer is freed with FreeCoTaskMem straight after it is copied, so each read
     // allocates and frees once.
-    string stringUni = Marshal.PtrToStringUni(intPtr);
+    string name = Marshal.PtrToStringUni(intPtr);
     Marshal.FreeCoTaskMem(intPtr);
-    return stringUni;
+    return name;
   }
 
   public override int GetClassId() {
