@@ -64,24 +64,24 @@ public class AcMapMappingEventArgs : AcMapEventArgs {
   public AcMapMap GetMap()
   {
     AcMapMap w_map =null;
-	System.IntPtr clPtr= MapApiPINVOKE.AcMapMappingEventArgs_GetMapInternal(swigCPtr);
+	System.IntPtr mapPtr= MapApiPINVOKE.AcMapMappingEventArgs_GetMapInternal(swigCPtr);
 
 	
-	System.Collections.Hashtable map =AcMapMap.WrappedMaps;
-	if ( clPtr != System.IntPtr.Zero && map.Contains(clPtr))
+	System.Collections.Hashtable wrappedMaps =AcMapMap.WrappedMaps;
+	if ( mapPtr != System.IntPtr.Zero && wrappedMaps.Contains(mapPtr))
 	{
-       w_map = (AcMapMap)map[clPtr];
+       w_map = (AcMapMap)wrappedMaps[mapPtr];
 
-      //  Clean memory here coz we are not  using Cptr, it was used to find the values at key
-	   MapApiPINVOKE.delete_AcMapMap(clPtr);
+      //  Clean memory here coz we are not  using mapPtr, it was used to find the values at key
+	   MapApiPINVOKE.delete_AcMapMap(mapPtr);
 	   return w_map;
 	}
 	
     // On a miss a new owning wrapper is created and cached under its own pointer.
     w_map = GetMapInternal();
 
-	clPtr = AcMapMap.getCPtr(w_map);
-	map[clPtr]=w_map;
+	mapPtr = AcMapMap.getCPtr(w_map);
+	wrappedMaps[mapPtr]=w_map;
 
             
 
