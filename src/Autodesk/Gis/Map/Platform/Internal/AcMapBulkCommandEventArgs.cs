@@ -42,11 +42,11 @@ public class AcMapBulkCommandEventArgs : AcMapEventArgs {
   }
 
   public string GetGlobalCmdName() {
-    IntPtr tmpStr = MapApiPINVOKE.AcMapBulkCommandEventArgs_GetGlobalCmdName(swigCPtr);
-    string temp =  Marshal.PtrToStringUni(tmpStr);
+    IntPtr cPtr = MapApiPINVOKE.AcMapBulkCommandEventArgs_GetGlobalCmdName(swigCPtr);
+    string ret =  Marshal.PtrToStringUni(cPtr);
     // The native string is copied, then its buffer is freed with the COM allocator; the native
     // side must allocate it that way.
-    Marshal.FreeCoTaskMem(tmpStr); return temp;
+    Marshal.FreeCoTaskMem(cPtr); return ret;
   }
 
   public bool GetCommandWasCancelled() {
