@@ -51,10 +51,10 @@ public class AcMapLayerOrientationProperties : MgGuardDisposable {
   }
 
   public string GetOrientationPropertyName() {
-    IntPtr retVal = MapApiPINVOKE.AcMapLayerOrientationProperties_GetOrientationPropertyName(swigCPtr);
-    string recvRetVal = Marshal.PtrToStringUni(retVal);
-    Marshal.FreeCoTaskMem(retVal);
-    return recvRetVal;
+    IntPtr cPtr = MapApiPINVOKE.AcMapLayerOrientationProperties_GetOrientationPropertyName(swigCPtr);
+    string retVal = Marshal.PtrToStringUni(cPtr);
+    Marshal.FreeCoTaskMem(cPtr);
+    return retVal;
   }
 
   public int GetOrientationUnits() {
