@@ -201,11 +201,11 @@ namespace Autodesk.Gis.Map.Platform.Interop
         public static MapGuide.MgSelectionBase GetFeatures(AutoCAD.DatabaseServices.ObjectIdCollection entities)
         {
             MapGuide.MgPropertyCollection pEntityIds = new MapGuide.MgPropertyCollection();
-            int num = 0;
+            int position = 0;
             foreach (AutoCAD.DatabaseServices.ObjectId id in entities)
             {
-                MapGuide.MgInt64Property property = new MapGuide.MgInt64Property((num++).ToString(), id.OldIdPtr.ToInt64());
-                pEntityIds.Add(property);
+                MapGuide.MgInt64Property entityIdProperty = new MapGuide.MgInt64Property((position++).ToString(), id.OldIdPtr.ToInt64());
+                pEntityIds.Add(entityIdProperty);
             }
             return GetFeaturesForFeatureEntitiesInternal(pEntityIds);
         }
@@ -238,7 +238,7 @@ namespace Autodesk.Gis.Map.Platform.Interop
             MapGuide.MgPropertyCollection bulkEntityIds = new MapGuide.MgPropertyCollection();
             MapGuide.MgPropertyCollection gsMarkers = new MapGuide.MgPropertyCollection();
             MapGuide.MgIntCollection isCacheMarkerColl = new MapGuide.MgIntCollection();
-            int num = 0;
+            int position = 0;
             // The three collections grow in step, so index i in each describes the same path.
             foreach (AutoCAD.DatabaseServices.FullSubentityPath path in paths)
             {
@@ -251,11 +251,11 @@ namespace Autodesk.Gis.Map.Platform.Interop
                 {
                     isCacheMarker = true;
                 }
-                string str = (num++).ToString();
-                MapGuide.MgInt64Property property = new MapGuide.MgInt64Property(str, id.OldIdPtr.ToInt64());
-                bulkEntityIds.Add(property);
-                MapGuide.MgInt64Property property2 = new MapGuide.MgInt64Property(str, gsMarker);
-                gsMarkers.Add(property2);
+                string propertyName = (position++).ToString();
+                MapGuide.MgInt64Property entityIdProperty = new MapGuide.MgInt64Property(propertyName, id.OldIdPtr.ToInt64());
+                bulkEntityIds.Add(entityIdProperty);
+                MapGuide.MgInt64Property gsMarkerProperty = new MapGuide.MgInt64Property(propertyName, gsMarker);
+                gsMarkers.Add(gsMarkerProperty);
                 isCacheMarkerColl.Add(isCacheMarker ? 1 : 0);
             }
             return GetFeaturesForFullSubEntityPathsInternal(bulkEntityIds, gsMarkers, isCacheMarkerColl);
