@@ -93,10 +93,10 @@ namespace Autodesk.Gis.Map.Platform.Internal
                         string vAlign = string.Empty;
                         // MText alignment comes from its attachment point.
                         GetAlignment(mText, out hAlign, out vAlign);
-                        MgStringProperty alignLeftProp = new MgStringProperty(FieldNames.HorizontalAlignment, hAlign);
-                        props.Add(alignLeftProp);
-                        MgStringProperty alignMiddleProp = new MgStringProperty(FieldNames.VerticalAlignment, vAlign);
-                        props.Add(alignMiddleProp);
+                        MgStringProperty hAlignProp = new MgStringProperty(FieldNames.HorizontalAlignment, hAlign);
+                        props.Add(hAlignProp);
+                        MgStringProperty vAlignProp = new MgStringProperty(FieldNames.VerticalAlignment, vAlign);
+                        props.Add(vAlignProp);
 
                         //Fill in the rotation angle                        
                         double orientation = mText.Rotation * 180 / Math.PI;    // convert angles from radians to decimal degrees
@@ -136,10 +136,10 @@ namespace Autodesk.Gis.Map.Platform.Internal
                         // DBText alignment is not read; it is always written as Left/Bottom.
                         hAlign = FieldNames.HorzAlignLeft;
                         vAlign = FieldNames.VertAlignBottom;
-                        MgStringProperty alignLeftProp = new MgStringProperty(FieldNames.HorizontalAlignment, hAlign);                        
-                        props.Add(alignLeftProp);
-                        MgStringProperty alignMiddleProp = new MgStringProperty(FieldNames.VerticalAlignment, vAlign);
-                        props.Add(alignMiddleProp);
+                        MgStringProperty hAlignProp = new MgStringProperty(FieldNames.HorizontalAlignment, hAlign);                        
+                        props.Add(hAlignProp);
+                        MgStringProperty vAlignProp = new MgStringProperty(FieldNames.VerticalAlignment, vAlign);
+                        props.Add(vAlignProp);
 
                         //Fill in the rotation angle                        
                         double orientation = dbText.Rotation * 180 / Math.PI;    // convert angles from radians to decimal degrees
