@@ -219,8 +219,8 @@ public class AcMapScaleBar : global::OSGeo.MapGuide.MgScaleBarBase {
   public Autodesk.AutoCAD.DatabaseServices.ObjectId LinkedViewport {
     get {
       // The 64-bit value is narrowed back to a pointer to rebuild the ObjectId.
-      System.IntPtr lVPId = new System.IntPtr(this.GetLinkedViewportInternal());
-      return new Autodesk.AutoCAD.DatabaseServices.ObjectId(lVPId);
+      System.IntPtr linkedViewportId = new System.IntPtr(this.GetLinkedViewportInternal());
+      return new Autodesk.AutoCAD.DatabaseServices.ObjectId(linkedViewportId);
     }
     set {
       this.SetLinkedViewportInternal(value.OldIdPtr.ToInt64());
@@ -233,8 +233,8 @@ public class AcMapScaleBar : global::OSGeo.MapGuide.MgScaleBarBase {
   public Autodesk.AutoCAD.DatabaseServices.ObjectId LinkedEntity {
     get {
       // Same id round trip as LinkedViewport.
-      System.IntPtr lVPId = new System.IntPtr(this.GetLinkedEntityInternal());
-      return new Autodesk.AutoCAD.DatabaseServices.ObjectId(lVPId);
+      System.IntPtr linkedEntityId = new System.IntPtr(this.GetLinkedEntityInternal());
+      return new Autodesk.AutoCAD.DatabaseServices.ObjectId(linkedEntityId);
     }
   }
 
