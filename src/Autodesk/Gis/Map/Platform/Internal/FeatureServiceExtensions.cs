@@ -84,7 +84,7 @@ namespace Autodesk.Gis.Map.Platform.Internal
         /// </summary>
         public static string GetFileName(this MgFeatureService featureService, MgResourceService resourceService, string resourceId)
         {
-            string file;
+            string fileParameterName;
             string providerName = GetProviderName(featureService, resourceService, resourceId);
             // Only SDF, SQLite and SHP sources are backed by a single file; any other provider
             // yields an empty string rather than an exception.
@@ -98,7 +98,7 @@ namespace Autodesk.Gis.Map.Platform.Internal
 
             // SHP sources keep their path in the DefaultFileLocation parameter, while SDF and
             // SQLite use File.
-            file = providerName.Contains(SHPProvider) ? "DefaultFileLocation" : "File";
+            fileParameterName = providerName.Contains(SHPProvider) ? "DefaultFileLocation" : "File";
 
             XDocument xDoc = XDocument.Parse(xmlContent);
             // Each Parameter element is paired with its children, and the Value of the first
@@ -106,7 +106,7 @@ namespace Autodesk.Gis.Map.Platform.Internal
             // parameter exists.
             string fileName = xDoc.Root.Elements("Parameter")
                         .SelectMany(el => el.Elements(), (el, p) => new { el, p })
-                        .Where(e => e.p.Name == "Name" && e.p.Value == file)
+                        .Where(e => e.p.Name == "Name" && e.p.Value == fileParameterName)
                         .Select(e => e.el.Element("Value").Value)
                         .First();
                         
