@@ -39,15 +39,15 @@ namespace Autodesk.Gis.Map.Platform.Internal
             // linked, and any other element counts as not linked.
             AcMapLegend ll = ple as AcMapLegend;
             if (ll != null)
-                return ((AcMapLegend)ll).IsLinkedWithViewport;
+                return ll.IsLinkedWithViewport;
 
             AcMapScaleBar lsb = ple as AcMapScaleBar;
             if (lsb != null)
-                return ((AcMapScaleBar)lsb).IsLinkedWithViewport;
+                return lsb.IsLinkedWithViewport;
 
             AcMapNorthArrow lna = ple as AcMapNorthArrow;
             if (lna != null)
-                return ((AcMapNorthArrow)lna).IsLinkedWithViewport;
+                return lna.IsLinkedWithViewport;
 
             // a map viewport element is linked with itself :)
             if (ple is AcMapMapViewport)
