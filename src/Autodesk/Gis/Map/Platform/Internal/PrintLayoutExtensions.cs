@@ -37,17 +37,17 @@ namespace Autodesk.Gis.Map.Platform.Internal
         {
             // Only legend, scale bar and north arrow carry a link flag; a map viewport counts as
             // linked, and any other element counts as not linked.
-            AcMapLegend ll = ple as AcMapLegend;
-            if (ll != null)
-                return ll.IsLinkedWithViewport;
+            AcMapLegend legend = ple as AcMapLegend;
+            if (legend != null)
+                return legend.IsLinkedWithViewport;
 
-            AcMapScaleBar lsb = ple as AcMapScaleBar;
-            if (lsb != null)
-                return lsb.IsLinkedWithViewport;
+            AcMapScaleBar scaleBar = ple as AcMapScaleBar;
+            if (scaleBar != null)
+                return scaleBar.IsLinkedWithViewport;
 
-            AcMapNorthArrow lna = ple as AcMapNorthArrow;
-            if (lna != null)
-                return lna.IsLinkedWithViewport;
+            AcMapNorthArrow northArrow = ple as AcMapNorthArrow;
+            if (northArrow != null)
+                return northArrow.IsLinkedWithViewport;
 
             // a map viewport element is linked with itself :)
             if (ple is AcMapMapViewport)
