@@ -123,12 +123,12 @@ public class AcMapMapViewport : MgMapViewportBase {
 
   public System.Collections.Generic.List<string> HiddenLayers {
     get {
-      System.Collections.Generic.List<string> l = new System.Collections.Generic.List<string>();
+      System.Collections.Generic.List<string> layerNames = new System.Collections.Generic.List<string>();
       MgStringCollection hiddenLayers = GetHiddenLayersInternal();
       int count = hiddenLayers.GetCount();
       for(int i = 0; i < count; i++)
-        l.Add(hiddenLayers.GetItem(i));
-      return l;
+        layerNames.Add(hiddenLayers.GetItem(i));
+      return layerNames;
     }
     set {
       MgStringCollection hiddenLayers = new MgStringCollection();
