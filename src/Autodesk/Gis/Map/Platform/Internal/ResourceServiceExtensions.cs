@@ -28,8 +28,8 @@ namespace Autodesk.Gis.Map.Platform.Internal
             string xmlContent = byteReader.ToString();
             XDocument xDoc = XDocument.Parse(xmlContent);
                 
-            IEnumerable<XElement> names = xDoc.Root.Elements("ResourceDocument").Elements("ResourceId");
-            foreach (XElement el in names)
+            IEnumerable<XElement> resourceIdElements = xDoc.Root.Elements("ResourceDocument").Elements("ResourceId");
+            foreach (XElement el in resourceIdElements)
             {
                 string resourceId = el.Value;
                 if (string.IsNullOrEmpty(resourceId))
