@@ -144,10 +144,10 @@ internal partial class MapApiPINVOKE {
     // Listeners are walked over a shallow copy of the wrapper set. Without the copy, a handler
     // that registers or unregisters a wrapper for the same pointer would change the Hashtable
     // during enumeration, and the foreach would throw InvalidOperationException.
-    var wrappers2 = wrappers.Clone() as Hashtable;
+    var wrappersCopy = wrappers.Clone() as Hashtable;
     // The keys are cast to AcMapEditingService, so every wrapper registered under an
     // editing-service pointer must be of that type, or the foreach throws InvalidCastException.
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfFeatureToBeDigitizedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -181,8 +181,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfFeatureDigitizedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -209,8 +209,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfFeatureDigitizeCanceledEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -237,8 +237,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfFeatureDigitizeUpdatedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -265,8 +265,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfFeatureToBeGripEditedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -293,8 +293,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfGripEditBeginEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -321,8 +321,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfGripEditDragEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -349,8 +349,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfGripEditEndEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -377,8 +377,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfCreateCommandInvokedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -405,8 +405,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfMapAppendContextMenuEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -433,8 +433,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfBulkCommandStartedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -461,8 +461,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfBulkCommandEndedOrCancelledEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -489,8 +489,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfBulkFeaturesToBeErasedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -517,8 +517,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfIsEditingCloningSupportedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -545,8 +545,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfAddDigitizePromptEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -573,8 +573,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfDigitizeKeyWordSelectedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -604,8 +604,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfFeaturesToBeClonedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -632,8 +632,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfFeaturesClonedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -660,8 +660,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.Internal.AcMapEditingService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfFeaturesCloneCanceledEvent();
       if (arr != null) {
         foreach (var handler in arr) {
@@ -693,8 +693,8 @@ internal partial class MapApiPINVOKE {
     Hashtable wrappers = (Hashtable)cppToWrappers[__evtSrc];
     if (wrappers == null)
       return;
-    var wrappers2 = wrappers.Clone() as Hashtable;
-    foreach (Autodesk.Gis.Map.Platform.AcMapFeatureService wrapper in wrappers2.Keys) {
+    var wrappersCopy = wrappers.Clone() as Hashtable;
+    foreach (Autodesk.Gis.Map.Platform.AcMapFeatureService wrapper in wrappersCopy.Keys) {
       Delegate[] arr = wrapper.GetListenersOfFeatureToBeInsertedEvent();
       if (arr != null) {
         foreach (var handler in arr) {
