@@ -315,32 +315,32 @@ namespace Autodesk.Gis.Map.Platform
 		}
 
 		public override string DescribeSchemaAsXml(MgResourceIdentifier resource, string schemaNam) {
-			IntPtr _ptr = MapApiPINVOKE.AcMapFeatureService_DescribeSchemaAsXml__SWIG_0(swigCPtr, MgResourceIdentifier.getCPtr(resource), schemaNam);
+			IntPtr ptr = MapApiPINVOKE.AcMapFeatureService_DescribeSchemaAsXml__SWIG_0(swigCPtr, MgResourceIdentifier.getCPtr(resource), schemaNam);
 			// The native side returns a UTF-16 buffer that the caller must free. The text is
 			// copied into a managed string first, and only then is the buffer released. Swapping
 			// these two lines would read freed memory. With a zero pointer, PtrToStringUni gives
 			// null and FreeCoTaskMem does nothing, so the method returns null.
-			string _retvalue = Marshal.PtrToStringUni(_ptr);
-			Marshal.FreeCoTaskMem(_ptr);
-			return _retvalue;
+			string ret = Marshal.PtrToStringUni(ptr);
+			Marshal.FreeCoTaskMem(ptr);
+			return ret;
 		}
 
 		public override string DescribeSchemaAsXml(MgResourceIdentifier resource, string schemaNam, MgStringCollection classNames) {
-			IntPtr _ptr = MapApiPINVOKE.AcMapFeatureService_DescribeSchemaAsXml__SWIG_1(swigCPtr, MgResourceIdentifier.getCPtr(resource), schemaNam, MgStringCollection.getCPtr(classNames));
+			IntPtr ptr = MapApiPINVOKE.AcMapFeatureService_DescribeSchemaAsXml__SWIG_1(swigCPtr, MgResourceIdentifier.getCPtr(resource), schemaNam, MgStringCollection.getCPtr(classNames));
 			// This follows the same copy-then-free order as the overload above. The managed string
 			// must exist before FreeCoTaskMem releases the native buffer.
-			string _retvalue = Marshal.PtrToStringUni(_ptr);
-			Marshal.FreeCoTaskMem(_ptr);
-			return _retvalue;
+			string ret = Marshal.PtrToStringUni(ptr);
+			Marshal.FreeCoTaskMem(ptr);
+			return ret;
 		}
 
 		public override string SchemaToXml(MgFeatureSchemaCollection schema) {
-			IntPtr _ptr = MapApiPINVOKE.AcMapFeatureService_SchemaToXml(swigCPtr, MgFeatureSchemaCollection.getCPtr(schema));
+			IntPtr ptr = MapApiPINVOKE.AcMapFeatureService_SchemaToXml(swigCPtr, MgFeatureSchemaCollection.getCPtr(schema));
 			// This also uses copy-then-free. The returned string does not depend on the native
 			// buffer after this point.
-			string _retvalue = Marshal.PtrToStringUni(_ptr);
-			Marshal.FreeCoTaskMem(_ptr);
-			return _retvalue;
+			string ret = Marshal.PtrToStringUni(ptr);
+			Marshal.FreeCoTaskMem(ptr);
+			return ret;
 		}
 
 		public override MgFeatureSchemaCollection XmlToSchema(string xml) {
