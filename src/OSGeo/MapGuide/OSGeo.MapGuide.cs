@@ -507,21 +507,21 @@ public class MgLockFeatures : global::OSGeo.MapGuide.MgFeatureCommand
   }
 
   public string GetFeatureClassName() {
-    System.IntPtr intPtr = MapApiPINVOKE.MgLockFeatures_GetFeatureClassName(swigCPtr);
-        string featureClassName = Marshal.PtrToStringUni(intPtr);
+    System.IntPtr ptr = MapApiPINVOKE.MgLockFeatures_GetFeatureClassName(swigCPtr);
+        string featureClassName = Marshal.PtrToStringUni(ptr);
         // PtrToStringUni copies the native buffer into a managed string, so the buffer must be
         // freed right after and never read again; moving the free before the copy would read
         // released memory.
-        Marshal.FreeCoTaskMem(intPtr);
+        Marshal.FreeCoTaskMem(ptr);
         return featureClassName;
   }
 
   public string GetFilterText() {
-    System.IntPtr intPtr = MapApiPINVOKE.MgLockFeatures_GetFilterText(swigCPtr);
-        string filterText = Marshal.PtrToStringUni(intPtr);
+    System.IntPtr ptr = MapApiPINVOKE.MgLockFeatures_GetFilterText(swigCPtr);
+        string filterText = Marshal.PtrToStringUni(ptr);
         // The returned buffer belongs to the caller and is released with FreeCoTaskMem once
         // copied; dropping this call leaks one native string per read of FilterText.
-        Marshal.FreeCoTaskMem(intPtr);
+        Marshal.FreeCoTaskMem(ptr);
         return filterText;
   }
   /// <summary>

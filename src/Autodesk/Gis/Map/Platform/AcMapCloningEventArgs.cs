@@ -58,29 +58,29 @@ namespace Autodesk.Gis.Map.Platform
         {
             // A zero pointer maps to null; otherwise createObject builds a wrapper of the native
             // runtime class, which owns its pointer.
-            IntPtr intPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapCloningEventArgs_GetFeaturesOriginal(swigCPtr);
-            return (intPtr == IntPtr.Zero) ? null : (AcMapFeatureCollection)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(intPtr), intPtr, true);
+            IntPtr cPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapCloningEventArgs_GetFeaturesOriginal(swigCPtr);
+            return (cPtr == IntPtr.Zero) ? null : (AcMapFeatureCollection)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(cPtr), cPtr, true);
         }
 
         public AcMapFeatureCollection GetFeaturesCloned()
         {
             // Every call builds a new owning wrapper, so dispose each result rather than keeping
             // one to share.
-            IntPtr intPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapCloningEventArgs_GetFeaturesCloned(swigCPtr);
-            return (intPtr == IntPtr.Zero) ? null : (AcMapFeatureCollection)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(intPtr), intPtr, true);
+            IntPtr cPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapCloningEventArgs_GetFeaturesCloned(swigCPtr);
+            return (cPtr == IntPtr.Zero) ? null : (AcMapFeatureCollection)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(cPtr), cPtr, true);
         }
 
         public OSGeo.MapGuide.MgResourceIdentifier GetResourceIdentifier()
         {
-            IntPtr intPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapCloningEventArgs_GetResourceIdentifier(swigCPtr);
-            return (intPtr == IntPtr.Zero) ? null : (OSGeo.MapGuide.MgResourceIdentifier)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(intPtr), intPtr, true);
+            IntPtr cPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapCloningEventArgs_GetResourceIdentifier(swigCPtr);
+            return (cPtr == IntPtr.Zero) ? null : (OSGeo.MapGuide.MgResourceIdentifier)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(cPtr), cPtr, true);
         }
 
         public OSGeo.MapGuide.MgByteReader GetAdditionalClonedData()
         {
             // A null return means no extra clone data was supplied.
-            IntPtr intPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapCloningEventArgs_GetAdditionalClonedData(swigCPtr);
-            return (intPtr == IntPtr.Zero) ? null : (OSGeo.MapGuide.MgByteReader)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(intPtr), intPtr, true);
+            IntPtr cPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapCloningEventArgs_GetAdditionalClonedData(swigCPtr);
+            return (cPtr == IntPtr.Zero) ? null : (OSGeo.MapGuide.MgByteReader)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(cPtr), cPtr, true);
         }
 
         public  override int GetClassId()

@@ -56,22 +56,22 @@ namespace Autodesk.Gis.Map.Platform
         {
             // A zero pointer maps to null; otherwise createObject builds an owning wrapper of the
             // native runtime class.
-            IntPtr intPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeature_GetClassDefinition(swigCPtr);
-            return (intPtr == IntPtr.Zero) ? null : (OSGeo.MapGuide.MgClassDefinition)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(intPtr), intPtr, true);
+            IntPtr cPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeature_GetClassDefinition(swigCPtr);
+            return (cPtr == IntPtr.Zero) ? null : (OSGeo.MapGuide.MgClassDefinition)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(cPtr), cPtr, true);
         }
 
         public OSGeo.MapGuide.MgPropertyCollection GetProperties()
         {
             // Each call returns a new wrapper; dispose it when done.
-            IntPtr intPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeature_GetProperties(swigCPtr);
-            return (intPtr == IntPtr.Zero) ? null : (OSGeo.MapGuide.MgPropertyCollection)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(intPtr), intPtr, true);
+            IntPtr cPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeature_GetProperties(swigCPtr);
+            return (cPtr == IntPtr.Zero) ? null : (OSGeo.MapGuide.MgPropertyCollection)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(cPtr), cPtr, true);
         }
 
         public AcMapIdentityCollection GetIdentity()
         {
             // Returns null when the native feature has no identity collection.
-            IntPtr intPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeature_GetIdentity(swigCPtr);
-            return (intPtr == IntPtr.Zero) ? null : (AcMapIdentityCollection)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(intPtr), intPtr, true);
+            IntPtr cPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeature_GetIdentity(swigCPtr);
+            return (cPtr == IntPtr.Zero) ? null : (AcMapIdentityCollection)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(cPtr), cPtr, true);
         }
 
         public override int GetClassId()

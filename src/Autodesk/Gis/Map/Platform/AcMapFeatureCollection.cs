@@ -55,8 +55,8 @@ namespace Autodesk.Gis.Map.Platform
         {
             // Bounds are left to the native call; a zero pointer gives null, otherwise a new
             // owning wrapper.
-            IntPtr intPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeatureCollection_GetItem(swigCPtr, index);
-            return (intPtr == IntPtr.Zero) ? null : (AcMapFeature)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(intPtr), intPtr, true);
+            IntPtr cPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeatureCollection_GetItem(swigCPtr, index);
+            return (cPtr == IntPtr.Zero) ? null : (AcMapFeature)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(cPtr), cPtr, true);
         }
 
         public void SetItem(int index, AcMapFeature value)

@@ -53,16 +53,16 @@ namespace Autodesk.Gis.Map.Platform
 
         public OSGeo.MapGuide.MgResourceIdentifier GetResourceIdentifier()
         {
-            IntPtr intPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeatureEventArgs_GetResourceIdentifier(swigCPtr);
-            return (intPtr == IntPtr.Zero) ? null : (OSGeo.MapGuide.MgResourceIdentifier)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(intPtr), intPtr, true);
+            IntPtr cPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeatureEventArgs_GetResourceIdentifier(swigCPtr);
+            return (cPtr == IntPtr.Zero) ? null : (OSGeo.MapGuide.MgResourceIdentifier)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(cPtr), cPtr, true);
         }
 
         public AcMapFeature GetFeature()
         {
             // A zero pointer maps to null; otherwise a new owning wrapper of the native runtime
             // class.
-            IntPtr intPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeatureEventArgs_GetFeature(swigCPtr);
-            return (intPtr == IntPtr.Zero) ? null : (AcMapFeature)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(intPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(intPtr), intPtr, true);
+            IntPtr cPtr = OSGeo.MapGuide.MapApiPINVOKE.AcMapFeatureEventArgs_GetFeature(swigCPtr);
+            return (cPtr == IntPtr.Zero) ? null : (AcMapFeature)OSGeo.MapGuide.MapApiPINVOKE.createObject(OSGeo.MapGuide.MapApiPINVOKE.getClassId(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getNameSpace(cPtr), OSGeo.MapGuide.MapApiPINVOKE.getClassName(cPtr), cPtr, true);
         }
 
         /// <summary>

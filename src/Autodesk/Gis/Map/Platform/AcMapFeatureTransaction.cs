@@ -40,11 +40,11 @@ public class AcMapFeatureTransaction : MgTransaction {
   /// release and rollback.
   /// </summary>
   public override string AddSavePoint(string suggestName) {
-    IntPtr intPtr = MapApiPINVOKE.AcMapFeatureTransaction_AddSavePoint(swigCPtr, suggestName);
-    string ret = Marshal.PtrToStringUni(intPtr);
+    IntPtr ptr = MapApiPINVOKE.AcMapFeatureTransaction_AddSavePoint(swigCPtr, suggestName);
+    string ret = Marshal.PtrToStringUni(ptr);
     // The returned buffer is freed right after copying it into a managed string, so the pointer
     // must not be used again.
-    Marshal.FreeCoTaskMem(intPtr);
+    Marshal.FreeCoTaskMem(ptr);
     return ret;
   }
 

@@ -60,9 +60,9 @@ public class AcMapLayerGroup : MgLayerGroup {
 
   public override string GetName() {
     // Each call returns a new copy; the native buffer is freed right after the copy.
-    IntPtr intPtr = MapApiPINVOKE.AcMapLayerGroup_GetName(swigCPtr);
-    string ret = Marshal.PtrToStringUni(intPtr);
-    Marshal.FreeCoTaskMem(intPtr);
+    IntPtr ptr = MapApiPINVOKE.AcMapLayerGroup_GetName(swigCPtr);
+    string ret = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
     return ret;
   }
 

@@ -42,9 +42,9 @@ public class AcMapLongTransactionEventArgs : AcMapEventArgs {
   public string GetLtName() {
     // The name is copied before its native buffer is freed, so the string stays valid after
     // Dispose.
-    IntPtr intPtr = MapApiPINVOKE.AcMapLongTransactionEventArgs_GetLtName(swigCPtr);
-    string ret = Marshal.PtrToStringUni(intPtr);
-    Marshal.FreeCoTaskMem(intPtr);
+    IntPtr ptr = MapApiPINVOKE.AcMapLongTransactionEventArgs_GetLtName(swigCPtr);
+    string ret = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
     return ret;
   }
 

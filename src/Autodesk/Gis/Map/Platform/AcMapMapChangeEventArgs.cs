@@ -50,9 +50,9 @@ public class AcMapMapChangeEventArgs : AcMapMappingEventArgs {
   /// to come from the COM task allocator.
   /// </summary>
   public string GetNewName() {
-    IntPtr intPtr = MapApiPINVOKE.AcMapMapChangeEventArgs_GetNewName(swigCPtr);
-    string newName = Marshal.PtrToStringUni(intPtr);
-    Marshal.FreeCoTaskMem(intPtr);
+    IntPtr ptr = MapApiPINVOKE.AcMapMapChangeEventArgs_GetNewName(swigCPtr);
+    string newName = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
     return newName;
   }
 

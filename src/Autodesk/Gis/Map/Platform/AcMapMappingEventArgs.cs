@@ -40,11 +40,11 @@ public class AcMapMappingEventArgs : AcMapEventArgs {
   }
 
   public string GetName() {
-    IntPtr intPtr = MapApiPINVOKE.AcMapMappingEventArgs_GetName(swigCPtr);
+    IntPtr ptr = MapApiPINVOKE.AcMapMappingEventArgs_GetName(swigCPtr);
     // The native name buffer is freed with FreeCoTaskMem straight after it is copied, so each read
     // allocates and frees once.
-    string name = Marshal.PtrToStringUni(intPtr);
-    Marshal.FreeCoTaskMem(intPtr);
+    string name = Marshal.PtrToStringUni(ptr);
+    Marshal.FreeCoTaskMem(ptr);
     return name;
   }
 
