@@ -52,13 +52,13 @@ public class AcMapLegend : MgLegendBase {
   }
 
   public AcMapPrintLayout GetPrintLayout() {
-    IntPtr retVal = MapApiPINVOKE.AcMapLegend_GetPrintLayout(swigCPtr);
-    return (retVal == IntPtr.Zero) ? null : (AcMapPrintLayout)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(retVal), MapApiPINVOKE.getNameSpace(retVal), MapApiPINVOKE.getClassName(retVal), retVal, true);
+    IntPtr cPtr = MapApiPINVOKE.AcMapLegend_GetPrintLayout(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : (AcMapPrintLayout)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(cPtr), MapApiPINVOKE.getNameSpace(cPtr), MapApiPINVOKE.getClassName(cPtr), cPtr, true);
   }
 
   public MgLegendItemCollection GetLegendItems() {
-    IntPtr retVal = MapApiPINVOKE.AcMapLegend_GetLegendItems(swigCPtr);
-    return (retVal == IntPtr.Zero) ? null : (MgLegendItemCollection)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(retVal), MapApiPINVOKE.getNameSpace(retVal), MapApiPINVOKE.getClassName(retVal), retVal, true);
+    IntPtr cPtr = MapApiPINVOKE.AcMapLegend_GetLegendItems(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : (MgLegendItemCollection)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(cPtr), MapApiPINVOKE.getNameSpace(cPtr), MapApiPINVOKE.getClassName(cPtr), cPtr, true);
   }
 
   public void SetLegendItems(MgLegendItemCollection legendItems) {
@@ -82,10 +82,10 @@ public class AcMapLegend : MgLegendBase {
   }
 
   public string GetTitle() {
-    IntPtr retVal = MapApiPINVOKE.AcMapLegend_GetTitle(swigCPtr);
-    string recvRetVal = Marshal.PtrToStringUni(retVal);
-    Marshal.FreeCoTaskMem(retVal);
-    return recvRetVal;
+    IntPtr cPtr = MapApiPINVOKE.AcMapLegend_GetTitle(swigCPtr);
+    string retVal = Marshal.PtrToStringUni(cPtr);
+    Marshal.FreeCoTaskMem(cPtr);
+    return retVal;
   }
 
   internal long GetLinkedViewportInternal() {
@@ -99,13 +99,13 @@ public class AcMapLegend : MgLegendBase {
   }
 
   internal static AcMapLegend GetInstanceInternal(long blockReferenceId) {
-    IntPtr retVal = MapApiPINVOKE.AcMapLegend_GetInstanceInternal(blockReferenceId);
-    return (retVal == IntPtr.Zero) ? null : (AcMapLegend)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(retVal), MapApiPINVOKE.getNameSpace(retVal), MapApiPINVOKE.getClassName(retVal), retVal, true);
+    IntPtr cPtr = MapApiPINVOKE.AcMapLegend_GetInstanceInternal(blockReferenceId);
+    return (cPtr == IntPtr.Zero) ? null : (AcMapLegend)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(cPtr), MapApiPINVOKE.getNameSpace(cPtr), MapApiPINVOKE.getClassName(cPtr), cPtr, true);
   }
 
   internal static AcMapLegend CreateInstanceInternal(long blockReferenceId) {
-    IntPtr retVal = MapApiPINVOKE.AcMapLegend_CreateInstanceInternal(blockReferenceId);
-    return (retVal == IntPtr.Zero) ? null : (AcMapLegend)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(retVal), MapApiPINVOKE.getNameSpace(retVal), MapApiPINVOKE.getClassName(retVal), retVal, true);
+    IntPtr cPtr = MapApiPINVOKE.AcMapLegend_CreateInstanceInternal(blockReferenceId);
+    return (cPtr == IntPtr.Zero) ? null : (AcMapLegend)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(cPtr), MapApiPINVOKE.getNameSpace(cPtr), MapApiPINVOKE.getClassName(cPtr), cPtr, true);
   }
 
   internal static long CreateEntityInternal(long viewportId, long tableStyleId) {
@@ -124,8 +124,8 @@ public class AcMapLegend : MgLegendBase {
 
   public ObjectId LinkedViewport {
     get {
-      IntPtr retVal = new IntPtr(GetLinkedViewportInternal());
-      return new ObjectId(retVal);
+      IntPtr oldIdPtr = new IntPtr(GetLinkedViewportInternal());
+      return new ObjectId(oldIdPtr);
     } 
     set {
       SetLinkedViewport(value);
@@ -134,8 +134,8 @@ public class AcMapLegend : MgLegendBase {
 
   public ObjectId LinkedEntity {
     get {
-      IntPtr retVal = new IntPtr(GetLinkedEntityInternal());
-      return new ObjectId(retVal);
+      IntPtr oldIdPtr = new IntPtr(GetLinkedEntityInternal());
+      return new ObjectId(oldIdPtr);
     } 
   }
 
@@ -188,8 +188,8 @@ public class AcMapLegend : MgLegendBase {
   }
 
   internal AcMapLegendItem CreateLegendItemInternal(long elementId, string displayName, bool visible, int rowIndex) {
-    IntPtr retVal = MapApiPINVOKE.AcMapLegend_CreateLegendItemInternal(swigCPtr, elementId, displayName, visible, rowIndex);
-    return (retVal == IntPtr.Zero) ? null : (AcMapLegendItem)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(retVal), MapApiPINVOKE.getNameSpace(retVal), MapApiPINVOKE.getClassName(retVal), retVal, true);
+    IntPtr cPtr = MapApiPINVOKE.AcMapLegend_CreateLegendItemInternal(swigCPtr, elementId, displayName, visible, rowIndex);
+    return (cPtr == IntPtr.Zero) ? null : (AcMapLegendItem)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(cPtr), MapApiPINVOKE.getNameSpace(cPtr), MapApiPINVOKE.getClassName(cPtr), cPtr, true);
   }
 
   /// <summary>
@@ -208,8 +208,8 @@ public class AcMapLegend : MgLegendBase {
   /// Creates a new legend entity in AutoCAD, reposition and rotate it in accordance to the passed viewport.
   /// </summary>
   public static ObjectId CreateEntity(ObjectId viewportId, ObjectId tableStyleId) {
-    IntPtr retVal = new IntPtr(CreateEntityInternal(viewportId.OldIdPtr.ToInt64(), tableStyleId.OldIdPtr.ToInt64()));
-    return new ObjectId(retVal);
+    IntPtr oldIdPtr = new IntPtr(CreateEntityInternal(viewportId.OldIdPtr.ToInt64(), tableStyleId.OldIdPtr.ToInt64()));
+    return new ObjectId(oldIdPtr);
   }
   /// <summary>
   /// Check if the entity specified by the blockReferenceId is a legend entity.
@@ -233,8 +233,8 @@ public class AcMapLegend : MgLegendBase {
   /// Method to retrieve the table style associated with the table of this legend
   /// </summary>
   public ObjectId GetTableStyle() {
-    IntPtr retVal = new IntPtr(GetTableStyleInternal());
-    return new ObjectId(retVal);
+    IntPtr oldIdPtr = new IntPtr(GetTableStyleInternal());
+    return new ObjectId(oldIdPtr);
   }
   /// <summary>
   /// method to create a new instance of MapLegendItem

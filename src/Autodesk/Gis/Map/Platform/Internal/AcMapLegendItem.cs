@@ -44,10 +44,10 @@ public class AcMapLegendItem : MgLegendItemBase {
   }
 
   public string GetDisplayName() {
-    IntPtr retVal = MapApiPINVOKE.AcMapLegendItem_GetDisplayName(swigCPtr);
-    string recvRetVal = Marshal.PtrToStringUni(retVal);
-    Marshal.FreeCoTaskMem(retVal);
-    return recvRetVal;
+    IntPtr cPtr = MapApiPINVOKE.AcMapLegendItem_GetDisplayName(swigCPtr);
+    string retVal = Marshal.PtrToStringUni(cPtr);
+    Marshal.FreeCoTaskMem(cPtr);
+    return retVal;
   }
 
   public bool SetDisplayName(string displayName) {
@@ -81,8 +81,8 @@ public class AcMapLegendItem : MgLegendItemBase {
   }
 
   public ObjectId GetElementId() {
-    IntPtr retVal = new IntPtr(GetElementIdInternal());
-    return new ObjectId(retVal);
+    IntPtr oldIdPtr = new IntPtr(GetElementIdInternal());
+    return new ObjectId(oldIdPtr);
   }
 
   public ObjectId ElementId {

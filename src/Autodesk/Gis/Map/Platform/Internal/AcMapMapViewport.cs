@@ -46,8 +46,8 @@ public class AcMapMapViewport : MgMapViewportBase {
   }
 
   public MgMapBase GetAssociatedMap() {
-    IntPtr retVal = MapApiPINVOKE.AcMapMapViewport_GetAssociatedMap(swigCPtr);
-    return (retVal == IntPtr.Zero) ? null : (MgMapBase)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(retVal), MapApiPINVOKE.getNameSpace(retVal), MapApiPINVOKE.getClassName(retVal), retVal, true);
+    IntPtr cPtr = MapApiPINVOKE.AcMapMapViewport_GetAssociatedMap(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : (MgMapBase)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(cPtr), MapApiPINVOKE.getNameSpace(cPtr), MapApiPINVOKE.getClassName(cPtr), cPtr, true);
   }
 
   public void SetAssociatedMap(MgMapBase map) {
@@ -60,8 +60,8 @@ public class AcMapMapViewport : MgMapViewportBase {
   }
 
   public AcMapPrintLayout GetPrintLayout() {
-    IntPtr retVal = MapApiPINVOKE.AcMapMapViewport_GetPrintLayout(swigCPtr);
-    return (retVal == IntPtr.Zero) ? null : (AcMapPrintLayout)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(retVal), MapApiPINVOKE.getNameSpace(retVal), MapApiPINVOKE.getClassName(retVal), retVal, true);
+    IntPtr cPtr = MapApiPINVOKE.AcMapMapViewport_GetPrintLayout(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : (AcMapPrintLayout)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(cPtr), MapApiPINVOKE.getNameSpace(cPtr), MapApiPINVOKE.getClassName(cPtr), cPtr, true);
   }
 
   public void Highlight() {
@@ -88,14 +88,14 @@ public class AcMapMapViewport : MgMapViewportBase {
 
   public ObjectId ViewportEntity {
     get {
-      IntPtr retVal = new IntPtr(GetViewportEntityIdInternal());
-      return new ObjectId(retVal);
+      IntPtr oldIdPtr = new IntPtr(GetViewportEntityIdInternal());
+      return new ObjectId(oldIdPtr);
     } 
   }
 
   internal static AcMapMapViewport GetInstanceInternal(long viewportEntityId) {
-    IntPtr retVal = MapApiPINVOKE.AcMapMapViewport_GetInstanceInternal(viewportEntityId);
-    return (retVal == IntPtr.Zero) ? null : (AcMapMapViewport)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(retVal), MapApiPINVOKE.getNameSpace(retVal), MapApiPINVOKE.getClassName(retVal), retVal, true);
+    IntPtr cPtr = MapApiPINVOKE.AcMapMapViewport_GetInstanceInternal(viewportEntityId);
+    return (cPtr == IntPtr.Zero) ? null : (AcMapMapViewport)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(cPtr), MapApiPINVOKE.getNameSpace(cPtr), MapApiPINVOKE.getClassName(cPtr), cPtr, true);
   }
 
   internal static bool InstanceExistsInternal(long viewportEntityId) {
@@ -117,8 +117,8 @@ public class AcMapMapViewport : MgMapViewportBase {
   }
 
   internal virtual MgStringCollection GetHiddenLayersInternal() {
-    IntPtr retVal = MapApiPINVOKE.AcMapMapViewport_GetHiddenLayersInternal(swigCPtr);
-    return (retVal == IntPtr.Zero) ? null : (MgStringCollection)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(retVal), MapApiPINVOKE.getNameSpace(retVal), MapApiPINVOKE.getClassName(retVal), retVal, true);
+    IntPtr cPtr = MapApiPINVOKE.AcMapMapViewport_GetHiddenLayersInternal(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : (MgStringCollection)MapApiPINVOKE.createObject(MapApiPINVOKE.getClassId(cPtr), MapApiPINVOKE.getNameSpace(cPtr), MapApiPINVOKE.getClassName(cPtr), cPtr, true);
   }
 
   public System.Collections.Generic.List<string> HiddenLayers {
