@@ -159,7 +159,7 @@ public class AcMapMapCollection : MgGuardDisposable
 		{
 
 		     w_mapbase = (MgMapBase)wrappedMaps[mapPtr];
-			//  Clean memory here coz we are not using Cptr, it was used to find the values at key
+			//  Clean memory here coz we are not using mapPtr, it was used to find the values at key
 			 MapApiPINVOKE.delete_AcMapMap(mapPtr);
 			return w_mapbase;
 		}
@@ -190,7 +190,7 @@ public class AcMapMapCollection : MgGuardDisposable
 		if ( wrappedMaps.Contains(mapPtr)) 
 		{
 		   w_mapbase = (MgMapBase)wrappedMaps[mapPtr];
-		   //  Clean memory here coz we are not using Cptr, it was used to find the values at key
+		   //  Clean memory here coz we are not using mapPtr, it was used to find the values at key
 			   MapApiPINVOKE.delete_AcMapMap(mapPtr);
 			 return w_mapbase;
 		}
